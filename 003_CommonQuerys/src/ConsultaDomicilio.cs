@@ -1,4 +1,3 @@
-using Common.Funciones;
 using Common.Objetos;
 using System.Text;
 

@@ -1,5 +1,3 @@
-using Common.Funciones;
-using Common.Decodificadores;
 using Common.Objetos;
 using System.Text;
 
