@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Entities;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Catalogs
+{
+    public class CatalogoEstatusCamion
+    {
+        public int idEstatus { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Entities;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Catalogs
+{
+    public class CatalogoProducto
+    {
+        public string codigoInterno { get; set; }
+        public string descripcion { get; set; }
+        public string tienePromo { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Entities
+{
+    public enum AccionesEnvio
+    {
+        Ninguna = 0,
+        GUARDAR = 1
+    }
+}

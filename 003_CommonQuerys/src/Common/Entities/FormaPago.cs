@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Catalogs;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Entities
+{
+    public class FormaPago
+    {
+        public int idFormaPago { get; set; }
+        public bool requiereReferencia { get; set; }
+    }
+}

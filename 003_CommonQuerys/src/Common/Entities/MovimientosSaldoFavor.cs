@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Catalogs;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Entities
+{
+    public class MovimientosSaldoFavor
+    {
+        public string CODIGO_MODELO { get; } = "41";
+        public MovimientoSucursal movimientoSucursal { get; set; }
+    }
+}

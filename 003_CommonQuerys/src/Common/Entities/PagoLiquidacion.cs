@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Catalogs;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Entities
+{
+    public class PagoLiquidacion
+    {
+        public string descripcionProveedor { get; set; }
+        public int dias { get; set; }
+        public EstatusPagoLiquidacion estatusFactura { get; set; }
+        public string factura { get; set; }
+        public DateTime fechaFactura { get; set; }
+        public DateTime fechaPago { get; set; }
+        public DateTime fechaVencimiento { get; set; }
+        public double importe { get; set; }
+        public string origen { get; set; }
+    }
+}

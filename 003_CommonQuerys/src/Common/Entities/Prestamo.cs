@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Catalogs;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Entities
+{
+    public class Prestamo
+    {
+        public string autoriza { get; set; }
+        public string comentarios { get; set; }
+        public Empleado empleado { get; set; }
+        public EstatusPrestamo estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaFin { get; set; }
+        public DateTime fechaInicio { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public DateTime fechaPrestamo { get; set; }
+        public long idPrestamo { get; set; }
+        public double monto { get; set; }
+        public double montoDescuento { get; set; }
+        public List<MovimientoPrestamo> movimientos { get; set; }
+        public bool omitirMovimientos { get; set; }
+        public PeriodoSemanas periodoSemanas { get; set; }
+        public Sucursal sucursal { get; set; }
+        public TipoDescuentoPrestamo tipoDescuento { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

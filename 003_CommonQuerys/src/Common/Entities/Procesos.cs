@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public static class Procesos
+    {
+        public static bool procesandoBatch;
+    }
+}

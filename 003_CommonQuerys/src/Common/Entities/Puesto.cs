@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Common.Catalogs;
+using Common.ValueObjects;
+using Common.Objetos;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+
+namespace Common.Entities
+{
+    public class Puesto
+    {
+        public int idPuesto { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Entities
+{
+    public enum TipoEquipoEnum
+    {
+        PuntoVenta = 2,
+        PuntoDual = 3
+    }
+}

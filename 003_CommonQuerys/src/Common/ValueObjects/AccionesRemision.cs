@@ -1,0 +1,21 @@
+namespace Common.ValueObjects
+{
+    public enum AccionesRemision
+    {
+        NINGUNA = 0,
+        GUARDAR = 1,
+        RegistrarRemision = GUARDAR,
+        Guardando = GUARDAR,
+        COTIZA = 2,
+        COTIZACION = COTIZA,
+        EDICION = 3,
+        Editando = EDICION,
+        EDICION_COTIZACION_ORIGINAL = 4,
+        ActualizarCotizacion = 5,
+        BUSCARREMISION = 6,
+        Buscando = BUSCARREMISION,
+        BUSCARCOTIZACION = 7,
+        BUSCAR_POR_CONSECUTIVO = 8,
+        NO_PERMITIR = 9
+    }
+}

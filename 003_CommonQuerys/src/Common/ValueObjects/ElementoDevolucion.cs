@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum ElementoDevolucion
+    {
+        Ticket = 0,
+        REMISION = 1,
+        Remision = REMISION
+    }
+}

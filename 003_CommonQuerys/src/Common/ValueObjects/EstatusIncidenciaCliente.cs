@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusIncidenciaCliente
+    {
+        GENERADA = 0,
+        APLICADA = 1,
+        CANCELADA = 2
+    }
+}

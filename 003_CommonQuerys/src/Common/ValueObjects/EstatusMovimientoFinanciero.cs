@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusMovimientoFinanciero
+    {
+        EMITIDO = 0,
+        Nuevo = EMITIDO
+    }
+}

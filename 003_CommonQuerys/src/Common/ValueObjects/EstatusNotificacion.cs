@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusNotificacion
+    {
+        ENVIADO = 0,
+        RECIBIDO = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusOrden
+    {
+        TODOS = -1
+    }
+}

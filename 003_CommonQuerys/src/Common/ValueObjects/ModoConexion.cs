@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum ModoConexion
+    {
+        LOCAL = 0,
+        INTERNET = 1
+    }
+}

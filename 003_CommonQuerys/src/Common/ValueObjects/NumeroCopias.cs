@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum NumeroCopias
+    {
+        UNA = 1,
+        DOS = 2,
+        TRES = 3
+    }
+}

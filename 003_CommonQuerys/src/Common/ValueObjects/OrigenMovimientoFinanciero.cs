@@ -1,0 +1,20 @@
+namespace Common.ValueObjects
+{
+    public enum OrigenMovimientoFinanciero
+    {
+        NA = 0,
+        TICKET = 1,
+        Ticket = TICKET,
+        TICKET_VENTA = TICKET,
+        REMISION = 2,
+        Remision = REMISION,
+        COTIZACION_VENTA = 3,
+        Cotizacion = COTIZACION_VENTA,
+        ENVIO = 4,
+        Devolucion = 5,
+        PagoConsolidado = 6,
+        INTERCAMBIO = 7,
+        EXPEDIENTE = 8,
+        SUCURSAL = 9
+    }
+}

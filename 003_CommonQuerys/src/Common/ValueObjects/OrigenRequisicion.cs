@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum OrigenRequisicion
+    {
+        DEFAULT = 0,
+        TRASPASO = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.ValueObjects
+{
+    public enum TipoIncidenciaCliente
+    {
+        SALDO_FAVOR = 0
+    }
+}

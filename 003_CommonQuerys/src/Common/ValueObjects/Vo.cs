@@ -1,0 +1,6 @@
+namespace Common.ValueObjects
+{
+    public static class Vo
+    {
+    }
+}
