@@ -11,6 +11,13 @@ namespace Common.Entities
 {
     public class ConfiguracionCorreo
     {
-
+        public string codigo { get; set; }
+        public string servidor { get; set; }
+        public int puerto { get; set; }
+        public string usuario { get; set; }
+        public string contrasenia { get; set; }
+        public string correoRemitente { get; set; }
+        public string nombreRemitente { get; set; }
+        public bool habilitarSsl { get; set; }
     }
 }
