@@ -14,8 +14,8 @@ namespace Common.Querys {
             StringBuilder sqlComprobantes = new StringBuilder();
             // distinct is kept because the joins through client and fiscal data can repeat a
             // voucher when a client has more than one fiscal data row.
-            sqlComprobantes.Append("select distinct B.idRemision,D.nombreRazonSocial as nombre, ");
-            sqlComprobantes.Append("B.consecutivo,A.serie,A.folio,A.fechaCreacion,A.UUID,D.correo, A.estatus, A.idComprobante, A.tipoElemento ");
+            sqlComprobantes.Append("select distinct B.idRemision as idElemento,D.nombreRazonSocial as nombre, ");
+            sqlComprobantes.Append("B.consecutivo,B.consecutivo as consecutivoElemento,A.serie,A.folio,A.fechaCreacion,A.UUID,D.correo, A.estatus, A.idComprobante, A.tipoElemento as elemento ");
             sqlComprobantes.Append(String.Format("from {0} A ", Tablas.CFDI_COMPROBANTE));
             sqlComprobantes.Append(String.Format("inner join {0} B on (A.idRemision=B.idRemision) ",Tablas.REMISION));
             sqlComprobantes.Append(String.Format("inner join {0} C on (B.idCliente=C.idCliente) ",Tablas.CLIENTE));

@@ -1,0 +1,185 @@
+using Common.Catalogs;
+using Common.Contpaqi;
+using Common.Entities;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+using Common.Objetos;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioCFDIComprobanteTests
+    {
+        private readonly RepositorioCFDIComprobante repositorio = new RepositorioCFDIComprobante();
+
+        public RepositorioCFDIComprobanteTests()
+        {
+            BaseDatos.Preparar("cfdicomprobante", "cfdicomprobanteconcepto", "cfdicomprobanteimpuestotraslado", "cfdicomprobanteemisor", "cfdicomprobantereceptor",
+                "cfdimensajes", "cfdiemisor", "cfdifoliocomprobante", "contpaqiconfiguracion", "contpaqidocumento", "contpaqifolio", "cfdielementofactura",
+                "programacionfactura", "codigofactura", "cfdicomprobantecancelacion", "remision", "cliente", "datosfiscales");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, idCliente, fechaCreacion) values (500, 31, 9, now()), (600, 32, 9, now())");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente) values (9)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into datosfiscales (idDatosFiscales, idCliente, nombreRazonSocial, correo) values (77, 9, 'Materiales Sur', 'sur@correo')");
+        }
+
+        private static Comprobante40 factura(long idRemision)
+        {
+            return new Comprobante40
+            {
+                idRemision = idRemision, Serie = "F", Folio = "1", Fecha = "2024-05-02T10:00:00", SubTotal = 100.5m, Total = 116.58m, Moneda = "MXN",
+                estatus = EstatusCfdi.noTimbrada, Exportacion = "01",
+                Emisor = new ComprobanteEmisor40 { idEmisor = 3, Rfc = "EKU9003173C9", Nombre = "Emisor", RegimenFiscal = "601" },
+                Receptor = new ComprobanteReceptor40 { Rfc = "XAXX010101000", Nombre = "O'Brien", UsoCFDI = "G03", RegimenFiscalReceptor = "616" },
+                Conceptos = new[]
+                {
+                    new ComprobanteConcepto40 { consecutivo = 1, ClaveProdServ = "30111601", Cantidad = 1.5m, ValorUnitario = 67m, Importe = 100.5m,
+                        Impuestos = new ComprobanteConceptoImpuestos40 { Traslados = new[] { new ComprobanteConceptoImpuestosTraslado40 { consecutivo = 1, Base = 100.5m, Impuesto = "002", TipoFactor = "Tasa", TasaOCuota = 0.16m, Importe = 16.08m } } } },
+                    new ComprobanteConcepto40 { consecutivo = 2, ClaveProdServ = "78101800", Cantidad = 1, ValorUnitario = 0, Importe = 0 }
+                }
+            };
+        }
+
+        [Fact]
+        public void unaFacturaSeGuardaConSusConceptosSeEncuentraPorRemisionYGuardaUuidYMensajes()
+        {
+            long id = repositorio.entityAdd(factura(500), TipoConexion.SQL);
+
+            Assert.Matches("^48[0-9]{16}$", id.ToString());
+            Assert.Equal(2L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from cfdicomprobanteconcepto where idComprobante=@p0", id)));
+            Assert.Equal(0.16m, Convert.ToDecimal(BaseDatos.Valor(BaseDatos.SUCURSAL, "select tasaCuota from cfdicomprobanteimpuestotraslado where idComprobante=@p0", id)));
+            Assert.Equal("O'Brien", BaseDatos.Valor(BaseDatos.SUCURSAL, "select nombre from cfdicomprobantereceptor where idComprobante=@p0", id));
+            Assert.Equal(id, repositorio.obtenerComprobante(500, EstatusCfdi.noTimbrada, TipoConexion.LOCAL).idComprobante);
+
+            Assert.Equal(1, repositorio.actualizarUuidComprobante(id, "A1B2", TipoConexion.LOCAL));
+            Assert.Null(repositorio.obtenerComprobante(500, EstatusCfdi.noTimbrada, TipoConexion.LOCAL));
+            Comprobante40 timbrado = repositorio.obtenerComprobantePorId(id, TipoConexion.LOCAL);
+            Assert.Equal("A1B2", timbrado.TimbreFiscalDigital.UUID);
+            Assert.Equal(EstatusCfdi.EXITO, timbrado.estatus);
+
+            Assert.Equal(1, repositorio.guardarMensaje(new CfdiMensajes { idComprobante = id, idRemision = 500, serie = "F", folio = 1, codigoMensaje = "200", mensaje = "Timbrado", fecha = DateTime.Now, usuario = "ana" }, TipoConexion.LOCAL));
+            Assert.Equal("Timbrado", BaseDatos.Valor(BaseDatos.SUCURSAL, "select mensaje from cfdimensajes where idComprobante=@p0", id));
+
+            CatalogoComprobantes listado = repositorio.obtenerComprobantes(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today }, TipoConexion.LOCAL).Single();
+            Assert.Equal(500, listado.idElemento);
+            Assert.Equal(31, listado.consecutivoElemento);
+            Assert.Equal("A1B2", listado.UUID);
+        }
+
+        [Fact]
+        public void soloLaConexionLocalGeneraElIdLaCentralGuardaElQueTrae()
+        {
+            Comprobante40 copia = factura(600);
+            copia.idComprobante = 481234;
+            Assert.Equal(481234, repositorio.entityAdd(copia, TipoConexion.INTERNET));
+            Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from cfdicomprobante where idComprobante=481234")));
+            Assert.Equal(481234, repositorio.entityAdd(copia, TipoConexion.LOCAL));
+        }
+
+        [Fact]
+        public void elFolioFiscalSeTomaDelContadorDelEmisorYSinContadorEsCero()
+        {
+            Assert.Equal(1, repositorio.guardarCfdiEmisor(new CfdiEmisor { idSucursal = 1, rfc = "EKU9003173C9", serie = "F", fechaCreacion = DateTime.Now }, TipoConexion.LOCAL));
+            int idEmisor = Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select idEmisor from cfdiemisor"));
+
+            Assert.Equal(1, repositorio.obtenerFolioFiscal("F", idEmisor, TipoConexion.LOCAL));
+            Assert.Equal(2, repositorio.obtenerFolioFiscal("F", idEmisor, TipoConexion.LOCAL));
+            Assert.Equal(0, repositorio.obtenerFolioFiscal("G", idEmisor, TipoConexion.LOCAL));
+        }
+
+        [Fact]
+        public void laConfiguracionContpaqiSeGuardaSeActualizaYSoloSeLeeActiva()
+        {
+            ConfiguracionContpaqi configuracion = new ConfiguracionContpaqi { sistema = "COMERCIAL", maquina = "CAJA1", idSucursal = 1, serie = "A", estatus = true, idEmpresaContpaq = 2, sistemaOrigen = 205 };
+            Assert.Equal(1, repositorio.guardarConfiguracionContpaq(configuracion, TipoConexion.LOCAL));
+            ConfiguracionContpaqi leida = repositorio.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1, TipoConexion.LOCAL);
+            Assert.True(leida.estatus);
+            Assert.Equal(205, leida.sistemaOrigen);
+
+            leida.serie = "B";
+            Assert.Equal(1, repositorio.guardarConfiguracionContpaq(leida, TipoConexion.LOCAL));
+            Assert.Equal("B", repositorio.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1, TipoConexion.LOCAL).serie);
+
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update contpaqiconfiguracion set estatus=0");
+            Assert.Null(repositorio.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1, TipoConexion.LOCAL));
+        }
+
+        [Fact]
+        public void unaFacturaProgramadaSeRegistraSeValidaYSeLista()
+        {
+            ProgramacionFactura programacion = new ProgramacionFactura { elemento = TipoElemento.REMISION, idElemento = 500, idDatosFiscales = 77, idSucursal = 1, estatus = EstatusCfdi.noTimbrada, fechaCreacion = DateTime.Now, usoCfdi = "G03", moneda = 1 };
+            Assert.Equal(EstatusCfdi.noTimbrada, repositorio.registrarProgramacionFactura(programacion, TipoConexion.LOCAL).estatus);
+
+            ProgramacionFactura registrada = repositorio.validarElementoProgramacionFactura(TipoElemento.REMISION, 500, TipoConexion.LOCAL);
+            Assert.Equal(31, registrada.consecutivo);
+            Assert.Null(repositorio.validarElementoProgramacionFactura(TipoElemento.REMISION, 600, TipoConexion.LOCAL));
+
+            ReporteDTO filtro = new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, excluirTimbradas = true };
+            ProgramacionFactura listada = repositorio.listadoProgramacion(filtro, TipoConexion.LOCAL).Single();
+            Assert.Equal("0000031", listada.consecutivoString);
+            Assert.Equal("Materiales Sur", listada.nombreRazonSocial);
+
+            registrada.estatus = EstatusCfdi.TIMBRADO;
+            Assert.Equal(1, repositorio.actualizarProgramacionFactura(registrada, TipoConexion.LOCAL));
+            Assert.Empty(repositorio.listadoProgramacion(filtro, TipoConexion.LOCAL));
+        }
+
+        [Fact]
+        public void unaFacturaCanceladaGuardaSuMotivo()
+        {
+            long id = repositorio.entityAdd(factura(500), TipoConexion.LOCAL);
+            Assert.Equal(1, repositorio.guardarCancelacion(new CfdiComprobanteCancelacion { idComprobante = id, motivoCancelacion = new CfdiMotivoCancelacion { claveMotivo = "02" }, usuarioCancelacion = "ana", fechaCancelacion = DateTime.Now }, TipoConexion.LOCAL));
+            Assert.Equal(1, repositorio.cancelarComprobante(new Comprobante40 { idComprobante = id }, TipoConexion.LOCAL));
+
+            Assert.Equal("02", repositorio.obtenerComprobanteCancelacion(id, TipoConexion.LOCAL).motivoCancelacion.claveMotivo);
+            Assert.NotNull(repositorio.obtenerComprobante(500, EstatusCfdi.CANCELADO, TipoConexion.LOCAL));
+        }
+
+        [Fact]
+        public void elCodigoDeFacturaGuardadoDevuelveSuIdYSinCodigoSeObtieneUnoVacio()
+        {
+            CodigoFactura guardado = repositorio.guardarCodigoFactura(new CodigoFactura { elemento = TipoElemento.REMISION, idElemento = 500, codigoFacturacion = "QX7", idSucursal = 1 }, TipoConexion.LOCAL);
+            Assert.True(guardado.idCodigoFactura > 0);
+            Assert.Equal(guardado.idCodigoFactura, repositorio.buscarCodigoFactura("QX7", TipoConexion.LOCAL).idCodigoFactura);
+            Assert.Equal(0, repositorio.buscarCodigoFactura("NO", TipoConexion.LOCAL).idCodigoFactura);
+        }
+
+        private Documento documento(TipoElemento elemento, long idElemento)
+        {
+            return new Documento { elemento = elemento, idElemento = idElemento, serie = "C", codigoConcepto = "4", idSucursal = 1, idEmpresaContpaq = 2, datosFiscales = new DatosFiscales { idDatosFiscales = 77 } };
+        }
+
+        [Fact]
+        public void unDocumentoContpaqiTomaFolioUnaVezYSeReconoceTimbradoOConsolidado()
+        {
+            Documento propio = repositorio.registrarDocumentoContpaqi(documento(TipoElemento.REMISION, 500), TipoConexion.LOCAL);
+            Assert.Equal(1, propio.folio);
+            Assert.Matches("^45[0-9]{16}$", propio.idDocumentoContpaqi.ToString());
+            Assert.Equal(1, repositorio.registrarDocumentoContpaqi(documento(TipoElemento.REMISION, 500), TipoConexion.LOCAL).folio);
+
+            propio.timbrado = true;
+            Assert.NotNull(repositorio.actualizarTimbradoDocumentoContpaqi(propio, TipoConexion.LOCAL));
+
+            Documento consolidado = documento(TipoElemento.CONSOLIDADO, 0);
+            consolidado.elementos = new List<ElementoFactura> { new ElementoFactura { idElemento = 600, tipoElemento = TipoElemento.REMISION, fechaElemento = DateTime.Today, esPrincipal = 1 } };
+            consolidado = repositorio.registrarDocumentoContpaqi(consolidado, TipoConexion.LOCAL);
+            Assert.Equal(2, consolidado.folio);
+            Assert.Matches("^85[0-9]{16}$", consolidado.idElemento.ToString());
+            Assert.Equal(600, repositorio.obtenerDocumentoContpaqi(documento(TipoElemento.CONSOLIDADO, consolidado.idElemento), TipoConexion.LOCAL).elementos.Single().idElemento);
+
+            ElementoFacturaDTO directo = repositorio.validarElementoExistenteTimbrado(500, TipoElemento.REMISION, TipoConexion.LOCAL);
+            Assert.True(directo.timbrado);
+            Assert.False(directo.consolidado);
+            ElementoFacturaDTO incluido = repositorio.validarElementoExistenteTimbrado(600, TipoElemento.REMISION, TipoConexion.LOCAL);
+            Assert.True(incluido.consolidado);
+            Assert.False(incluido.timbrado);
+            Assert.Equal(consolidado.idElemento, incluido.idElementoConsolidado);
+            Assert.Equal(2, incluido.folio);
+            Assert.Null(repositorio.validarElementoExistenteTimbrado(500, TipoElemento.TICKET, TipoConexion.LOCAL));
+        }
+    }
+}
