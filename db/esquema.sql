@@ -348,6 +348,7 @@ CREATE TABLE contpaqiconfiguracion (
   PRIMARY KEY (idConfiguracionContpaq)
 );
 
+-- The generic name and mail stay NULL until set: the listing falls back to the fiscal data with ifnull.
 CREATE TABLE contpaqidocumento (
   idDocumentoContpaqi bigint NOT NULL,
   elemento int DEFAULT 0,
@@ -367,13 +368,13 @@ CREATE TABLE contpaqidocumento (
   rutaDocumentos varchar(255) DEFAULT '',
   idDatosFiscales bigint DEFAULT 0,
   consecutivoElemento int DEFAULT 0,
-  correoGenerico varchar(255) DEFAULT '',
+  correoGenerico varchar(255) DEFAULT NULL,
   documentosGenerados tinyint(1) DEFAULT 0,
   fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
   fechaTimbrado datetime DEFAULT '0001-01-01 00:00:00',
   idDocumento int DEFAULT 0,
   mensaje text DEFAULT '',
-  razonSocialGenerica varchar(255) DEFAULT '',
+  razonSocialGenerica varchar(255) DEFAULT NULL,
   timbrado tinyint(1) DEFAULT 0,
   usuarioModificacion varchar(255) DEFAULT '',
   usuarioTimbrado varchar(255) DEFAULT '',

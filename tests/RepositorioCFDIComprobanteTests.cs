@@ -71,13 +71,19 @@ namespace Pruebas
         }
 
         [Fact]
-        public void soloLaConexionLocalGeneraElIdLaCentralGuardaElQueTrae()
+        public void guardarYActualizarDevuelvenElIdQueSoloLaConexionLocalGenera()
         {
             Comprobante40 copia = factura(600);
             copia.idComprobante = 481234;
             Assert.Equal(481234, repositorio.entityAdd(copia, TipoConexion.INTERNET));
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from cfdicomprobante where idComprobante=481234")));
             Assert.Equal(481234, repositorio.entityAdd(copia, TipoConexion.LOCAL));
+
+            copia.Receptor.UsoCFDI = "S01";
+            Assert.Equal(481234, repositorio.entityUpdate(copia, TipoConexion.LOCAL));
+            Assert.Equal("S01", BaseDatos.Valor(BaseDatos.SUCURSAL, "select usoCFDI from cfdicomprobantereceptor where idComprobante=481234"));
+            copia.idComprobante = 9;
+            Assert.Equal(0, repositorio.entityUpdate(copia, TipoConexion.LOCAL));
         }
 
         [Fact]
@@ -163,6 +169,10 @@ namespace Pruebas
 
             propio.timbrado = true;
             Assert.NotNull(repositorio.actualizarTimbradoDocumentoContpaqi(propio, TipoConexion.LOCAL));
+            Assert.Equal(new[] { "C1##C#1" }, repositorio.comprobanteElemento(500, TipoElemento.REMISION, TipoConexion.LOCAL));
+            CatalogoComprobantes listado = repositorio.obtenerComprobantesContpaq(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today }, TipoConexion.LOCAL).Single();
+            Assert.Equal("Materiales Sur", listado.nombre);
+            Assert.Equal("Si", listado.timbrado);
 
             Documento consolidado = documento(TipoElemento.CONSOLIDADO, 0);
             consolidado.elementos = new List<ElementoFactura> { new ElementoFactura { idElemento = 600, tipoElemento = TipoElemento.REMISION, fechaElemento = DateTime.Today, esPrincipal = 1 } };
