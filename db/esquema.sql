@@ -443,7 +443,7 @@ CREATE TABLE diaextra (
   idDiaExtra bigint NOT NULL,
   idEmpleado bigint DEFAULT 0,
   fechaDiaExtra datetime DEFAULT '0001-01-01 00:00:00',
-  monto bigint DEFAULT 0,
+  monto decimal(18,4) DEFAULT 0,
   idSucursal bigint DEFAULT 0,
   comentarios text DEFAULT '',
   estatus int DEFAULT 0,

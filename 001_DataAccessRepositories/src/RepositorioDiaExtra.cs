@@ -51,7 +51,7 @@ namespace DataAccess.Repositories
                         idEmpleado = long.Parse(dr["idEmpleado"].ToString())
                     },
                     fechaDiaExtra = Convert.ToDateTime(dr["fechaDiaExtra"].ToString()),
-                    monto = long.Parse(dr["monto"].ToString()),
+                    monto = double.Parse(dr["monto"].ToString()),
                     sucursal = new Common.Entities.Sucursal()
                     {
                         idSucursal = long.Parse(dr["idSucursal"].ToString())
@@ -184,7 +184,7 @@ namespace DataAccess.Repositories
                         },
                         empleadoStr = dr["empleadoStr"].ToString(),
                         fechaDiaExtra = Convert.ToDateTime(dr["fechaDiaExtra"].ToString()),
-                        monto = long.Parse(dr["monto"].ToString()),
+                        monto = double.Parse(dr["monto"].ToString()),
                         sucursal = new Sucursal()
                         {
                             idSucursal = long.Parse(dr["idSucursal"].ToString())

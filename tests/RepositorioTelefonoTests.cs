@@ -1,0 +1,56 @@
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioTelefonoTests
+    {
+        private readonly RepositorioTelefono repositorio = new RepositorioTelefono();
+
+        public RepositorioTelefonoTests()
+        {
+            BaseDatos.Preparar("telefono");
+        }
+
+        [Fact]
+        public void guardaBuscaActualizaYQuitaLosTelefonosDeUnaEntidad()
+        {
+            Telefono nuevo = new Telefono
+            {
+                idEntidad = 15, codigoModelo = 15, telefono = "4771234567", tipo = TipoTelefono.CELULAR, nombre = "casa",
+                usuarioCreacion = "ANA", fechaCreacion = new DateTime(2024, 5, 1), usuarioModificacion = "ANA", fechaModificacion = new DateTime(2024, 5, 1)
+            };
+            long id = repositorio.entityAdd(nuevo, TipoConexion.MariaDB);
+            Assert.Matches("^35[0-9]{16}$", id.ToString());
+
+            nuevo.telefono = "4779999999";
+            Assert.Equal(0, repositorio.entityUpdate(new Telefono { idTelefono = id, idEntidad = 16, telefono = "1" }, TipoConexion.MariaDB));
+            Assert.Equal(id, repositorio.entityUpdate(nuevo, TipoConexion.MariaDB));
+
+            Telefono leido = repositorio.telefonosEntidad(15, TipoConexion.MariaDB).Single();
+            Assert.Equal(new object[] { id, "4779999999", TipoTelefono.CELULAR, 15 }, new object[] { leido.idTelefono, leido.telefono, leido.tipo, leido.codigoModelo });
+            Assert.Equal("ANA", repositorio.telefonoPorId(id, TipoConexion.MariaDB).usuarioCreacion);
+            Assert.Equal(id, repositorio.entityAdd(repositorio.telefonoPorId(id, TipoConexion.MariaDB), TipoConexion.INTERNET));
+
+            Assert.Equal(1, repositorio.entityRemove(id, TipoConexion.MariaDB));
+            Assert.Equal(0, repositorio.entityRemove(id, TipoConexion.MariaDB));
+            Assert.Empty(repositorio.telefonosEntidad(15, TipoConexion.MariaDB));
+            Assert.Null(repositorio.telefonoPorId(id, TipoConexion.MariaDB));
+        }
+
+        [Fact]
+        public void unNumeroYaUsadoPorOtroTelefonoDaMenosUno()
+        {
+            long id = repositorio.entityAdd(new Telefono { idEntidad = 15, telefono = "4771234567", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now }, TipoConexion.MariaDB);
+
+            Assert.Equal(-1, repositorio.validarTelefonoExistente("4771234567", 0, TipoConexion.MariaDB));
+            Assert.Equal(-1, repositorio.validarTelefonoExistente("4771234567", 1, TipoConexion.MariaDB));
+            Assert.Equal(0, repositorio.validarTelefonoExistente("4771234567", id, TipoConexion.MariaDB));
+            Assert.Equal(0, repositorio.validarTelefonoExistente("4770000000", 0, TipoConexion.MariaDB));
+        }
+    }
+}
