@@ -111,9 +111,9 @@ namespace DataAccess.Repositories
             updatePromocion = new StringBuilder(string.Format("update {0} set estatus=@estatus,usuarioModificacion=@usuarioModificacion,fechaModificacion=@fechaModificacion,inicioVigencia=@inicioVigencia,finVigencia=@finVigencia where idPromocion=@idPromocion", Tablas.PROMOCION));
 
             // Counts only promotions with estatus 1 whose validity range includes today. Today's
-            // date is formatted as 'YYYY-MM-DD' so the between comparison works on dates and not
-            // on the time of day.
-            selectPromocionExistente = new StringBuilder(string.Format("select count(consecutivo) as cuantos from {0} where productoBase=@productoBase and estatus=1 and DATE_FORMAT(now(),'%Y-%m-%d') between inicioVigencia and finVigencia", Tablas.PROMOCION));
+            // date is formatted as 'YYYY-MM-DD' (midnight) and the start is cut to its day, so the
+            // between comparison works on dates and not on the time of day.
+            selectPromocionExistente = new StringBuilder(string.Format("select count(consecutivo) as cuantos from {0} where productoBase=@productoBase and estatus=1 and DATE_FORMAT(now(),'%Y-%m-%d') between date(inicioVigencia) and finVigencia", Tablas.PROMOCION));
         }
 
 

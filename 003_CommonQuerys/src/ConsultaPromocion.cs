@@ -45,9 +45,9 @@ namespace Common.Querys {
             // Unlike the other two queries, no product join here, so only the base product id is
             // returned.
             sqlPromocion.Append("where A.productoBase=@productoBase ");
-            // Only active promotions whose validity range includes today; the dates are compared
-            // as 'yyyy-MM-dd' text, so both ends of the range count as valid.
-            sqlPromocion.Append("and estatus=1 and DATE_FORMAT(now(),'%Y-%m-%d') between inicioVigencia and finVigencia ");
+            // Only active promotions whose validity range includes today; today is taken at
+            // midnight, so the start is cut to its day and both ends of the range count as valid.
+            sqlPromocion.Append("and estatus=1 and DATE_FORMAT(now(),'%Y-%m-%d') between date(inicioVigencia) and finVigencia ");
             return sqlPromocion;
         }
         /// <summary>

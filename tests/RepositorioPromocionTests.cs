@@ -1,0 +1,70 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System;
+using System.Threading;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioPromocionTests
+    {
+        private readonly RepositorioPromocion repositorio = new RepositorioPromocion();
+
+        public RepositorioPromocionTests()
+        {
+            BaseDatos.Preparar("promocion", "producto", "secuencia");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion) values (7,'CEM','CEMENTO'),(8,'CAL','CAL')");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
+        }
+
+        // Vigencia as the screen's date pickers give it: today's date at the current time.
+        private Promocion nuevaPromocion(EstatusPromocion estatus, DateTime inicio, DateTime fin)
+        {
+            Thread.Sleep(15); // ids carry hundredths of a second
+            return new Promocion
+            {
+                codigo = "P", descripcion = "2X1", descripcionLarga = "LLEVA 2", inicioVigencia = inicio, finVigencia = fin, estatus = estatus,
+                tipoPromocion = TipoPromocion.COMPRA_X_TE_DAMOS_Y, productoBase = new Producto { idProducto = 7 }, cantidadProductoBase = 2,
+                productoPromocion = new Producto { idProducto = 8 }, cantidadProductoPromocion = 1, sucursalAlta = new Sucursal { idSucursal = 1 },
+                fechaCreacion = DateTime.Now, usuarioCreacion = "prueba", fechaModificacion = DateTime.Now, usuarioModificacion = "prueba", cantidadBase = 2
+            };
+        }
+
+        [Fact]
+        public void unaPromocionGuardadaSeEncuentraParaSuProductoPorConsecutivoYPorId()
+        {
+            Promocion promocion = nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now, DateTime.Now.AddDays(3));
+            Assert.Equal(1, repositorio.entityAdd(promocion, TipoConexion.Default));
+            Assert.Equal(2, repositorio.entityAdd(nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(1), DateTime.Now.AddDays(3)), TipoConexion.Default));
+            Assert.StartsWith("39", promocion.idPromocion.ToString());
+
+            Assert.Equal(promocion.idPromocion, Assert.Single(repositorio.buscarPromocionProducto(7, TipoConexion.LOCAL)).idPromocion);
+            Assert.Equal(1, repositorio.promocionExistente(7, TipoConexion.LOCAL));
+            Assert.Empty(repositorio.buscarPromocionProducto(8, TipoConexion.LOCAL));
+
+            Promocion buscada = repositorio.buscarPromocion(1, TipoConexion.LOCAL);
+            Assert.Equal(new[] { "CEM", "CAL" }, new[] { buscada.productoBase.codigoInterno, buscada.productoPromocion.codigoInterno });
+            Assert.Equal(1, repositorio.promocionPorId(promocion.idPromocion, TipoConexion.LOCAL).sucursalAlta.idSucursal);
+            Assert.Null(repositorio.buscarPromocion(3, TipoConexion.LOCAL));
+        }
+
+        [Fact]
+        public void soloCuentanLasVigentesDentroDeSuVigenciaYLaCopiaCentralConservaElConsecutivo()
+        {
+            repositorio.entityAdd(nuevaPromocion(EstatusPromocion.POR_LIBERAR, DateTime.Now, DateTime.Now.AddDays(3)), TipoConexion.Default);
+            repositorio.entityAdd(nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(-5), DateTime.Now.AddDays(-1)), TipoConexion.Default);
+            Promocion promocion = nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(-1), DateTime.Now);
+            Assert.Equal(3, repositorio.entityAdd(promocion, TipoConexion.Default));
+            Assert.Equal(3, repositorio.entityAdd(promocion, TipoConexion.INTERNET));
+            Assert.Equal(promocion.idPromocion, Assert.Single(repositorio.buscarPromocionProducto(7, TipoConexion.INTERNET)).idPromocion);
+
+            promocion.estatus = EstatusPromocion.CANCELADO;
+            Assert.Equal(3, repositorio.entityUpdate(promocion, TipoConexion.LOCAL));
+            Assert.Equal(0, repositorio.promocionExistente(7, TipoConexion.LOCAL));
+            Assert.Equal(0, repositorio.entityUpdate(new Promocion { idPromocion = 1, consecutivo = 9 }, TipoConexion.LOCAL));
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioValeTests
+    {
+        private readonly RepositorioVale repositorio = new RepositorioVale();
+
+        public RepositorioValeTests()
+        {
+            BaseDatos.Preparar("vale", "productovale", "producto", "secuencia");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, productoReferencia, cantidadVenta) values (7,'CEM','CEMENTO',0,1)");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
+        }
+
+        private Vale nuevoVale(long idOrigen)
+        {
+            Thread.Sleep(15); // ids carry hundredths of a second
+            return new Vale
+            {
+                origen = OrigenMovimientoFinanciero.REMISION, idOrigen = idOrigen, consecutivoOrigen = 5, fechaOrigen = DateTime.Today,
+                montoVale = 150.5, concepto = "DEVOLUCION", autoriza = "ADMIN", estatus = EstatusMovimientoFinanciero.EMITIDO,
+                sucursal = new Sucursal { idSucursal = 1 }, fechaCreacion = DateTime.Now, usuarioCreacion = "prueba", maquinaCreacion = "PC",
+                fechaModificacion = DateTime.Now, usuarioModificacion = "prueba", maquinaModificacion = "PC", comentarioEstatus = "", identificador = "V",
+                productosVale = new List<ProductoVale> { new ProductoVale { idProducto = 7, cantidad = 2, precio = 75.25, importe = 150.5 } }
+            };
+        }
+
+        [Fact]
+        public void unValeGuardadoSeEncuentraPorReferenciaYConSusProductos()
+        {
+            Vale vale = nuevoVale(10);
+            Assert.Equal(1, repositorio.entityAdd(vale, TipoConexion.MariaDB));
+            Assert.StartsWith("38", vale.idVale.ToString());
+
+            Vale porReferencia = repositorio.buscarPorReferencia("V-1", TipoConexion.LOCAL);
+            Assert.Equal(vale.idVale, porReferencia.idVale);
+            Assert.Equal(150.5, porReferencia.montoVale);
+            Assert.Null(repositorio.buscarPorReferencia("V-2", TipoConexion.LOCAL));
+
+            Vale buscado = repositorio.buscar(new Vale { consecutivo = 1, identificador = "V", sucursal = new Sucursal { idSucursal = 1 } }, TipoConexion.LOCAL);
+            Assert.Equal("CEM", Assert.Single(buscado.productosVale).codigoInterno);
+            Assert.Equal(vale.idVale, repositorio.valePorId(vale.idVale, TipoConexion.LOCAL).idVale);
+        }
+
+        [Fact]
+        public void elConsecutivoSigueLaSecuenciaYLaCopiaCentralConservaIdYConsecutivo()
+        {
+            Vale primero = nuevoVale(10), segundo = nuevoVale(11);
+            Assert.Equal(1, repositorio.entityAdd(primero, TipoConexion.MariaDB));
+            Assert.Equal(2, repositorio.entityAdd(segundo, TipoConexion.MariaDB));
+
+            segundo.productosVale = null;
+            Assert.Equal(2, repositorio.entityAdd(segundo, TipoConexion.INTERNET));
+            Assert.Equal(segundo.idVale, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select idVale from vale where consecutivo=2")));
+            Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from secuencia")));
+        }
+
+        [Fact]
+        public void unValeCanceladoYaNoCuentaComoExistenteParaSuOrigen()
+        {
+            Vale vale = nuevoVale(10);
+            repositorio.entityAdd(vale, TipoConexion.MariaDB);
+            Assert.True(repositorio.validarValeExistente(10, TipoConexion.LOCAL));
+            Assert.Equal(vale.idVale, repositorio.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION, TipoConexion.LOCAL).idVale);
+            Assert.Null(repositorio.validarValeExistente(10, OrigenMovimientoFinanciero.TICKET, TipoConexion.LOCAL));
+
+            vale.estatus = (EstatusMovimientoFinanciero)2;
+            vale.sucursalEstatus = new Sucursal { idSucursal = 1 };
+            Assert.Equal(1, repositorio.entityUpdate(vale, TipoConexion.LOCAL));
+            Assert.False(repositorio.validarValeExistente(10, TipoConexion.LOCAL));
+            Assert.Null(repositorio.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION, TipoConexion.LOCAL));
+        }
+    }
+}
