@@ -54,8 +54,8 @@ namespace Pruebas
         [Fact]
         public void elConsecutivoSigueLaSecuenciaYLaCopiaCentralConservaIdYConsecutivo()
         {
-            Vale primero = nuevoVale(10), segundo = nuevoVale(11);
-            Assert.Equal(1, repositorio.entityAdd(primero, TipoConexion.MariaDB));
+            Assert.Equal(1, repositorio.entityAdd(nuevoVale(10), TipoConexion.MariaDB));
+            Vale segundo = nuevoVale(11);
             Assert.Equal(2, repositorio.entityAdd(segundo, TipoConexion.MariaDB));
 
             segundo.productosVale = null;

@@ -1,0 +1,127 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioClienteTests
+    {
+        private readonly RepositorioCliente repositorio = new RepositorioCliente();
+
+        public RepositorioClienteTests()
+        {
+            BaseDatos.Preparar("cliente", "persona", "segmentocliente", "empleadocliente", "incidenciacliente", "saldofavor", "datosfiscales", "pais", "estado", "municipio", "ciudad");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno, rfc, tipoPersona) values (11,'ANA','RUIZ','SOTO','RUSA800101','F'),(12,'FERRE SA','','','FSA900101','M')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into segmentocliente values (1,'PUBLICO')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO'); insert into municipio values (3,'ZAPOPAN',2); insert into ciudad values (4,'ZAPOPAN')");
+            UsuarioLoginCache.username = "prueba";
+        }
+
+        private Cliente nuevoCliente(long idPersona, string telefono, string celular, EstatusEntidad estatus)
+        {
+            Thread.Sleep(15); // ids carry hundredths of a second
+            return new Cliente
+            {
+                persona = new Persona { idPersona = idPersona }, telefono = telefono, celular = celular, recibe = "ana", alerta = "", correo = "ANA@X.MX",
+                segmentoCliente = new SegmentoCliente { idSegmentoCliente = 1 }, estatus = estatus, usuarioCreacion = "prueba", fechaCreacion = DateTime.Now,
+                fechaModificacion = DateTime.Now, usuarioModificacion = "prueba", aplicaCredito = true, creditoMaximo = 5000
+            };
+        }
+
+        private DatosFiscales nuevosDatosFiscales(long idCliente, string rfc)
+        {
+            Thread.Sleep(15);
+            return new DatosFiscales
+            {
+                idCliente = idCliente, nombreRazonSocial = "ANA RUIZ SOTO", rfc = rfc, pais = new Pais { idPais = 1 }, estado = new Estado { idEstado = 2 },
+                municipio = new Municipio { idMunicipio = 3 }, ciudad = new Ciudad { idCiudad = 4 }, colonia = "CENTRO", codigoPostal = "45100", calle = "JUAREZ",
+                numeroExterior = "10", numeroInterior = "", telefono = "3331", correo = "a@x.mx", correo2 = "b@x.mx", correo3 = "", usuarioCreacion = "prueba",
+                fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now, usuarioModificacion = "prueba", regimenFiscal = "612", usoCfdi = "G03"
+            };
+        }
+
+        [Fact]
+        public void unClienteActivoSeEncuentraPorTelefonoOCelularConSaldoIncidenciaYEmpleado()
+        {
+            Cliente cliente = nuevoCliente(11, " 3330001111", "3339990000", EstatusEntidad.ACTIVO);
+            cliente.altaEmpleadoCliente = true;
+            cliente.idEmpleado = 77;
+            long idCliente = repositorio.entityAdd(cliente, TipoConexion.Catalogo);
+            Assert.StartsWith("15", idCliente.ToString());
+            repositorio.entityAdd(nuevoCliente(12, "3330001111", "", EstatusEntidad.INACTIVO), TipoConexion.Catalogo);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into saldofavor (idSaldoFavor, idCliente, saldoActual) values (1,@p0,100),(2,@p0,50.5)", idCliente);
+
+            IncidenciaCliente incidencia = new IncidenciaCliente
+            {
+                cliente = cliente, estatus = EstatusIncidenciaCliente.GENERADA, tipo = TipoIncidenciaCliente.SALDO_FAVOR, monto = 20, descripcion = "faltante",
+                sucursal = new Sucursal { idSucursal = 1 }, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now, comentarioEstatus = ""
+            };
+            Assert.StartsWith("40", repositorio.guardarIncidencia(incidencia, TipoConexion.Catalogo).ToString());
+            Assert.Equal("FALTANTE", repositorio.incidenciaClientePorId(incidencia.idIncidenciaCliente, TipoConexion.LOCAL).descripcion);
+
+            Assert.True(repositorio.buscarClientePorTelefono("3339990000", TipoConexion.LOCAL));
+            Cliente encontrado = Assert.Single(repositorio.clientePorTelefono("3330001111", TipoConexion.LOCAL));
+            Assert.Equal(idCliente, encontrado.idCliente);
+            Assert.Equal(150.5, encontrado.saldoFavor);
+            Assert.True(encontrado.tieneIncidencia);
+            Assert.Equal(77, encontrado.empleadoCliente.idEmpleado);
+            Assert.Null(repositorio.clientePorTelefono("3330000000", TipoConexion.LOCAL));
+
+            incidencia.estatus = EstatusIncidenciaCliente.APLICADA;
+            incidencia.sucursalEstatus = new Sucursal { idSucursal = 1 };
+            Assert.Equal(incidencia.idIncidenciaCliente, repositorio.actualizarIncidencia(incidencia, TipoConexion.LOCAL));
+            Assert.False(repositorio.clientePorId(idCliente, TipoConexion.LOCAL).tieneIncidencia);
+        }
+
+        [Fact]
+        public void elCatalogoListaLosActivosConCreditoYMarcaALosEmpleados()
+        {
+            Cliente cliente = nuevoCliente(11, "1", "2", EstatusEntidad.ACTIVO);
+            cliente.altaEmpleadoCliente = true;
+            cliente.idEmpleado = 77;
+            repositorio.entityAdd(cliente, TipoConexion.Catalogo);
+            Cliente sinCredito = nuevoCliente(12, "3", "4", EstatusEntidad.ACTIVO);
+            sinCredito.aplicaCredito = false;
+            repositorio.entityAdd(sinCredito, TipoConexion.Catalogo);
+
+            Assert.Equal(new[] { "ANA RUIZ SOTO - [EMPLEADO]", "FERRE SA" }, repositorio.catalogo(false).Select(x => x.cliente));
+            Assert.Equal("ANA RUIZ SOTO - [EMPLEADO]", Assert.Single(repositorio.catalogo(true)).cliente);
+
+            sinCredito.estatus = EstatusEntidad.INACTIVO;
+            Assert.Equal(sinCredito.idCliente, repositorio.entityUpdate(sinCredito, TipoConexion.LOCAL));
+            Assert.Single(repositorio.catalogo(false));
+        }
+
+        [Fact]
+        public void losDatosFiscalesSeGuardanSeLeenYSeRelacionanConUnSoloCliente()
+        {
+            DatosFiscales datos = nuevosDatosFiscales(15, "RUSA800101");
+            long id = repositorio.registrarDatosFiscales(datos, TipoConexion.Catalogo);
+            Assert.StartsWith("81", id.ToString());
+
+            DatosFiscales leidos = repositorio.obtenerDatosFiscales(0, id, true, "", false, TipoConexion.LOCAL);
+            Assert.Equal(new[] { "a@x.mx", "b@x.mx", "" }, new[] { leidos.correo, leidos.correo2, leidos.correo3 });
+            Assert.Equal("ZAPOPAN", leidos.municipio.descripcion);
+            Assert.Equal(id, repositorio.obtenerDatosFiscales(0, 0, false, "RUSA800101", true, TipoConexion.LOCAL).idDatosFiscales);
+            Assert.Equal(id, repositorio.obtenerDatosFiscales(15, 0, false, "", false, TipoConexion.LOCAL).idDatosFiscales);
+
+            Assert.True(repositorio.validarRfcExistente("RUSA800101", 16, TipoConexion.LOCAL));
+            Assert.False(repositorio.validarRfcExistente("RUSA800101", 15, TipoConexion.LOCAL));
+
+            DatosFiscales otros = nuevosDatosFiscales(0, "XAXX010101");
+            repositorio.registrarDatosFiscales(otros, TipoConexion.Catalogo);
+            Assert.Equal(-1, repositorio.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 15, TipoConexion.LOCAL));
+            Assert.Equal(1, repositorio.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 16, TipoConexion.LOCAL));
+
+            otros.regimenFiscal = "601";
+            Assert.Equal(otros.idDatosFiscales, repositorio.actualizarDatosFiscales(otros, TipoConexion.LOCAL));
+            Assert.Equal("601", repositorio.obtenerDatosFiscales(16, 0, false, "", false, TipoConexion.LOCAL).regimenFiscal);
+            Assert.Equal(2, repositorio.catalogoDatosFiscales(TipoConexion.LOCAL).Count());
+        }
+    }
+}
