@@ -18,7 +18,7 @@ namespace Common.Querys
             filtro.Append("select\t0 as idRemisionSucursal,A.idRemision,(case when A.consecutivo = 0 then A.numeroCotizacion else A.consecutivo end ) as consecutivo,concat(C.nombre,' ', C.apellidoPaterno, ' ', C.apellidoMaterno) as cliente, ");
             // If any address part is null, concat returns null for the whole address.
             filtro.Append("concat(D.calle,', ', D.numero, ', ', E.descripcion, ', ', F.descripcion, ', ', E.codigoPostal,', ', D.entrecalles, ', REF: ', D.referencias) as direccion, ");
-            filtro.Append("DATE_FORMAT(A.fechaCreacion,'%d/%m/%Y %H:%i:%s') as fecha,H.idSucursal as sucursalOrigen, ");
+            filtro.Append("A.fechaCreacion as fecha,H.idSucursal as sucursalOrigen, ");
             // With no flow row, the destination is -1 and the status is 0. The destination value
             // is returned under two aliases.
             filtro.Append("(case when G.idSucursalFrente is null then -1 else G.idSucursalFrente end) as sucursalDestino,(case when A.consecutivo = 0 then 13 else (case when G.estatus is null then 0 else G.estatus end) end) as estatus, A.idSucursal as idSucursalOrigen, ifnull(G.idSucursalFrente,-1) as idSucursalDestino ");
