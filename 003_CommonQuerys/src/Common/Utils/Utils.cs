@@ -131,7 +131,7 @@ namespace Common.Utils
                     mensaje.Body = cuerpo;
                     mensaje.IsBodyHtml = esHtml;
                     foreach (string archivo in (archivos ?? new List<string>()).Where(File.Exists))
-                        mensaje.Attachments.Add(new Attachment(archivo));
+                        mensaje.Attachments.Add(new Attachment(new MemoryStream(File.ReadAllBytes(archivo)), Path.GetFileName(archivo)));
                     cliente.EnableSsl = configuracionCorreo.habilitarSsl;
                     if (!string.IsNullOrEmpty(configuracionCorreo.usuario))
                         cliente.Credentials = new NetworkCredential(configuracionCorreo.usuario, configuracionCorreo.contrasenia);
