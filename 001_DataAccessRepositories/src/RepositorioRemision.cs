@@ -6,6 +6,7 @@ using Common.ValueObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using DataAccess.Contracts;
@@ -199,9 +200,8 @@ namespace DataAccess.Repositories
                     foreach (ProductoRemision productoRemision in remision.productosRemision)
                     {
                         // Each line's values are formatted into the SQL text with String.Format,
-                        // not bound as parameters. Their text form therefore depends on the
-                        // current culture's number and bool formatting.
-                        productos.Add(String.Format("({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12})", 
+                        // not bound as parameters, in the invariant culture.
+                        productos.Add(String.Format(CultureInfo.InvariantCulture, "({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12})", 
                         remision.idRemision, productoRemision.idProducto,productoRemision.cantidad,productoRemision.precio,productoRemision.importe,productoRemision.iva,
                         productoRemision.subtotal,productoRemision.descuento,productoRemision.total,productoRemision.atipica, productoRemision.consecutivoPromocion,
                         productoRemision.idIncidenciaCliente, productoRemision.precioCompra));
@@ -993,14 +993,14 @@ namespace DataAccess.Repositories
                             {
                                 // The placeholder numbers are not in column order: {7} is
                                 // cantidad, {5} is idRemision and {6} is idProductoRemision.
-                                productosEliminar.Add(String.Format("update {0} set precio={1},importe={2},subtotal={3},total={4},cantidad={7} where idRemision={5} and idProductoRemision={6}", Tablas.PRODUCTO_REMISION, productoRemision.precio, productoRemision.importe, productoRemision.subtotal, productoRemision.total, remision.idRemision, productoRemision.idProductoRemision, productoRemision.cantidad));
+                                productosEliminar.Add(String.Format(CultureInfo.InvariantCulture, "update {0} set precio={1},importe={2},subtotal={3},total={4},cantidad={7} where idRemision={5} and idProductoRemision={6}", Tablas.PRODUCTO_REMISION, productoRemision.precio, productoRemision.importe, productoRemision.subtotal, productoRemision.total, remision.idRemision, productoRemision.idProductoRemision, productoRemision.cantidad));
                             }
 
                         }
                         else
                         {
                             // New lines inserted here leave precioCompra out of the column list.
-                            productosAgregar.Add(String.Format("({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11})",
+                            productosAgregar.Add(String.Format(CultureInfo.InvariantCulture, "({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11})",
                             remision.idRemision, productoRemision.idProducto, productoRemision.cantidad, productoRemision.precio, productoRemision.importe, productoRemision.iva,
                             productoRemision.subtotal, productoRemision.descuento, productoRemision.total, productoRemision.atipica, productoRemision.consecutivoPromocion,
                             productoRemision.idIncidenciaCliente));
@@ -1058,7 +1058,7 @@ namespace DataAccess.Repositories
                         queryEliminar.Append(" values ");
                         // The shipping line is quantity 1 with precio, importe, subtotal and total
                         // all equal to the charge, and zero iva and descuento.
-                        queryEliminar.Append(string.Format("(@idRemision,{0},1,{1},{1},0,{1},0,{1},0, 0,0) ", productosEnvio["99999999"], envioDomingo ? remision.envioDomingo : remision.envio));
+                        queryEliminar.Append(string.Format(CultureInfo.InvariantCulture, "(@idRemision,{0},1,{1},{1},0,{1},0,{1},0, 0,0) ", productosEnvio["99999999"], envioDomingo ? remision.envioDomingo : remision.envio));
                     }
                     else
                     {
@@ -1066,13 +1066,13 @@ namespace DataAccess.Repositories
                         {
                             queryEliminar.Append(string.Format("insert into {0} (idRemision,idProducto,cantidad,precio,importe,iva,subtotal,descuento,total,atipica, consecutivoPromocion,idIncidenciaCliente)",Tablas.PRODUCTO_REMISION));
                             queryEliminar.Append(" values ");
-                            queryEliminar.Append(string.Format("(@idRemision,{0},1,{1},{1},0,{1},0,{1},0, 0,0) ", productosEnvio["9999999"], remision.envioDomingo));
+                            queryEliminar.Append(string.Format(CultureInfo.InvariantCulture, "(@idRemision,{0},1,{1},{1},0,{1},0,{1},0, 0,0) ", productosEnvio["9999999"], remision.envioDomingo));
                         }
                         else
                         {
                             queryEliminar.Append(string.Format("insert into {0} (idRemision,idProducto,cantidad,precio,importe,iva,subtotal,descuento,total,atipica, consecutivoPromocion,idIncidenciaCliente)", Tablas.PRODUCTO_REMISION));
                             queryEliminar.Append(" values ");
-                            queryEliminar.Append(string.Format("(@idRemision,{0},1,{1},{1},0,{1},0,{1},0, 0,0) ", productosEnvio["999999"], remision.envio));
+                            queryEliminar.Append(string.Format(CultureInfo.InvariantCulture, "(@idRemision,{0},1,{1},{1},0,{1},0,{1},0, 0,0) ", productosEnvio["999999"], remision.envio));
                         }
                     }
                     resultado = ExecuteNonQuery(queryEliminar.ToString(), tipoConexion);
@@ -1212,9 +1212,9 @@ namespace DataAccess.Repositories
             List<String> detalleProductos = new List<string>();
             foreach (Common.Entities.ProductoEnvio productoViaje in productosViaje)
             {
-                // Line values are formatted into the SQL text, so their text form follows the
-                // current culture, as in guardar.
-                detalleProductos.Add(String.Format("({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11})", idRemisionTraspaso, productoViaje.idProducto, productoViaje.cantidad, productoViaje.cantidadEnviar, productoViaje.precio, productoViaje.importe, productoViaje.iva, productoViaje.subtotal, productoViaje.descuento, productoViaje.total, numeroViaje,productoViaje.idProductoRemision));
+                // Line values are formatted into the SQL text in the invariant culture, as in
+                // guardar.
+                detalleProductos.Add(String.Format(CultureInfo.InvariantCulture, "({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11})", idRemisionTraspaso, productoViaje.idProducto, productoViaje.cantidad, productoViaje.cantidadEnviar, productoViaje.precio, productoViaje.importe, productoViaje.iva, productoViaje.subtotal, productoViaje.descuento, productoViaje.total, numeroViaje,productoViaje.idProductoRemision));
             }
             insertProductosViajeRemision.Append(String.Join(",", detalleProductos));
             insertProductosViajeRemision.Append(";");
@@ -1257,7 +1257,7 @@ namespace DataAccess.Repositories
                 }
             }else
             {
-                resultado = ExecuteNonQuery(string.Format("delete from {0} where idRemision=@idRemision and numeroViaje=@numeroViaje and viajeCompleto=0 ", Tablas.FLUJO_TRASPASO), tipoConexion);
+                resultado = ExecuteNonQuery(string.Format("delete from {0} where idTraspaso=@idRemision and numeroViaje=@numeroViaje and viajeCompleto=0 ", Tablas.FLUJO_TRASPASO), tipoConexion);
             }
             return resultado;
         }

@@ -27,6 +27,7 @@ namespace Common.Objetos
         public const string CLIENTE = "cliente";
         public const string CODIGO_FACTURA = "codigofactura";
         public const string COLONIA = "colonia";
+        public const string COMENTARIO_REMISION = "comentarioremision";
         public const string COMERCIAL_CLIENTE = "admClientes";
         public const string COMERCIAL_CONCEPTO = "admConceptos";
         public const string COMERCIAL_DOCUMENTO = "admDocumentos";

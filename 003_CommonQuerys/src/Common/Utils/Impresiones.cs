@@ -265,8 +265,8 @@ namespace Common.Utils
             Envio envio, 
             ImpresionSucursal impresionSucursal, 
             Domicilio domicilio,
-            bool vieneDeViajes,
-            String textoPaginado)
+            bool vieneDeViajes = false,
+            String textoPaginado = "")
         {
             //Se crea el Dataset
             DataSet dataSetRemision = new DataSet("ImpresionRemision");

@@ -31,7 +31,7 @@ namespace Common.ValueObjects
         sqlServer = INTERNET,
         DataBase = INTERNET,
 
-        /// <summary>Branch-to-branch copy: RepositorioRemision writes the envio table instead of the flow tables.</summary>
-        Sucursal = 2
+        /// <summary>A shipment's trips (frmNumeroViajes passes Remoto): RepositorioRemision writes the envio table instead of the flow tables.</summary>
+        Sucursal = INTERNET
     }
 }

@@ -7,7 +7,7 @@ using Common.Objetos;
 using Common.Facturacion40;
 using Common.FacturacionCommon;
 
-namespace Common.Entities
+namespace Common.Listados
 {
     public class ListadoPresupuestoRemision
     {
