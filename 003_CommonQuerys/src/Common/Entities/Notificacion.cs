@@ -12,6 +12,7 @@ namespace Common.Entities
     public class Notificacion
     {
         public string comentarioEstatus { get; set; }
+        public int consecutivo { get; set; }
         public EstatusNotificacion estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }

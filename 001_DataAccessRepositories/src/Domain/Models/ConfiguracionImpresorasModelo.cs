@@ -1,0 +1,17 @@
+using Common.Entities;
+using Common.ValueObjects;
+using System;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class ConfiguracionImpresorasModelo
+    {
+        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public List<ConfiguracionImpresoras> impresorasEquipo(string nombreEquipo)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Common.Catalogs;
+using Common.Entities;
+using Common.ValueObjects;
+using System;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class RequisicionModelo
+    {
+        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public void actualizarNumeroImpresion(Requisicion requisicion)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int asignarChofer(Requisicion requisicion)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Requisicion buscarOrigen(Requisicion requisicion)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Requisicion buscarPorIdOrigen(long idOrigen)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Requisicion buscarRequisicion(Requisicion requisicion)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int guardar(Requisicion requisicion)
+        {
+            throw new NotImplementedException();
+        }
+
+        public IEnumerable<CatalogoRequisicion> obtenerRequisiciones(DateTime fechaInicio, DateTime fechaFin)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
