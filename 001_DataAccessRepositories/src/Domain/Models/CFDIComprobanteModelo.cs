@@ -1,0 +1,73 @@
+using Common.Contpaqi;
+using Common.Entities;
+using Common.Facturacion40;
+using Common.FacturacionCommon;
+using Common.Objetos;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class CFDIComprobanteModelo
+    {
+        private readonly RepositorioCFDIComprobante repositorioCFDIComprobante = new RepositorioCFDIComprobante();
+
+        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public long actualizar(Comprobante40 comprobante)
+        {
+            return repositorioCFDIComprobante.entityUpdate(comprobante, tipoConexion);
+        }
+
+        public void actualizarProgramacionFactura(ProgramacionFactura programacionFactura)
+        {
+            repositorioCFDIComprobante.actualizarProgramacionFactura(programacionFactura, tipoConexion);
+        }
+
+        public int actualizarUuidComprobante(long idComprobante, string uuid)
+        {
+            return repositorioCFDIComprobante.actualizarUuidComprobante(idComprobante, uuid, tipoConexion);
+        }
+
+        public List<string> comprobanteElemento(long idElemento, TipoElemento tipoElemento)
+        {
+            return repositorioCFDIComprobante.comprobanteElemento(idElemento, tipoElemento, tipoConexion);
+        }
+
+        public long guardar(Comprobante40 comprobante)
+        {
+            return repositorioCFDIComprobante.entityAdd(comprobante, tipoConexion);
+        }
+
+        public void guardarMensaje(CfdiMensajes mensaje)
+        {
+            repositorioCFDIComprobante.guardarMensaje(mensaje, tipoConexion);
+        }
+
+        public IEnumerable<ProgramacionFactura> listadoProgramacion(ReporteDTO reporteDTO)
+        {
+            return repositorioCFDIComprobante.listadoProgramacion(reporteDTO, tipoConexion);
+        }
+
+        public Comprobante40 obtenerComprobante(long idRemision, EstatusCfdi estatus)
+        {
+            return repositorioCFDIComprobante.obtenerComprobante(idRemision, estatus, tipoConexion);
+        }
+
+        public ConfiguracionContpaqi obtenerConfiguracionContpaqi(string sistema, string maquina, long idSucursal)
+        {
+            return repositorioCFDIComprobante.obtenerConfiguracionContpaqi(sistema, maquina, idSucursal, tipoConexion);
+        }
+
+        public int obtenerFolioFiscal(string serie, int idEmisor)
+        {
+            return repositorioCFDIComprobante.obtenerFolioFiscal(serie, idEmisor, tipoConexion);
+        }
+
+        public ProgramacionFactura validarElementoProgramacionFactura(TipoElemento tipoElemento, long idElemento)
+        {
+            return repositorioCFDIComprobante.validarElementoProgramacionFactura(tipoElemento, idElemento, tipoConexion);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class ClienteModelo
+    {
+        private readonly RepositorioCliente repositorioCliente = new RepositorioCliente();
+
+        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public Cliente clientePorId(long idCliente)
+        {
+            return repositorioCliente.clientePorId(idCliente, tipoConexion);
+        }
+
+        public List<Cliente> clientePorTelefono(string telefono)
+        {
+            return repositorioCliente.clientePorTelefono(telefono, tipoConexion);
+        }
+
+        public void guardaMigradoDescargado(Cliente cliente, TipoMovimiento tipoMovimiento)
+        {
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                repositorioCliente.entityAdd(cliente, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioCliente.entityUpdate(cliente, tipoConexion);
+        }
+
+        public void guardaMigradoDescargado(IncidenciaCliente incidenciaCliente, TipoMovimiento tipoMovimiento)
+        {
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                repositorioCliente.guardarIncidencia(incidenciaCliente, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioCliente.actualizarIncidencia(incidenciaCliente, tipoConexion);
+        }
+
+        public void guardaMigradoDescargado(DatosFiscales datosFiscales, TipoMovimiento tipoMovimiento)
+        {
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                repositorioCliente.registrarDatosFiscales(datosFiscales, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioCliente.actualizarDatosFiscales(datosFiscales, tipoConexion);
+        }
+
+        public long guardarDatosFiscales(DatosFiscales datosFiscales)
+        {
+            if (datosFiscales.idDatosFiscales == 0)
+                return repositorioCliente.registrarDatosFiscales(datosFiscales, tipoConexion);
+            return repositorioCliente.actualizarDatosFiscales(datosFiscales, tipoConexion);
+        }
+
+        /// <summary>
+        /// Registers the client and links it to the employee; returns the new idCliente or 0.
+        /// </summary>
+        public long guardarEmpleadoCliente(Cliente cliente, long idEmpleado)
+        {
+            cliente.altaEmpleadoCliente = true;
+            cliente.idEmpleado = idEmpleado;
+            return repositorioCliente.entityAdd(cliente, tipoConexion);
+        }
+
+        public IncidenciaCliente incidenciaClientePorId(long idIncidenciaCliente)
+        {
+            return repositorioCliente.incidenciaClientePorId(idIncidenciaCliente, tipoConexion);
+        }
+
+        public DatosFiscales obtenerDatosFiscales(long idCliente, long idDatosFiscales, bool porIdDatosFiscales, string rfc, bool porRfc)
+        {
+            return repositorioCliente.obtenerDatosFiscales(idCliente, idDatosFiscales, porIdDatosFiscales, rfc, porRfc, tipoConexion);
+        }
+
+        public bool validarRfcExistente(string rfc, long idCliente)
+        {
+            return repositorioCliente.validarRfcExistente(rfc, idCliente, tipoConexion);
+        }
+    }
+}

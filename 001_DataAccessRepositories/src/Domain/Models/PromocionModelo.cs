@@ -1,0 +1,49 @@
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class PromocionModelo
+    {
+        private readonly RepositorioPromocion repositorioPromocion = new RepositorioPromocion();
+
+        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public Promocion buscarPromocion(int consecutivo)
+        {
+            return repositorioPromocion.buscarPromocion(consecutivo, tipoConexion);
+        }
+
+        public IEnumerable<Promocion> buscarPromocionProducto(long idProducto)
+        {
+            return repositorioPromocion.buscarPromocionProducto(idProducto, tipoConexion);
+        }
+
+        public void guardaMigradoDescargado(Promocion promocion, TipoMovimiento tipoMovimiento)
+        {
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                repositorioPromocion.entityAdd(promocion, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioPromocion.entityUpdate(promocion, tipoConexion);
+        }
+
+        /// <summary>
+        /// A new promotion is refused (0) when its base product already has an active one.
+        /// </summary>
+        public long guardar(Promocion promocion)
+        {
+            if (promocion.idPromocion != 0)
+                return repositorioPromocion.entityUpdate(promocion, tipoConexion);
+            if (promocion.productoBase != null && repositorioPromocion.promocionExistente(promocion.productoBase.idProducto, tipoConexion) > 0)
+                return 0;
+            return repositorioPromocion.entityAdd(promocion, tipoConexion);
+        }
+
+        public Promocion promocionPorId(long idPromocion)
+        {
+            return repositorioPromocion.promocionPorId(idPromocion, tipoConexion);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Common.Entities;
+using Common.ValueObjects;
+using DataAccess.Repositories;
+using System.Collections.Generic;
+
+namespace Domain.Models
+{
+    public class RefaccionModelo
+    {
+        private readonly RepositorioRefaccion repositorioRefaccion = new RepositorioRefaccion();
+
+        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public void actualizarCantidadServicioRefaccion(RefaccionServicio refaccionServicio)
+        {
+            repositorioRefaccion.actualizarCantidadServicioRefaccion(refaccionServicio, tipoConexion);
+        }
+
+        public int eliminarServicioRefaccion(RefaccionServicio refaccionServicio)
+        {
+            return repositorioRefaccion.eliminarServicioRefaccion(refaccionServicio, tipoConexion);
+        }
+
+        public long guardarRefaccionServicio(RefaccionServicio refaccionServicio)
+        {
+            return repositorioRefaccion.guardarRefaccionServicio(refaccionServicio, tipoConexion);
+        }
+
+        public List<RefaccionServicio> refaccionesServicio(long idServicioCamion)
+        {
+            return repositorioRefaccion.refaccionesServicio(idServicioCamion, tipoConexion);
+        }
+
+        public bool validarRefaccionServicio(RefaccionServicio refaccionServicio)
+        {
+            return repositorioRefaccion.validarRefaccionServicio(refaccionServicio, tipoConexion);
+        }
+    }
+}
