@@ -325,6 +325,27 @@ CREATE TABLE conceptonomina (
   UNIQUE KEY (codigoConcepto)
 );
 
+-- Printers of each machine by role (elementoImpresion: impresoraTicket, impresoraRemision...).
+CREATE TABLE configuracionimpresoras (
+  maquina varchar(255) NOT NULL,
+  elementoImpresion varchar(100) NOT NULL,
+  nombreImpresora varchar(255) DEFAULT '',
+  esTermica tinyint(1) DEFAULT 0,
+  numeroCopias int DEFAULT 1,
+  PRIMARY KEY (maquina, elementoImpresion)
+);
+
+-- Values of a branch by code (Sucursal.configuracion.valoresConfiguracion: impresionTicket1...).
+CREATE TABLE configuracionsucursal (
+  idConfiguracionSucursal int NOT NULL AUTO_INCREMENT,
+  idSucursal bigint NOT NULL,
+  codigo varchar(100) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  valor text DEFAULT '',
+  PRIMARY KEY (idConfiguracionSucursal),
+  UNIQUE KEY (idSucursal, codigo)
+);
+
 CREATE TABLE contpaqiconfiguracion (
   idConfiguracionContpaq int NOT NULL AUTO_INCREMENT,
   SdkRutaEjecutables varchar(255) DEFAULT '',
@@ -550,6 +571,16 @@ CREATE TABLE envio (
   PRIMARY KEY (idEnvio, numeroViaje)
 );
 
+-- Machine type of each computer (ConfiguracionModelo.obtenerTipoEquipo): idTipo of tipoequipo.
+CREATE TABLE equipo (
+  idEquipo int NOT NULL AUTO_INCREMENT,
+  maquina varchar(255) NOT NULL,
+  idSucursal bigint DEFAULT 0,
+  idTipo int DEFAULT 0,
+  PRIMARY KEY (idEquipo),
+  UNIQUE KEY (maquina)
+);
+
 CREATE TABLE estado (
   idEstado int NOT NULL,
   descripcion varchar(255) DEFAULT '',
@@ -670,6 +701,9 @@ CREATE TABLE impresionsucursal (
   idSucursal bigint NOT NULL,
   direccion varchar(255) DEFAULT '',
   municipio varchar(255) DEFAULT '',
+  titulo varchar(255) DEFAULT '',
+  subTitulo varchar(255) DEFAULT '',
+  rfc varchar(255) DEFAULT '',
   PRIMARY KEY (idSucursal)
 );
 
@@ -770,6 +804,25 @@ CREATE TABLE nomina (
   PRIMARY KEY (idNomina)
 );
 
+-- Notices between branches and announcements (tipo: TipoNotificacion), valid from inicioVigencia to finVigencia.
+CREATE TABLE notificacion (
+  idNotificacion bigint NOT NULL AUTO_INCREMENT,
+  tipo int DEFAULT 0,
+  mensaje text DEFAULT '',
+  estatus int DEFAULT 0,
+  comentarioEstatus text DEFAULT '',
+  idSucursalOrigen bigint DEFAULT 0,
+  idSucursalDestino bigint DEFAULT 0,
+  idRemision bigint DEFAULT 0,
+  inicioVigencia datetime DEFAULT '0001-01-01 00:00:00',
+  finVigencia datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  PRIMARY KEY (idNotificacion)
+);
+
 CREATE TABLE orden (
   idOrden bigint NOT NULL,
   comentarios text DEFAULT '',
@@ -850,6 +903,13 @@ CREATE TABLE paquete (
   codigo varchar(255) DEFAULT '',
   descripcion varchar(255) DEFAULT '',
   PRIMARY KEY (idPaquete)
+);
+
+-- Permission codes of a user (the Tag codes of the menu buttons and the codes the forms check).
+CREATE TABLE permisousuario (
+  idUsuario bigint NOT NULL,
+  codigo varchar(100) NOT NULL,
+  PRIMARY KEY (idUsuario, codigo)
 );
 
 CREATE TABLE persona (
@@ -989,6 +1049,14 @@ CREATE TABLE productopagoliquidacion (
   precio decimal(18,4) DEFAULT 0,
   precioDescuento decimal(18,4) DEFAULT 0,
   PRIMARY KEY (idProductoPagoLiquidacion)
+);
+
+-- Products of a package and their quantities.
+CREATE TABLE productopaquete (
+  idPaquete bigint NOT NULL,
+  idProducto bigint NOT NULL,
+  cantidad double DEFAULT 0,
+  PRIMARY KEY (idPaquete, idProducto)
 );
 
 CREATE TABLE productoremision (
@@ -1345,6 +1413,9 @@ CREATE TABLE sucursal (
   idSucursal bigint NOT NULL,
   abreviatura varchar(255) DEFAULT '',
   descripcion varchar(255) DEFAULT '',
+  idEstado int DEFAULT 0,
+  rfc varchar(255) DEFAULT '',
+  telefono varchar(255) DEFAULT '',
   PRIMARY KEY (idSucursal)
 );
 
@@ -1381,6 +1452,14 @@ CREATE TABLE ticket (
   usuarioPago varchar(255) DEFAULT '',
   PRIMARY KEY (idTicket)
 );
+
+-- Machine types: 1 runs the batch (frmBatch), 2 point of sale, 3 dual point.
+CREATE TABLE tipoequipo (
+  idTipo int NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (idTipo)
+);
+INSERT INTO tipoequipo (idTipo, descripcion) VALUES (1, 'SERVIDOR DE ACTUALIZACIONES'), (2, 'PUNTO DE VENTA'), (3, 'PUNTO DUAL');
 
 CREATE TABLE traspaso (
   idTraspaso bigint NOT NULL,
@@ -1446,6 +1525,26 @@ CREATE TABLE usointerno (
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   solicita varchar(255) DEFAULT '',
   PRIMARY KEY (idUsoInterno)
+);
+
+-- Users: password is the lower-case hex SHA-256 of salt + password (UTF-8); db/crear_usuario.sh makes one.
+CREATE TABLE usuario (
+  idUsuario bigint NOT NULL,
+  username varchar(100) NOT NULL,
+  password char(64) NOT NULL DEFAULT '',
+  salt varchar(64) NOT NULL DEFAULT '',
+  nombre varchar(255) DEFAULT '',
+  atiende varchar(255) DEFAULT '',
+  sistema varchar(255) DEFAULT '',
+  idEmpleado bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  estatus int DEFAULT 1,
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  PRIMARY KEY (idUsuario),
+  UNIQUE KEY (username)
 );
 
 CREATE TABLE vale (

@@ -1,6 +1,8 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
+using System.Collections.Generic;
 
 namespace Domain.Models
 {
@@ -13,9 +15,22 @@ namespace Domain.Models
             throw new NotImplementedException();
         }
 
+        /// <summary>The type of this machine (Environment.MachineName); null when it is not configured.</summary>
         public TipoEquipo obtenerTipoEquipo()
         {
-            throw new NotImplementedException();
+            return new RepositorioConfiguracion().obtenerTipoEquipo(Environment.MachineName, tipoConexion);
+        }
+
+        public List<TipoEquipo.CatalogoTipoEquipo> catalogoTipoEquipo()
+        {
+            return new RepositorioConfiguracion().catalogoTipoEquipo(tipoConexion);
+        }
+
+        /// <summary>Sets this machine's type (frmConfiguracionEquipo); maquina defaults to this machine.</summary>
+        public bool guardarTipoEquipo(TipoEquipo tipoEquipo)
+        {
+            if (string.IsNullOrEmpty(tipoEquipo.maquina)) tipoEquipo.maquina = Environment.MachineName;
+            return new RepositorioConfiguracion().guardarTipoEquipo(tipoEquipo, tipoConexion) > 0;
         }
     }
 }

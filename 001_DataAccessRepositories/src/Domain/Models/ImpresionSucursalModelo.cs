@@ -1,6 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 
 namespace Domain.Models
 {
@@ -10,7 +10,7 @@ namespace Domain.Models
 
         public ImpresionSucursal datosImpresionSucursal(long idSucursal)
         {
-            throw new NotImplementedException();
+            return new RepositorioConfiguracion().datosImpresionSucursal(idSucursal, tipoConexion);
         }
     }
 }

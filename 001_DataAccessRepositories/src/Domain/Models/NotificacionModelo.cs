@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -11,12 +12,12 @@ namespace Domain.Models
 
         public void guardar(Notificacion notificacion)
         {
-            throw new NotImplementedException();
+            new RepositorioNotificacion().entityAdd(notificacion, tipoConexion);
         }
 
         public List<Notificacion> notificaciones(DateTime fecha, List<TipoNotificacion> listTipoNotificacion)
         {
-            throw new NotImplementedException();
+            return new RepositorioNotificacion().notificaciones(fecha, listTipoNotificacion, tipoConexion);
         }
     }
 }

@@ -1,6 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 
 namespace Domain.Models
 {
@@ -10,12 +10,12 @@ namespace Domain.Models
 
         public Paquete buscarPaquetePorIdCodigo(long idPaquete, string codigo, bool porCodigo)
         {
-            throw new NotImplementedException();
+            return new RepositorioPaquete().buscarPaquetePorIdCodigo(idPaquete, codigo, porCodigo, tipoConexion);
         }
 
         public void guardaMigradoDescargado(Paquete paquete, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            new RepositorioPaquete().guardarPaquete(paquete, tipoConexion);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -32,12 +33,26 @@ namespace Domain.Models
 
         public Producto productoPorId(long idProducto, long idSucursal)
         {
-            throw new NotImplementedException();
+            return new RepositorioProducto().productoPorId(idProducto, idSucursal, tipoConexion);
         }
 
+        /// <summary>
+        /// The sale line of a code as typed: "CODE" for one piece or "NxCODE" (x or X) for N pieces;
+        /// the code is an internal code or a barcode. Null when no active product has it.
+        /// </summary>
         public ProductoVenta productoVenta(string codigoInterno)
         {
-            throw new NotImplementedException();
+            string codigo = (codigoInterno ?? "").Trim();
+            int cantidad = 1;
+            int separador = codigo.IndexOfAny(new[] { 'x', 'X' });
+            if (separador > 0 && int.TryParse(codigo.Substring(0, separador), out int n) && n > 0)
+            {
+                cantidad = n;
+                codigo = codigo.Substring(separador + 1).Trim();
+            }
+            RepositorioProducto repositorioProducto = new RepositorioProducto();
+            long idProducto = repositorioProducto.buscarIdProducto(codigo, tipoConexion);
+            return idProducto == 0 ? null : repositorioProducto.productoVenta(idProducto, cantidad, tipoConexion);
         }
 
         public void subirImagen(long idProducto)

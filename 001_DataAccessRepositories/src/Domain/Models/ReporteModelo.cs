@@ -1,5 +1,6 @@
 using Common.Objetos;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -46,7 +47,7 @@ namespace Domain.Models
 
         public IEnumerable<NotificacionDTO> reporteNotificaciones(bool folioRojoRemision, bool folioRojoTraspaso)
         {
-            throw new NotImplementedException();
+            return new RepositorioReporte().reporteNotificaciones(folioRojoRemision, folioRojoTraspaso, tipoConexion);
         }
 
         public ReporteDTO reportePedidosChofer(ReporteDTO reporteDTO)

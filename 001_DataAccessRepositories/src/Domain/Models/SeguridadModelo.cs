@@ -1,5 +1,5 @@
+using Common.Cache;
 using Common.ValueObjects;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -9,9 +9,24 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>
+        /// Enables each control under panelBotones whose Tag is a permission code the user has (or a
+        /// code of UsuarioLoginCache.listaMenuSiempreActivos) and disables the other tagged ones.
+        /// </summary>
         public void activarControles(Control panelBotones, List<string> permisos)
         {
-            throw new NotImplementedException();
+            foreach (Control control in panelBotones.Controls)
+            {
+                string codigo = control.Tag as string;
+                if (!string.IsNullOrEmpty(codigo))
+                {
+                    control.Enabled = permisos.Contains(codigo) || (UsuarioLoginCache.listaMenuSiempreActivos != null && UsuarioLoginCache.listaMenuSiempreActivos.Contains(codigo));
+                }
+                if (control.HasChildren)
+                {
+                    activarControles(control, permisos);
+                }
+            }
         }
     }
 }

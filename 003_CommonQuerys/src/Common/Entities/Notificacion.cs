@@ -16,6 +16,7 @@ namespace Common.Entities
         public EstatusNotificacion estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
+        public long idNotificacion { get; set; }
         public DateTime finVigencia { get; set; }
         public DateTime inicioVigencia { get; set; }
         public string mensaje { get; set; }

@@ -32,6 +32,8 @@ namespace Common.Objetos
         public const string COMERCIAL_CONCEPTO = "admConceptos";
         public const string COMERCIAL_DOCUMENTO = "admDocumentos";
         public const string COMERCIAL_FOLIOS_DIGITALES = "admFoliosDigitales";
+        public const string CONFIGURACION_IMPRESORAS = "configuracionimpresoras";
+        public const string CONFIGURACION_SUCURSAL = "configuracionsucursal";
         public const string CONTPAQI_CONFIGURACION = "contpaqiconfiguracion";
         public const string CONTPAQI_DOCUMENTO = "contpaqidocumento";
         public const string CONTPAQI_FOLIO = "contpaqifolio";
@@ -44,6 +46,7 @@ namespace Common.Objetos
         public const string EMPLEADO_AREA = "empleadoarea";
         public const string EMPLEADO_CLIENTE = "empleadocliente";
         public const string ENVIO = "envio";
+        public const string EQUIPO = "equipo";
         public const string ESTADO = "estado";
         public const string FALTANTE = "faltante";
         public const string FLUJO_REMISION = "flujoremision";
@@ -59,6 +62,7 @@ namespace Common.Objetos
         public const string NOMINA = "nomina";
         public const string NOMINA_CONCEPTO = "conceptonomina";
         public const string NOMINA_MOVIMIENTO = "movimientonomina";
+        public const string NOTIFICACION = "notificacion";
         public const string ORDEN = "orden";
         public const string PAGO = "pago";
         public const string PAGO_CONSOLIDADO = "pagoconsolidado";
@@ -66,6 +70,7 @@ namespace Common.Objetos
         public const string PAIS = "pais";
         public const string PAQUETE = "paquete";
         public const string PARAMETRO_GENERAL = "parametrogeneral";
+        public const string PERMISO_USUARIO = "permisousuario";
         public const string PERSONA = "persona";
         public const string PRODUCTO = "producto";
         public const string PRODUCTO_ADQUISICION = "productoadquisicion";
@@ -74,6 +79,7 @@ namespace Common.Objetos
         public const string PRODUCTO_ENVIO = "productoenvio";
         public const string PRODUCTO_ORDEN = "productoorden";
         public const string PRODUCTO_PAGO_LIQUIDACION = "productopagoliquidacion";
+        public const string PRODUCTO_PAQUETE = "productopaquete";
         public const string PRODUCTO_REMISION = "productoremision";
         public const string PRODUCTO_RENTA = "productorenta";
         public const string PRODUCTO_SUCURSAL = "productosucursal";
@@ -100,11 +106,13 @@ namespace Common.Objetos
         public const string SUCURSAL = "sucursal";
         public const string TELEFONO = "telefono";
         public const string TICKET = "ticket";
+        public const string TIPO_EQUIPO = "tipoequipo";
         public const string TRASPASO = "traspaso";
         public const string UBICACION = "ubicacion";
         public const string UNIDAD_COMPRA = "unidadcompra";
         public const string UNIFORME = "uniforme";
         public const string USO_INTERNO = "usointerno";
+        public const string USUARIO = "usuario";
         public const string VALE = "vale";
         public const string VALIDACION_REMISION_SUCURSAL = "validacionremisionsucursal";
         public const string VENTA_ATIPICA = "ventaatipica";

@@ -1,0 +1,91 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioUsuarioTests
+    {
+        public RepositorioUsuarioTests()
+        {
+            BaseDatos.Preparar("usuario", "permisousuario", "sucursal", "configuracionsucursal", "estado");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, abreviatura, descripcion, idEstado) values (1,'MTZ','MATRIZ',15),(2,'NTE','NORTE',15)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into estado (idEstado, descripcion) values (15,'MEXICO')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into configuracionsucursal (idSucursal, codigo, valor) values (1,'impresionTicket1','MATRIZ CENTRO'),(2,'impresionTicket1','NORTE')");
+        }
+
+        /// <summary>db/crear_usuario.sh, as the README has the first user made.</summary>
+        private static void crearUsuario(params string[] argumentos)
+        {
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "db", "crear_usuario.sh"));
+            ProcessStartInfo inicio = new ProcessStartInfo("bash", "\"" + script + "\" -b prueba_sucursal " + string.Join(" ", argumentos)) { UseShellExecute = false };
+            using (Process proceso = Process.Start(inicio))
+            {
+                proceso.WaitForExit();
+                Assert.Equal(0, proceso.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void elUsuarioDelScriptIniciaSesionConSusPermisosYLaSucursalDelEquipo()
+        {
+            crearUsuario("CAJERO", "clave1", "MNU_VENT_TABLERO", "VEN_PRI_ENVIOS");
+
+            Assert.True(new UsuarioModelo().iniciarSesion("CAJERO", "clave1"));
+            Assert.True(UsuarioLoginCache.logged);
+            Assert.Equal("CAJERO", UsuarioLoginCache.username);
+            Assert.Equal(new[] { "MNU_VENT_TABLERO", "VEN_PRI_ENVIOS" }, UsuarioLoginCache.permisos);
+            Assert.Equal(1, UsuarioLoginCache.sucursalActual.idSucursal);
+            Assert.Equal("MATRIZ", UsuarioLoginCache.sucursalActual.descripcion);
+            Assert.Equal("MEXICO", UsuarioLoginCache.sucursalActual.estado.descripcion);
+            Assert.Equal("MATRIZ CENTRO", UsuarioLoginCache.sucursalActual.configuracion.valoresConfiguracion["impresionTicket1"]);
+        }
+
+        [Fact]
+        public void unaClaveEquivocadaUnUsuarioInexistenteOInactivoNoEntran()
+        {
+            crearUsuario("CAJERO", "clave1");
+            UsuarioModelo modelo = new UsuarioModelo();
+            Assert.NotEmpty(modelo.login("CAJERO", "clave1").permisos);
+            Assert.Null(modelo.login("CAJERO", "clave2"));
+            Assert.Null(modelo.login("NADIE", "clave1"));
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update usuario set estatus=0");
+            Assert.Null(modelo.login("CAJERO", "clave1"));
+        }
+
+        [Fact]
+        public void cambiarLaClaveExigeLaActualYDejaEntrarSoloConLaNueva()
+        {
+            crearUsuario("CAJERO", "clave1", "VEN_REM_PAGAR");
+            UsuarioModelo modelo = new UsuarioModelo();
+            Assert.False(modelo.cambiarPassword("CAJERO", "otra", "clave2"));
+            Assert.True(modelo.cambiarPassword("CAJERO", "clave1", "clave2"));
+            Assert.Null(modelo.login("CAJERO", "clave1"));
+            Assert.NotNull(modelo.login("CAJERO", "clave2"));
+        }
+
+        [Fact]
+        public void unUsuarioGuardadoSeCopiaALaCentralConSuClaveYPermisos()
+        {
+            UsuarioModelo local = new UsuarioModelo();
+            long id = local.guardar(new Usuario { username = "VENDEDOR", nombre = "JUAN", atiende = "JUAN P", idSucursal = 1, permisos = { "VEN_REM_PAGAR" } }, "secreta");
+            Assert.StartsWith("14", id.ToString());
+
+            Usuario usuario = local.usuarioPorId(id);
+            UsuarioModelo central = new UsuarioModelo { tipoConexion = TipoConexion.INTERNET };
+            central.guardaMigradoDescargado(usuario, TipoMovimiento.INSERTAR);
+            usuario.permisos.Add("VEN_TRAS_F_ROJO");
+            central.guardaMigradoDescargado(usuario, TipoMovimiento.ACTUALIZACION);
+
+            Usuario copia = central.usuarioPorId(id);
+            Assert.Equal("JUAN P", copia.atiende);
+            Assert.Equal(new[] { "VEN_REM_PAGAR", "VEN_TRAS_F_ROJO" }, copia.permisos);
+            Assert.Equal(usuario.password, copia.password);
+        }
+    }
+}
