@@ -174,6 +174,7 @@ namespace Pruebas
             Assert.Equal("Materiales Sur", listado.nombre);
             Assert.Equal("Si", listado.timbrado);
 
+            System.Threading.Thread.Sleep(15); // ids carry hundredths of a second
             Documento consolidado = documento(TipoElemento.CONSOLIDADO, 0);
             consolidado.elementos = new List<ElementoFactura> { new ElementoFactura { idElemento = 600, tipoElemento = TipoElemento.REMISION, fechaElemento = DateTime.Today, esPrincipal = 1 } };
             consolidado = repositorio.registrarDocumentoContpaqi(consolidado, TipoConexion.LOCAL);
