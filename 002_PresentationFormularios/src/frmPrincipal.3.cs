@@ -6,10 +6,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Reflection;
-using Presentation.Utils;
 using Squirrel;
 using RestSharp;
-using Presentation.Controles;
 
 namespace Presentation.Formularios
 {

@@ -5,29 +5,16 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Common.AccesoDirecto.Actions;
-using Common.AccesoDirecto.Interfaces;
 using Common.Cache;
 using Domain.Models;
 using Common.Catalogs;
 using Common.Contracts;
 using Common.Entities;
-using Common.Report;
 using Common.Utils;
-using Common.Views;
-using Domain.Services;
-using Presentation.Views.Remisiones;
-using Presentation.Views.Reportes;
 using Squirrel;
-using Presentation.Views;
 using Presentation.Properties;
-using Common.Documents;
-using Presentation.Documents;
 using RestSharp;
-using Domain.Xml.QnaDocFac;
 using Common.ValueObjects;
-using Presentation.Views.Catalogos;
-using Presentation.Views.Taller;
 
 namespace Presentation.Formularios
 {
@@ -685,6 +672,7 @@ namespace Presentation.Formularios
                 //estas 3 lineas hacen que el formulario se acomode dentro del contenedor
                 frm.TopLevel = false;
                 frm.Dock = DockStyle.Fill;
+                panelFormularios.Controls.Add(frm);
                 if (frm.Name.Equals("frmTickets"))
                 {
                     // The Tickets form becomes the opener, which later receives the sign-in and

@@ -1,10 +1,7 @@
 using Common;
-using Common.ClasesImpresion;
-using Common.Constantes;
 using Common.Contracts;
 using Common.Delegados;
 using Common.Utils;
-using Common.Utils.Mappers;
 using Domain.Models;
 using FontAwesome.Sharp;
 using Presentation.Properties;
