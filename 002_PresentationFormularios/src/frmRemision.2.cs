@@ -3,18 +3,12 @@ using CrystalDecisions.Shared;
 using Common;
 using Common.Cache;
 using Common.Catalogs;
-using Common.Constants;
-using Common.ConstGenerales;
 using Common.Contracts;
 using Common.Entities;
-using Common.Enums;
 using Common.Utils;
 using Common.ValueObjects;
-using Common.Views;
-using Domain.DTO;
 using Domain.Models;
 using Presentation.Informes;
-using Presentation.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -653,7 +647,7 @@ namespace Presentation.Formularios
             return existeProducto;
         }
 
-        public void buscarProducto(string codigoInterno, bool vieneDeCodigo, bool vieneDeRegreso, IncidenciaCliente incidenciaCliente)
+        public void buscarProducto(string codigoInterno, bool vieneDeCodigo, bool vieneDeRegreso, IncidenciaCliente incidenciaCliente = null)
         {
             
             Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
@@ -795,7 +789,7 @@ namespace Presentation.Formularios
             }
         }
 
-        private void validarEnvios(bool calcularTotales)
+        private void validarEnvios(bool calcularTotales = false)
         {
             // Reset first, so every early return below leaves the shipping fee unapplied.
             aplicarFlete = false;

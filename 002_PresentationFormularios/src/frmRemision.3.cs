@@ -2,38 +2,20 @@ using Common.Cache;
 using Common.Catalogs;
 using Common.Contracts;
 using Common.Entities;
-using Common.Entities.Dashboard;
 using Common.Objetos;
 using Common.Utils;
 using CrystalDecisions.Shared;
 using Domain.Models;
-using Domain.Models.Catalogos;
-using GMap.NET.WindowsForms.ToolTips;
-using Presentation.Forms.Corporativo;
-using Presentation.Forms.Utils;
-using Presentation.Formularios.Catalogos;
-using Presentation.Formularios.Catalogos.Tarimas;
-using Presentation.Formularios.Envios;
-using Presentation.Formularios.Ventas;
-using Presentation.Forms;
-using Presentation.Papeletas;
 using Presentation.Reportes;
-using Presentation.Utils;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Common.Objetos.Catalogos;
-using Common.Entities.Correspondencia;
-using Common.ValueObjects.Show;
-using Common.Views;
 using Common.ValueObjects;
 using static Common.Objetos.Parametros;
 using V = Common.Objetos.Parametros.VALIDACION;
 using System.IO;
-using Common.Contracts.Services;
-using Common.Objetos.Proveedores;
 
 namespace Presentation.Formularios
 {
@@ -202,7 +184,7 @@ namespace Presentation.Formularios
             imprimirNuevoFormato(false, false);
         }
 
-        private void imprimirNuevoFormato(bool imprimirPdf, bool montosCeros)
+        private void imprimirNuevoFormato(bool imprimirPdf, bool montosCeros = false)
         {
             try{
                 PrintLayoutSettings printLayoutSettings = new PrintLayoutSettings();
@@ -301,6 +283,12 @@ namespace Presentation.Formularios
         }
 
         
+
+        // Forma con nombres de btnImprimeCeros_Click y btnEnviarPorCorreo_Click: vista = PDF, sin abrir el directorio.
+        private string imprimir(bool vista = false, bool imprimirConMontosAceros = false, bool imprimirPaquete = false, bool esCorreo = false, bool imprimeCeros = false, bool paraPresupuesto = false)
+        {
+            return imprimir(vista, imprimirConMontosAceros || imprimeCeros, false, esCorreo);
+        }
 
         private string imprimir(bool imprimirPdf, bool montosCeros, bool abrirDirectorio, bool enviarCorreo)
         {
@@ -439,7 +427,7 @@ namespace Presentation.Formularios
                     // the session also see it.
                     if (envio != null && envio.tipo == TipoEnvio.INTERCAMBIO_INTERNO)
                     {
-                        impresora1.numeroCopias = NumeroCopias.DOS;
+                        impresora1.numeroCopias = (int)NumeroCopias.DOS;
                     }
 
                     paso.Append("10-Asignación de Impresora");

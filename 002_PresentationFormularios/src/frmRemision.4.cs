@@ -9,27 +9,14 @@ using Type = Common.ValueObjects.Type;
 using Common.Objetos;
 using Domain.Models;
 using Common.Entities;
-using Common.DataAccess;
 using Common.Utils;
 using Common.Cache;
 using Common.Contracts;
-using Common.DataAccess.FileSolution.Common;
-using Common.DataAccess.AccessBase;
-using ClasesSQL;
-using Common.DataAccess.ClassSQLite;
-using Presentation.Interfaces;
-using Common.DataAccess.ClassSqlServer;
-using Common.Enums;
 using CrystalDecisions.Shared;
 using System.Printing;
 using FontAwesome.Sharp;
 using System.Management;
-using Common.MetodosExtension;
-using CircularProgressBar;
-using Common.Seguridad;
 using System.IO.Compression;
-using Common.Contracts.Contratos;
-using GMap.NET;
 
 namespace Presentation.Formularios
 {

@@ -1,12 +1,9 @@
 using Common.Cache;
 using Common.Catalogs;
-using Common.Constants;
 using Common.Contracts;
 using Common.Entities;
-using Common.Printing;
 using Common.Utils;
 using Common.ValueObjects;
-using Domain.Helper;
 using Domain.Models;
 using Presentation.Reportes;
 using System;

@@ -2,19 +2,10 @@ using Common.Cache;
 using Common.Catalogs;
 using Common.Contracts;
 using Common.Entities;
-using Common.Entities.Catalogs;
-using Common.Entities.Inputs;
-using Common.Entities.Operativas;
-using Common.Entities.Others;
 using Common.Objetos;
-using Common.Sockets;
 using Common.Utils;
 using Common.ValueObjects;
 using Domain.Models;
-using Garsalix;
-using PresentationGarsalix.Presentacion;
-using Report.Cr;
-using Service;
 using Squirrel;
 using System;
 using System.Collections.Generic;
@@ -24,14 +15,11 @@ using System.IO;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using static ServicePrinting.ServiceReporting;
 
 namespace Presentation.Formularios
 {
     public partial class frmRemision : Form, IOpenerRegreso, IOpenerRegresoProducto, IOpenerImagenes
     {
-        private TextBox txtTelefono;
-
         private void btnIncidencias_Click(object sender, EventArgs e)
         {
             // Incident rows already in the grid may be removed first, because the incident screen

@@ -9,15 +9,12 @@ using System.Text;
 using System.Windows.Forms;
 using Common.Cache;
 using Common.Catalogs;
-using Common.Constants;
 using Common.Contracts;
 using Common.Entities;
 using Common.Objetos;
 using Common.Utils;
 using Common.ValueObjects;
-using Common.Views;
 using Domain.Models;
-using Presentation.Clases;
 using Presentation.Informes;
 
 namespace Presentation.Formularios
@@ -555,7 +552,7 @@ namespace Presentation.Formularios
         /// collection shipment, whatever tipoEnvio says. Otherwise only the requested type is
         /// considered, and any other type takes the first shipment returned.
         /// </summary>
-        private (bool, bool, string, long, string) validarEnvioExistente(bool mostrarMensaje, TipoEnvio tipoEnvio, bool esCancelar = false)
+        private (bool, bool, string, long, string) validarEnvioExistente(bool mostrarMensaje, TipoEnvio tipoEnvio = TipoEnvio.Frente, bool esCancelar = false)
         {
             EnvioDTO envioDTO = new EnvioDTO
             {
@@ -671,7 +668,7 @@ namespace Presentation.Formularios
 
             // The status is returned as enum text, not the enum value. Callers that compare it
             // must use the same names.
-            return (envioExistente.existe, envioExistente.pagado, envioExistente.estatus.ToString(), envioExistente.idSucursalDestino, envioExistente.idSucursalPago);
+            return (envioExistente.existe, envioExistente.pagado, envioExistente.estatus.ToString(), envioExistente.idSucursalDestino, envioExistente.idSucursalPago.ToString());
         }
 
         /// <summary>

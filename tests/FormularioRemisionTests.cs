@@ -1,0 +1,133 @@
+using Presentation.Formularios;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Pruebas
+{
+    /// <summary>
+    /// frmRemision is six partial files plus the designer: every handler those files have
+    /// (private void x(object, EventArgs-derived)) is subscribed after construction, on the
+    /// control its name says (the form itself for frm* names). Needs a display (Xvfb) under Mono.
+    /// </summary>
+    public class FormularioRemisionTests
+    {
+        private const BindingFlags Instancia = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        [Fact]
+        public void CadaManejadorQuedaSuscritoASuControl()
+        {
+            using (frmRemision forma = new frmRemision())
+            {
+                List<MethodInfo> manejadores = typeof(frmRemision).GetMethods(Instancia | BindingFlags.DeclaredOnly)
+                    .Where(m => m.IsPrivate && m.ReturnType == typeof(void))
+                    .Where(m =>
+                    {
+                        ParameterInfo[] p = m.GetParameters();
+                        return p.Length == 2 && p[0].ParameterType == typeof(object) && typeof(EventArgs).IsAssignableFrom(p[1].ParameterType);
+                    })
+                    .ToList();
+                Assert.True(manejadores.Count >= 59, "manejadores encontrados: " + manejadores.Count);
+
+                Dictionary<Component, HashSet<MethodInfo>> suscritos = new Dictionary<Component, HashSet<MethodInfo>>();
+                foreach (Component componente in componentes(forma))
+                {
+                    suscritos[componente] = new HashSet<MethodInfo>(delegados(componente).Where(d => d.Target == forma).Select(d => d.Method));
+                }
+
+                List<string> sinSuscribir = new List<string>();
+                foreach (MethodInfo manejador in manejadores)
+                {
+                    string nombreControl = manejador.Name.Substring(0, manejador.Name.LastIndexOf('_'));
+                    Component esperado = nombreControl.StartsWith("frm")
+                        ? forma
+                        : typeof(frmRemision).GetField(nombreControl, Instancia)?.GetValue(forma) as Component;
+                    if (esperado == null || !suscritos.ContainsKey(esperado) || !suscritos[esperado].Contains(manejador))
+                    {
+                        sinSuscribir.Add(manejador.Name);
+                    }
+                }
+                Assert.Empty(sinSuscribir);
+                Assert.Equal("frmRemision", forma.Name);
+            }
+        }
+
+        // The form, every control under it and every component field of the form.
+        private static IEnumerable<Component> componentes(frmRemision forma)
+        {
+            HashSet<Component> vistos = new HashSet<Component>();
+            Stack<Control> pendientes = new Stack<Control>();
+            pendientes.Push(forma);
+            while (pendientes.Count > 0)
+            {
+                Control control = pendientes.Pop();
+                if (!vistos.Add(control))
+                    continue;
+                foreach (Control hijo in control.Controls)
+                    pendientes.Push(hijo);
+            }
+            foreach (FieldInfo campo in typeof(frmRemision).GetFields(Instancia | BindingFlags.DeclaredOnly))
+            {
+                if (campo.GetValue(forma) is Component componente)
+                    vistos.Add(componente);
+            }
+            return vistos;
+        }
+
+        // Every delegate a component holds: its delegate fields and whatever its protected Events list
+        // keeps (read structurally, so it works with both the .NET and the Mono implementations).
+        private static IEnumerable<Delegate> delegados(Component componente)
+        {
+            List<Delegate> encontrados = new List<Delegate>();
+            for (Type tipo = componente.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                foreach (FieldInfo campo in tipo.GetFields(Instancia | BindingFlags.DeclaredOnly))
+                {
+                    if (typeof(Delegate).IsAssignableFrom(campo.FieldType) && campo.GetValue(componente) is Delegate d)
+                        encontrados.AddRange(d.GetInvocationList());
+                }
+            }
+            object eventos = typeof(Component).GetProperty("Events", Instancia).GetValue(componente, null);
+            recorrer(eventos, encontrados, new HashSet<object>(new Referencia()), 0);
+            return encontrados;
+        }
+
+        private static void recorrer(object valor, List<Delegate> encontrados, HashSet<object> vistos, int profundidad)
+        {
+            if (valor == null || profundidad > 2000 || valor is Component || valor is string || valor is Type || valor is MemberInfo)
+                return;
+            if (valor is Delegate d)
+            {
+                encontrados.AddRange(d.GetInvocationList());
+                return;
+            }
+            Type tipo = valor.GetType();
+            if (tipo.IsPrimitive || tipo.IsEnum || (!tipo.IsValueType && !vistos.Add(valor)))
+                return;
+            if (valor is Array arreglo)
+            {
+                foreach (object elemento in arreglo)
+                    recorrer(elemento, encontrados, vistos, profundidad + 1);
+                return;
+            }
+            for (Type t = tipo; t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (FieldInfo campo in t.GetFields(Instancia | BindingFlags.DeclaredOnly))
+                {
+                    if (!campo.FieldType.IsPrimitive)
+                        recorrer(campo.GetValue(valor), encontrados, vistos, profundidad + 1);
+                }
+            }
+        }
+
+        private class Referencia : IEqualityComparer<object>
+        {
+            public new bool Equals(object x, object y) { return ReferenceEquals(x, y); }
+            public int GetHashCode(object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
+        }
+    }
+}
