@@ -11,7 +11,6 @@ using Domain;
 using Domain.Models;
 using Newtonsoft.Json;
 using Common.FacturacionCommon;
-using Common.Views;
 using Common.Response;
 using Common.Contpaqi;
 using System.IO;

@@ -5,8 +5,6 @@ using Common.Objetos;
 using Common.Utils;
 using Common.ValueObjects;
 using Domain.Models;
-using PresentationGarsalix.Formularios.Clientes;
-using PresentationGarsalix.Formularios.CXC;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
-using Common.ExceptionControl;
 using Common.Objetos;
 using Common.Utils;
 using Common.ValueObjects;

@@ -1,7 +1,6 @@
 using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
-using Common.Informes;
 using Common.ValueObjects;
 using Domain.Models;
 using Presentation.Informes;

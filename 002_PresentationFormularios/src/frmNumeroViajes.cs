@@ -1,7 +1,6 @@
 using Common.Cache;
 using Common.Entities;
 using Common.Objetos;
-using Common.Properties;
 using Common.Utils;
 using Common.ValueObjects;
 using Domain.Models;

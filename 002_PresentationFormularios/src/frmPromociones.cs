@@ -2,7 +2,6 @@ using Common.Cache;
 using Common.Entities;
 using Common.Utils;
 using Common.ValueObjects;
-using Common.Views;
 using Domain.Models;
 using System;
 using System.Collections.Generic;

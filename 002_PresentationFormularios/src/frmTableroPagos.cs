@@ -4,7 +4,6 @@ using Common.Entities;
 using Common.Objetos;
 using Common.Utils;
 using Domain.Models;
-using Presentation.CustomControls;
 using Presentation.Properties;
 using System;
 using System.Collections.Generic;

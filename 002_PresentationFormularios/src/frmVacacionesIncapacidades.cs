@@ -10,7 +10,6 @@ namespace Presentation.Formularios
     using Common.Cache;
     using Common.ValueObjects;
     using Common.Objetos;
-    using Microsoft.Reporting.WinForms;
     using System.Data;
     using System.Drawing;
 

@@ -12,5 +12,6 @@ namespace Common.Catalogs
     public class CatalogoGenerico
     {
         public long idCatalogoGenerico { get; set; }
+        public string descripcion { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace Common.Catalogs
     public class CatalogoModoEnvio
     {
         public int idModoEnvio { get; set; }
+        public string descripcion { get; set; }
+        public string leyendaModoEnvio { get; set; }
     }
 }

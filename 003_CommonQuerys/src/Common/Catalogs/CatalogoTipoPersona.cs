@@ -12,5 +12,6 @@ namespace Common.Catalogs
     public class CatalogoTipoPersona
     {
         public string tipoPersona { get; set; }
+        public string descripcion { get; set; }
     }
 }

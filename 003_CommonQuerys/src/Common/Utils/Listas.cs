@@ -1,6 +1,8 @@
 using Common.Catalogs;
+using Common.Entities;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 
 namespace Common.Utils
 {
@@ -25,6 +27,88 @@ namespace Common.Utils
                 }
             }
             return conexiones;
+        }
+        /// <summary>The branches of the connection catalog, but the central one (appSetting idSucursalInternet).</summary>
+        public static List<CatalogoGenerico> catalogoSucursales()
+        {
+            long idSucursalInternet;
+            long.TryParse(ConfigurationManager.AppSettings["idSucursalInternet"], out idSucursalInternet);
+            return catalogoConexiones().Where(c => c.idSucursal != idSucursalInternet)
+                .Select(c => new CatalogoGenerico { idCatalogoGenerico = c.idSucursal, descripcion = "SUCURSAL " + c.idSucursal }).ToList();
+        }
+
+        /// <summary>Payment modes of a shipment (envio.modoEnvio), as ConsultaEnvios names them.</summary>
+        public static List<CatalogoModoEnvio> catalogoModoEnvio()
+        {
+            return new List<CatalogoModoEnvio>
+            {
+                new CatalogoModoEnvio { idModoEnvio = 1, descripcion = "Por Cobrar", leyendaModoEnvio = "COBRAR AL ENTREGAR" },
+                new CatalogoModoEnvio { idModoEnvio = 2, descripcion = "Pago Parcial", leyendaModoEnvio = "COBRAR EL RESTANTE AL ENTREGAR" },
+                new CatalogoModoEnvio { idModoEnvio = 3, descripcion = "Pagado", leyendaModoEnvio = "PAGADO" },
+                new CatalogoModoEnvio { idModoEnvio = 4, descripcion = "Firma", leyendaModoEnvio = "ENTREGAR CONTRA FIRMA" }
+            };
+        }
+
+        /// <summary>Kinds of person (persona.tipoPersona).</summary>
+        public static List<CatalogoTipoPersona> catalogoTipoPersona()
+        {
+            return new List<CatalogoTipoPersona>
+            {
+                new CatalogoTipoPersona { tipoPersona = "F", descripcion = "FÍSICA" },
+                new CatalogoTipoPersona { tipoPersona = "M", descripcion = "MORAL" }
+            };
+        }
+
+        /// <summary>Kinds of remission (remision.tipo), as frmConvertir offers them.</summary>
+        public static List<CatalogoTipoRemision> catalogoTipoRemision()
+        {
+            return new List<CatalogoTipoRemision>
+            {
+                new CatalogoTipoRemision { idTipo = 1, descripcion = "PEDIDO" },
+                new CatalogoTipoRemision { idTipo = 2, descripcion = "CRÉDITO" },
+                new CatalogoTipoRemision { idTipo = 3, descripcion = "NOTA SIN ENVÍO" }
+            };
+        }
+
+        /// <summary>Consumption concepts approved when they are registered: sales and cash cuts.</summary>
+        public static List<string> conceptosAprobados()
+        {
+            return new List<string> { ConceptoNomina.CONCEPTO_VENTA, ConceptoNomina.CONCEPTO_CORTE_CAJA };
+        }
+
+        /// <summary>Payroll concepts whose amount may change once the payroll was downloaded: absences.</summary>
+        public static List<string> conceptosModificarMonto()
+        {
+            return new List<string> { ConceptoNomina.FALTA_AUTORIZADA, ConceptoNomina.FALTA_REGISTRO };
+        }
+
+        /// <summary>Payroll concepts that apply to one week only (no period of weeks).</summary>
+        public static List<string> conceptosSinPeriodos()
+        {
+            return new List<string> { ConceptoNomina.FALTA_AUTORIZADA, ConceptoNomina.FALTA_REGISTRO, ConceptoNomina.RETARDO };
+        }
+
+        /// <summary>Payroll concepts allowed once a week.</summary>
+        public static List<string> conceptosUnicosPorSemana()
+        {
+            return new List<string> { ConceptoNomina.RETARDO };
+        }
+
+        /// <summary>Payment methods whose payments may not exceed the total.</summary>
+        public static List<int> formasPagoValidacionExcedente()
+        {
+            return new List<int> { (int)FormasPagoEnum.Vale };
+        }
+
+        /// <summary>Codes of the shipping products: normal, Sunday and express.</summary>
+        public static List<string> productosEnvio()
+        {
+            return new List<string> { "999999", "9999999", "99999999" };
+        }
+
+        public static List<string> versionCFDI()
+        {
+            return new List<string> { "4.0" };
         }
     }
 }

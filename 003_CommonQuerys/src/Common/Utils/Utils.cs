@@ -1,9 +1,15 @@
 using ClosedXML.Excel;
+using Common.Cache;
 using Common.Entities;
+using Common.Objetos;
+using Common.ValueObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Configuration;
 using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -270,6 +276,281 @@ namespace Common.Utils
                 agregarHoja(libro, nombreHojaPrecios, tabla, false);
                 return guardar(libro, nombreArchivo);
             }
+        }
+        #endregion
+        #region generales
+        private const double TASA_IVA = 0.16;
+        private static readonly CultureInfo culturaMx = new CultureInfo("es-MX");
+
+        /// <summary>Folder of the update feed, from the appSetting carpetaActualizaciones.</summary>
+        public static string CARPETA_ACTUALIZACION
+        {
+            get { return ConfigurationManager.AppSettings["carpetaActualizaciones"] ?? ""; }
+        }
+
+        /// <summary>Prefix of the update feed (appSetting urlActualizaciones; empty when the feed is a local folder).</summary>
+        public static string URL_ACTUALIZACIONES
+        {
+            get { return ConfigurationManager.AppSettings["urlActualizaciones"] ?? ""; }
+        }
+
+        /// <summary>Title suffix naming the database server of this branch.</summary>
+        public static string CONEXION
+        {
+            get
+            {
+                long idSucursal;
+                long.TryParse(ConfigurationManager.AppSettings["idSucursal"], out idSucursal);
+                return " - [" + Mensajes.getServerName(idSucursal) + "]";
+            }
+        }
+
+        /// <summary>The enum member named value (exact name first, then ignoring case).</summary>
+        public static T ParseEnum<T>(this string value)
+        {
+            value = (value ?? "").Trim();
+            if (Enum.IsDefined(typeof(T), value))
+                return (T)Enum.Parse(typeof(T), value);
+            return (T)Enum.Parse(typeof(T), value, true);
+        }
+
+        /// <summary>KeyPress handler that lets through digits and control keys only.</summary>
+        public static void soloNumeros(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+        }
+
+        /// <summary>KeyPress handler that lets through digits, control keys and one decimal point.</summary>
+        public static void soloNumerosDecimal(object sender, KeyPressEventArgs e)
+        {
+            if (char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar))
+            {
+                e.Handled = false;
+                return;
+            }
+            TextBox texto = sender as TextBox;
+            e.Handled = e.KeyChar != '.' || (texto != null && texto.Text.Replace(texto.SelectedText, "").Contains("."));
+        }
+
+        public static bool IsMailValid(string correo)
+        {
+            if (string.IsNullOrWhiteSpace(correo))
+                return false;
+            try
+            {
+                return new MailAddress(correo).Address == correo.Trim();
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Whether the day of fecha lies between the days of fechaInicio and fechaFin, both included.</summary>
+        public static bool isBetweenDate(DateTime fecha, DateTime fechaInicio, DateTime fechaFin)
+        {
+            return fecha.Date >= fechaInicio.Date && fecha.Date <= fechaFin.Date;
+        }
+
+        /// <summary>
+        /// The payroll week holding fecha: it runs from Thursday to Wednesday, the day the cash cut is made.
+        /// fecha.AddDays(atras) is its first day and fecha.AddDays(adelante) its last.
+        /// </summary>
+        public static ProcesoDiasPeriodoNomina periodoNominaCalcular(DateTime fecha)
+        {
+            int adelante = ((int)DayOfWeek.Wednesday - (int)fecha.DayOfWeek + 7) % 7;
+            return new ProcesoDiasPeriodoNomina { fecha = fecha.Date, adelante = adelante, atras = adelante - 6 };
+        }
+
+        /// <summary>Amount in Spanish words, e.g. 1250.5 gives "UN MIL DOSCIENTOS CINCUENTA PESOS 50/100 M.N.".</summary>
+        public static string NumeroALetras(decimal numero)
+        {
+            numero = Math.Round(Math.Abs(numero), 2);
+            long entero = (long)Math.Truncate(numero);
+            int centavos = (int)((numero - entero) * 100);
+            string letras = entero == 0 ? "CERO" : enLetras(entero);
+            return string.Format("{0} {1} {2:00}/100 M.N.", letras, entero == 1 ? "PESO" : "PESOS", centavos);
+        }
+
+        private static string enLetras(long n)
+        {
+            string[] unidades = { "", "UN", "DOS", "TRES", "CUATRO", "CINCO", "SEIS", "SIETE", "OCHO", "NUEVE", "DIEZ", "ONCE", "DOCE", "TRECE", "CATORCE", "QUINCE", "DIECISEIS", "DIECISIETE", "DIECIOCHO", "DIECINUEVE", "VEINTE", "VEINTIUN", "VEINTIDOS", "VEINTITRES", "VEINTICUATRO", "VEINTICINCO", "VEINTISEIS", "VEINTISIETE", "VEINTIOCHO", "VEINTINUEVE" };
+            string[] decenas = { "", "", "", "TREINTA", "CUARENTA", "CINCUENTA", "SESENTA", "SETENTA", "OCHENTA", "NOVENTA" };
+            string[] centenas = { "", "CIENTO", "DOSCIENTOS", "TRESCIENTOS", "CUATROCIENTOS", "QUINIENTOS", "SEISCIENTOS", "SETECIENTOS", "OCHOCIENTOS", "NOVECIENTOS" };
+            if (n >= 1000000)
+            {
+                long millones = n / 1000000;
+                string texto = millones == 1 ? "UN MILLON" : enLetras(millones) + " MILLONES";
+                return n % 1000000 == 0 ? texto : texto + " " + enLetras(n % 1000000);
+            }
+            if (n >= 1000)
+            {
+                string texto = enLetras(n / 1000) + " MIL";
+                return n % 1000 == 0 ? texto : texto + " " + enLetras(n % 1000);
+            }
+            if (n >= 100)
+            {
+                if (n == 100)
+                    return "CIEN";
+                return n % 100 == 0 ? centenas[n / 100] : centenas[n / 100] + " " + enLetras(n % 100);
+            }
+            if (n < 30)
+                return unidades[n];
+            return n % 10 == 0 ? decenas[n / 10] : decenas[n / 10] + " Y " + unidades[n % 10];
+        }
+        #endregion
+
+        #region ventas
+        /// <summary>
+        /// Recomputes a product row after its quantity or price changed: importe = cantidad × precio and,
+        /// when calcularIva and the row carries IVA, the IVA included in that importe.
+        /// </summary>
+        public static void cambiarImporte(DataGridViewRow fila, int colCantidad, int colPrecio, int colIva, int colImporte, bool calcularIva = true)
+        {
+            if (fila == null)
+                return;
+            double cantidad = numero(fila.Cells[colCantidad].Value);
+            double precio = numero(fila.Cells[colPrecio].Value);
+            double importe = Math.Round(cantidad * precio, 2);
+            fila.Cells[colImporte].Value = importe.ToString("N2");
+            if (calcularIva && numero(fila.Cells[colIva].Value) != 0)
+                fila.Cells[colIva].Value = Math.Round(importe - importe / (1 + TASA_IVA), 2).ToString("N2");
+        }
+
+        /// <summary>
+        /// Sums the grid into the total boxes: the importe column (prices include IVA), the IVA column before
+        /// it and, when colDescuento is not negative, the discount column. Boxes passed as null are skipped.
+        /// </summary>
+        public static void calcularTotales(DataGridView productos, int colImporte, TextBox iva, TextBox subtotal, TextBox total, TextBox descuento, int colDescuento)
+        {
+            double sumaImporte = 0, sumaIva = 0, sumaDescuento = 0;
+            foreach (DataGridViewRow fila in productos.Rows)
+            {
+                if (fila.IsNewRow)
+                    continue;
+                sumaImporte += numero(fila.Cells[colImporte].Value);
+                if (colImporte > 0)
+                    sumaIva += numero(fila.Cells[colImporte - 1].Value);
+                if (colDescuento >= 0)
+                    sumaDescuento += numero(fila.Cells[colDescuento].Value);
+            }
+            if (iva != null)
+                iva.Text = sumaIva.ToString("N2");
+            if (subtotal != null)
+                subtotal.Text = (sumaImporte - sumaIva).ToString("N2");
+            if (total != null)
+                total.Text = sumaImporte.ToString("N2");
+            if (descuento != null)
+                descuento.Text = sumaDescuento.ToString("N2");
+        }
+
+        private static double numero(object valor)
+        {
+            double resultado;
+            return valor != null && double.TryParse(valor.ToString(), out resultado) ? resultado : 0;
+        }
+
+        /// <summary>Whether a shipping product (Listas.productosEnvio) is among the rows (code in column 1).</summary>
+        public static bool remisionTieneEnvio(DataGridView productos)
+        {
+            foreach (DataGridViewRow fila in productos.Rows)
+            {
+                if (!fila.IsNewRow && fila.Cells[1].Value != null && Listas.productosEnvio().Contains(fila.Cells[1].Value.ToString().Trim()))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Moves the grid selection one row down (esDerecha) or up, enables the two buttons as far as rows
+        /// remain, and returns the id (column 0) of the row now selected, or 0 when the grid is empty.
+        /// </summary>
+        public static long seleccionarRegistroGrid(DataGridView productos, bool esDerecha, Control adelante, Control atras)
+        {
+            if (productos.Rows.Count == 0)
+                return 0;
+            int indice = productos.CurrentRow == null ? 0 : productos.CurrentRow.Index + (esDerecha ? 1 : -1);
+            indice = Math.Max(0, Math.Min(productos.Rows.Count - 1, indice));
+            productos.ClearSelection();
+            productos.CurrentCell = productos.Rows[indice].Cells[productos.CurrentCell != null ? productos.CurrentCell.ColumnIndex : 0];
+            productos.Rows[indice].Selected = true;
+            if (adelante != null)
+                adelante.Enabled = indice < productos.Rows.Count - 1;
+            if (atras != null)
+                atras.Enabled = indice > 0;
+            long id;
+            return productos.Rows[indice].Cells[0].Value != null && long.TryParse(productos.Rows[indice].Cells[0].Value.ToString(), out id) ? id : 0;
+        }
+
+        /// <summary>
+        /// Writes the delivery day into the comments: "ENTREGA LUNES 05/02/2024", with EXPRESS and TRANSFERENCIA
+        /// when those apply. The text written last is kept in diaEntregaRemision so a new date replaces it;
+        /// while the form is being cleared the comments start empty.
+        /// </summary>
+        public static void diaSemanaString(DateTime fechaEntrega, bool escribirComentario, bool envioExpress, bool transferencia, TextBox comentarios, ref string diaEntregaRemision, bool limpiandoDatos)
+        {
+            string texto = string.Format("ENTREGA {0} {1}", fechaEntrega.ToString("dddd", culturaMx).ToUpper(culturaMx), fechaEntrega.ToString("dd/MM/yyyy"));
+            if (envioExpress)
+                texto += " EXPRESS";
+            if (transferencia)
+                texto += " TRANSFERENCIA";
+            if (!escribirComentario || comentarios == null)
+            {
+                diaEntregaRemision = texto;
+                return;
+            }
+            string actual = limpiandoDatos ? "" : comentarios.Text;
+            if (!string.IsNullOrEmpty(diaEntregaRemision) && actual.Contains(diaEntregaRemision))
+                actual = actual.Replace(diaEntregaRemision, texto);
+            else
+                actual = actual.Trim().Length > 0 ? texto + " " + actual.Trim() : texto;
+            comentarios.Text = actual;
+            diaEntregaRemision = texto;
+        }
+
+        public static void pintarEstatus(EstatusVentas estatus, Label etiqueta, bool impreso)
+        {
+            pintarEstatus(estatus, etiqueta, impreso, false, "", null);
+        }
+
+        public static void pintarEstatus(EstatusVentas estatus, Label etiqueta, bool impreso, bool pagoOtraSucursal)
+        {
+            pintarEstatus(estatus, etiqueta, impreso, pagoOtraSucursal, "", null);
+        }
+
+        /// <summary>
+        /// Shows the status of a sale in the label, with its color and "IMPRESO" when printed. With
+        /// pagoOtraSucursal the sale is paid in the branch named sucursal, so the label says so and the pay
+        /// button is disabled.
+        /// </summary>
+        public static void pintarEstatus(EstatusVentas estatus, Label etiqueta, bool impreso, bool pagoOtraSucursal, string sucursal, Button pagar)
+        {
+            if (etiqueta == null)
+                return;
+            string texto;
+            Color color;
+            switch (estatus)
+            {
+                case EstatusVentas.CANCELADO: texto = "CANCELADO"; color = Color.DarkRed; break;
+                case EstatusVentas.PAGADO: texto = "PAGADO"; color = Color.MediumSeaGreen; break;
+                case EstatusVentas.PagadoParcial: texto = "PAGO PARCIAL"; color = Color.DarkOrange; break;
+                case EstatusVentas.REMISION: texto = "REMISIONADO"; color = Color.RoyalBlue; break;
+                case EstatusVentas.CONFIRMADO: texto = "CONFIRMADO"; color = Color.SteelBlue; break;
+                case EstatusVentas.MATERIAL_FINANCIADO: texto = "MATERIAL FINANCIADO"; color = Color.DarkViolet; break;
+                case EstatusVentas.Pendiente: texto = "PENDIENTE"; color = Color.DarkGoldenrod; break;
+                default: texto = ""; color = etiqueta.ForeColor; break;
+            }
+            if (impreso && texto.Length > 0)
+                texto += " - IMPRESO";
+            if (pagoOtraSucursal)
+            {
+                texto += " - PAGO EN " + (sucursal ?? "").ToUpper();
+                if (pagar != null)
+                    pagar.Enabled = false;
+            }
+            etiqueta.Text = texto;
+            etiqueta.ForeColor = color;
+            etiqueta.Visible = texto.Length > 0;
         }
         #endregion
     }
