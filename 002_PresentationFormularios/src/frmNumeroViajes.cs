@@ -688,7 +688,7 @@ namespace Presentation.Formularios
                     foreach (int item in paginasImprimir)
                     {
                         errores.Append(string.Format("03-Impresion hoja {0} - ",item));
-                        impresionDocumento.PrintToPrinter(config.numeroCopias, true, item, item);
+                        impresionDocumento.PrintToPrinter((int)config.numeroCopias, true, item, item);
                     }
                     // The print counter is increased locally before the stored count is updated.
                     traspaso.numeroImpresion += 1;
@@ -1107,7 +1107,7 @@ namespace Presentation.Formularios
                             foreach (int item in remision.productosRemision.Select(x => x.agrupadorPagina).Distinct().ToList())
                             {
                                 errores.Append(string.Format("12-Impresión {0} de {1}", item, config.numeroCopias));
-                                impresionDocumento.PrintToPrinter(config.numeroCopias, true, item, item);
+                                impresionDocumento.PrintToPrinter((int)config.numeroCopias, true, item, item);
                             }
                     #endregion
                     // The stored print count is updated only for remissions that already have a

@@ -8,7 +8,7 @@ using System.Data;
 
 namespace Domain.Models
 {
-    public class EnvioModelo
+    public class EnvioModelo : ModoConexion
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 

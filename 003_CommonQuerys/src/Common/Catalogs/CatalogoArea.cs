@@ -12,7 +12,7 @@ namespace Common.Catalogs
     public class CatalogoArea
     {
         public string descripcion { get; set; }
-        public int idArea { get; set; }
+        public long idArea { get; set; }
         public bool seleccionado { get; set; }
     }
 }

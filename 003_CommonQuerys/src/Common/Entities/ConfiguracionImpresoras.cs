@@ -14,6 +14,6 @@ namespace Common.Entities
         public string elementoImpresion { get; set; }
         public bool esTermica { get; set; }
         public string nombreImpresora { get; set; }
-        public int numeroCopias { get; set; }
+        public NumeroCopias numeroCopias { get; set; }
     }
 }

@@ -39,7 +39,7 @@ namespace Common.Entities
         public int numeroViaje { get; set; }
         public string observacionesEntrega { get; set; }
         public string observacionesSalida { get; set; }
-        public List<ProductoRemision> productosEnvio { get; set; }
+        public IEnumerable<ProductoRemision> productosEnvio { get; set; }
         public Remision remision { get; set; }
         public double restante { get; set; }
         public Sucursal sucursalDestino { get; set; }

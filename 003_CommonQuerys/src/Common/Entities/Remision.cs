@@ -46,7 +46,7 @@ namespace Common.Entities
         public int numeroImpresion { get; set; }
         public bool pagado { get; set; }
         public double parametro { get; set; }
-        public List<ProductoRemision> productosRemision { get; set; }
+        public IEnumerable<ProductoRemision> productosRemision { get; set; }
         public string recibe { get; set; }
         public Sucursal sucursal { get; set; }
         public Sucursal sucursalPago { get; set; }

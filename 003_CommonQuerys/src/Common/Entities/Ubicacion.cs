@@ -12,6 +12,9 @@ namespace Common.Entities
     public class Ubicacion
     {
         public string CODIGO_MODELO { get; } = "17";
+        public long idUbicacion { get; set; }
+        public string descripcion { get; set; }
+        public string textMostrar { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
     }
 }

@@ -23,6 +23,6 @@ namespace Common.Objetos
         public long idSucursal { get; set; }
         public OrigenAjuste origen { get; set; }
         public long productoReferenciado { get; set; }
-        public string tipo { get; set; }
+        public TipoAjuste tipo { get; set; }
     }
 }

@@ -4,11 +4,11 @@ namespace Common.ValueObjects
     {
         CAPTURADO = 0,
         CREADO = CAPTURADO,
-        PENDIENTE = CAPTURADO,
-        AUTORIZADO = 1,
-        APROBADO = AUTORIZADO,
-        ACTIVO = 2,
-        PROCESO = ACTIVO,
+        ACTIVO = CAPTURADO,
+        APROBADO = 1,
+        PENDIENTE = APROBADO,
+        AUTORIZADO = 2,
+        PROCESO = AUTORIZADO,
         CANCELADO = 3
     }
 }

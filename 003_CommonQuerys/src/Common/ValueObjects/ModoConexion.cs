@@ -1,8 +1,8 @@
 namespace Common.ValueObjects
 {
-    public enum ModoConexion
+    /// <summary>A business class whose connection can be chosen (frmRemision sets it on an EnvioModelo).</summary>
+    public interface ModoConexion
     {
-        LOCAL = 0,
-        INTERNET = 1
+        TipoConexion tipoConexion { get; set; }
     }
 }
