@@ -6,6 +6,7 @@ using Common.FacturacionCommon;
 using Common.Objetos;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +17,7 @@ namespace Pruebas
     public class RepositorioCFDIComprobanteTests
     {
         private readonly RepositorioCFDIComprobante repositorio = new RepositorioCFDIComprobante();
+        private readonly CFDIComprobanteModelo modelo = new CFDIComprobanteModelo();
 
         public RepositorioCFDIComprobanteTests()
         {
@@ -47,21 +49,21 @@ namespace Pruebas
         [Fact]
         public void unaFacturaSeGuardaConSusConceptosSeEncuentraPorRemisionYGuardaUuidYMensajes()
         {
-            long id = repositorio.entityAdd(factura(500), TipoConexion.SQL);
+            long id = modelo.guardar(factura(500));
 
             Assert.Matches("^48[0-9]{16}$", id.ToString());
             Assert.Equal(2L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from cfdicomprobanteconcepto where idComprobante=@p0", id)));
             Assert.Equal(0.16m, Convert.ToDecimal(BaseDatos.Valor(BaseDatos.SUCURSAL, "select tasaCuota from cfdicomprobanteimpuestotraslado where idComprobante=@p0", id)));
             Assert.Equal("O'Brien", BaseDatos.Valor(BaseDatos.SUCURSAL, "select nombre from cfdicomprobantereceptor where idComprobante=@p0", id));
-            Assert.Equal(id, repositorio.obtenerComprobante(500, EstatusCfdi.noTimbrada, TipoConexion.LOCAL).idComprobante);
+            Assert.Equal(id, modelo.obtenerComprobante(500, EstatusCfdi.noTimbrada).idComprobante);
 
-            Assert.Equal(1, repositorio.actualizarUuidComprobante(id, "A1B2", TipoConexion.LOCAL));
-            Assert.Null(repositorio.obtenerComprobante(500, EstatusCfdi.noTimbrada, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.actualizarUuidComprobante(id, "A1B2"));
+            Assert.Null(modelo.obtenerComprobante(500, EstatusCfdi.noTimbrada));
             Comprobante40 timbrado = repositorio.obtenerComprobantePorId(id, TipoConexion.LOCAL);
             Assert.Equal("A1B2", timbrado.TimbreFiscalDigital.UUID);
             Assert.Equal(EstatusCfdi.EXITO, timbrado.estatus);
 
-            Assert.Equal(1, repositorio.guardarMensaje(new CfdiMensajes { idComprobante = id, idRemision = 500, serie = "F", folio = 1, codigoMensaje = "200", mensaje = "Timbrado", fecha = DateTime.Now, usuario = "ana" }, TipoConexion.LOCAL));
+            modelo.guardarMensaje(new CfdiMensajes { idComprobante = id, idRemision = 500, serie = "F", folio = 1, codigoMensaje = "200", mensaje = "Timbrado", fecha = DateTime.Now, usuario = "ana" });
             Assert.Equal("Timbrado", BaseDatos.Valor(BaseDatos.SUCURSAL, "select mensaje from cfdimensajes where idComprobante=@p0", id));
 
             CatalogoComprobantes listado = repositorio.obtenerComprobantes(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today }, TipoConexion.LOCAL).Single();
@@ -75,15 +77,15 @@ namespace Pruebas
         {
             Comprobante40 copia = factura(600);
             copia.idComprobante = 481234;
-            Assert.Equal(481234, repositorio.entityAdd(copia, TipoConexion.INTERNET));
+            Assert.Equal(481234, new CFDIComprobanteModelo { tipoConexion = TipoConexion.INTERNET }.guardar(copia));
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from cfdicomprobante where idComprobante=481234")));
-            Assert.Equal(481234, repositorio.entityAdd(copia, TipoConexion.LOCAL));
+            Assert.Equal(481234, modelo.guardar(copia));
 
             copia.Receptor.UsoCFDI = "S01";
-            Assert.Equal(481234, repositorio.entityUpdate(copia, TipoConexion.LOCAL));
+            Assert.Equal(481234, modelo.actualizar(copia));
             Assert.Equal("S01", BaseDatos.Valor(BaseDatos.SUCURSAL, "select usoCFDI from cfdicomprobantereceptor where idComprobante=481234"));
             copia.idComprobante = 9;
-            Assert.Equal(0, repositorio.entityUpdate(copia, TipoConexion.LOCAL));
+            Assert.Equal(0, modelo.actualizar(copia));
         }
 
         [Fact]
@@ -92,9 +94,9 @@ namespace Pruebas
             Assert.Equal(1, repositorio.guardarCfdiEmisor(new CfdiEmisor { idSucursal = 1, rfc = "EKU9003173C9", serie = "F", fechaCreacion = DateTime.Now }, TipoConexion.LOCAL));
             int idEmisor = Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select idEmisor from cfdiemisor"));
 
-            Assert.Equal(1, repositorio.obtenerFolioFiscal("F", idEmisor, TipoConexion.LOCAL));
-            Assert.Equal(2, repositorio.obtenerFolioFiscal("F", idEmisor, TipoConexion.LOCAL));
-            Assert.Equal(0, repositorio.obtenerFolioFiscal("G", idEmisor, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.obtenerFolioFiscal("F", idEmisor));
+            Assert.Equal(2, modelo.obtenerFolioFiscal("F", idEmisor));
+            Assert.Equal(0, modelo.obtenerFolioFiscal("G", idEmisor));
         }
 
         [Fact]
@@ -102,16 +104,16 @@ namespace Pruebas
         {
             ConfiguracionContpaqi configuracion = new ConfiguracionContpaqi { sistema = "COMERCIAL", maquina = "CAJA1", idSucursal = 1, serie = "A", estatus = true, idEmpresaContpaq = 2, sistemaOrigen = 205 };
             Assert.Equal(1, repositorio.guardarConfiguracionContpaq(configuracion, TipoConexion.LOCAL));
-            ConfiguracionContpaqi leida = repositorio.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1, TipoConexion.LOCAL);
+            ConfiguracionContpaqi leida = modelo.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1);
             Assert.True(leida.estatus);
             Assert.Equal(205, leida.sistemaOrigen);
 
             leida.serie = "B";
             Assert.Equal(1, repositorio.guardarConfiguracionContpaq(leida, TipoConexion.LOCAL));
-            Assert.Equal("B", repositorio.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1, TipoConexion.LOCAL).serie);
+            Assert.Equal("B", modelo.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1).serie);
 
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update contpaqiconfiguracion set estatus=0");
-            Assert.Null(repositorio.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1, TipoConexion.LOCAL));
+            Assert.Null(modelo.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1));
         }
 
         [Fact]
@@ -120,29 +122,29 @@ namespace Pruebas
             ProgramacionFactura programacion = new ProgramacionFactura { elemento = TipoElemento.REMISION, idElemento = 500, idDatosFiscales = 77, idSucursal = 1, estatus = EstatusCfdi.noTimbrada, fechaCreacion = DateTime.Now, usoCfdi = "G03", moneda = 1 };
             Assert.Equal(EstatusCfdi.noTimbrada, repositorio.registrarProgramacionFactura(programacion, TipoConexion.LOCAL).estatus);
 
-            ProgramacionFactura registrada = repositorio.validarElementoProgramacionFactura(TipoElemento.REMISION, 500, TipoConexion.LOCAL);
+            ProgramacionFactura registrada = modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, 500);
             Assert.Equal(31, registrada.consecutivo);
-            Assert.Null(repositorio.validarElementoProgramacionFactura(TipoElemento.REMISION, 600, TipoConexion.LOCAL));
+            Assert.Null(modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, 600));
 
             ReporteDTO filtro = new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, excluirTimbradas = true };
-            ProgramacionFactura listada = repositorio.listadoProgramacion(filtro, TipoConexion.LOCAL).Single();
+            ProgramacionFactura listada = modelo.listadoProgramacion(filtro).Single();
             Assert.Equal("0000031", listada.consecutivoString);
             Assert.Equal("Materiales Sur", listada.nombreRazonSocial);
 
             registrada.estatus = EstatusCfdi.TIMBRADO;
-            Assert.Equal(1, repositorio.actualizarProgramacionFactura(registrada, TipoConexion.LOCAL));
-            Assert.Empty(repositorio.listadoProgramacion(filtro, TipoConexion.LOCAL));
+            modelo.actualizarProgramacionFactura(registrada);
+            Assert.Empty(modelo.listadoProgramacion(filtro));
         }
 
         [Fact]
         public void unaFacturaCanceladaGuardaSuMotivo()
         {
-            long id = repositorio.entityAdd(factura(500), TipoConexion.LOCAL);
+            long id = modelo.guardar(factura(500));
             Assert.Equal(1, repositorio.guardarCancelacion(new CfdiComprobanteCancelacion { idComprobante = id, motivoCancelacion = new CfdiMotivoCancelacion { claveMotivo = "02" }, usuarioCancelacion = "ana", fechaCancelacion = DateTime.Now }, TipoConexion.LOCAL));
             Assert.Equal(1, repositorio.cancelarComprobante(new Comprobante40 { idComprobante = id }, TipoConexion.LOCAL));
 
             Assert.Equal("02", repositorio.obtenerComprobanteCancelacion(id, TipoConexion.LOCAL).motivoCancelacion.claveMotivo);
-            Assert.NotNull(repositorio.obtenerComprobante(500, EstatusCfdi.CANCELADO, TipoConexion.LOCAL));
+            Assert.NotNull(modelo.obtenerComprobante(500, EstatusCfdi.CANCELADO));
         }
 
         [Fact]
@@ -169,7 +171,7 @@ namespace Pruebas
 
             propio.timbrado = true;
             Assert.NotNull(repositorio.actualizarTimbradoDocumentoContpaqi(propio, TipoConexion.LOCAL));
-            Assert.Equal(new[] { "C1##C#1" }, repositorio.comprobanteElemento(500, TipoElemento.REMISION, TipoConexion.LOCAL));
+            Assert.Equal(new[] { "C1##C#1" }, modelo.comprobanteElemento(500, TipoElemento.REMISION));
             CatalogoComprobantes listado = repositorio.obtenerComprobantesContpaq(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today }, TipoConexion.LOCAL).Single();
             Assert.Equal("Materiales Sur", listado.nombre);
             Assert.Equal("Si", listado.timbrado);

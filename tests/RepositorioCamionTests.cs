@@ -2,6 +2,7 @@ using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Linq;
 using Xunit;
@@ -11,6 +12,7 @@ namespace Pruebas
     public class RepositorioCamionTests
     {
         private readonly RepositorioCamion repositorio = new RepositorioCamion();
+        private readonly CamionModelo modelo = new CamionModelo();
 
         public RepositorioCamionTests()
         {
@@ -47,11 +49,11 @@ namespace Pruebas
             Assert.Equal(id, repositorio.entityUpdate(nuevo));
             Assert.Equal(0, repositorio.entityUpdate(camion("009", 1)));
 
-            Camion leido = repositorio.camionPorId(id);
+            Camion leido = modelo.camionPorId(id);
             Assert.Equal(new object[] { "007", "TORTON", "XYZ-9", "14 M3", 2, 2015, 7L, 2, 400.0, new DateTime(2024, 5, 1, 9, 0, 0) },
                 new object[] { leido.codigoInterno, leido.nombre, leido.placas, leido.capacidad, leido.tipo.idTipo, leido.modelo, leido.chofer.idEmpleado, leido.estatus.idEstatus, leido.costoViaje, leido.fechaCreacion });
             Assert.Null(leido.refacciones);
-            Assert.Null(repositorio.camionPorId(1));
+            Assert.Null(modelo.camionPorId(1));
         }
 
         [Fact]
@@ -60,8 +62,8 @@ namespace Pruebas
             Camion nuevo = camion("010", 1);
             long id = repositorio.entityAdd(nuevo, TipoConexion.NO_TRANSACCIONAL);
 
-            Assert.Equal(id, repositorio.entityAdd(repositorio.camionPorId(id), TipoConexion.INTERNET));
-            Assert.Equal("010", repositorio.camionPorId(id, TipoConexion.INTERNET).codigoInterno);
+            new CamionModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(modelo.camionPorId(id), TipoMovimiento.INSERTAR);
+            Assert.Equal("010", new CamionModelo { tipoConexion = TipoConexion.INTERNET }.camionPorId(id).codigoInterno);
             Assert.Equal(0L, repositorio.entityAdd(camion("011", 1), TipoConexion.INTERNET));
         }
 
@@ -73,7 +75,7 @@ namespace Pruebas
             otro.idCamion = 2;
             repositorio.entityAdd(otro);
 
-            CatalogoCamion[] combo = repositorio.catalogo(true).ToArray();
+            CatalogoCamion[] combo = modelo.catalogo(true).ToArray();
             Assert.Equal(new[] { -1L }, combo.Take(1).Select(c => c.idCamion));
             Assert.Equal(new[] { "7 OPERACIÓN", "12 REPARACIÓN" }, combo.Skip(1).Select(c => c.codigoInterno + " " + c.estatus).OrderBy(c => c.Length));
             Assert.Equal(new[] { "007", "012" }, repositorio.catalogo().Select(c => c.codigoInterno).OrderBy(c => c));
@@ -92,7 +94,7 @@ namespace Pruebas
             linea.cantidad = 5;
             Assert.Equal(1, repositorio.actualizarCantidadCamionRefaccion(linea));
 
-            CamionRefaccion leida = repositorio.camionPorId(id).refacciones.Single();
+            CamionRefaccion leida = modelo.camionPorId(id).refacciones.Single();
             Assert.Equal(new object[] { id, 1L, "R1", "filtro", 5, "R1filtro" }, new object[] { leida.idCamion, leida.idRefaccion, leida.codigo, leida.refaccion, leida.cantidad, leida.filtro });
 
             Assert.Equal(1, repositorio.eliminarCamionRefaccion(linea));
@@ -108,19 +110,19 @@ namespace Pruebas
                 idCamion = 5, descripcion = "afinación", periodicidad = 90, fechaCreacion = new DateTime(2024, 5, 2), usuarioCreacion = "ANA",
                 fechaModificacion = new DateTime(2024, 5, 2), usuarioModificacion = "ANA"
             };
-            long id = repositorio.guardarServicioCamion(servicio);
+            long id = modelo.guardarServicioCamion(servicio);
             Assert.Matches("^47[0-9]{16}$", id.ToString());
             repositorio.guardarServicioCamion(new CamionServicio { idServicioCamion = 1, idCamion = 6, descripcion = "otro", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
 
             servicio.periodicidad = 120;
             servicio.usuarioModificacion = "LUIS";
-            Assert.Equal(id, repositorio.actualizarServicioCamion(servicio));
+            Assert.Equal(id, modelo.guardarServicioCamion(servicio));
 
-            CamionServicio listado = repositorio.serviciosCamion(5).Single();
+            CamionServicio listado = modelo.serviciosCamion(5).Single();
             Assert.Equal(new object[] { id, "AFINACIÓN", 120, "LUIS" }, new object[] { listado.idServicioCamion, listado.descripcion, listado.periodicidad, listado.usuarioModificacion });
-            Assert.Equal(5, repositorio.obtenerServicioCamion(id).idCamion);
-            Assert.Null(repositorio.serviciosCamion(7));
-            Assert.Null(repositorio.obtenerServicioCamion(2));
+            Assert.Equal(5, modelo.obtenerServicioCamion(id).idCamion);
+            Assert.Null(modelo.serviciosCamion(7));
+            Assert.Null(modelo.obtenerServicioCamion(2));
         }
     }
 }

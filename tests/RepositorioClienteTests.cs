@@ -2,6 +2,7 @@ using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Linq;
 using System.Threading;
@@ -12,6 +13,7 @@ namespace Pruebas
     public class RepositorioClienteTests
     {
         private readonly RepositorioCliente repositorio = new RepositorioCliente();
+        private readonly ClienteModelo modelo = new ClienteModelo();
 
         public RepositorioClienteTests()
         {
@@ -49,9 +51,7 @@ namespace Pruebas
         public void unClienteActivoSeEncuentraPorTelefonoOCelularConSaldoIncidenciaYEmpleado()
         {
             Cliente cliente = nuevoCliente(11, " 3330001111", "3339990000", EstatusEntidad.ACTIVO);
-            cliente.altaEmpleadoCliente = true;
-            cliente.idEmpleado = 77;
-            long idCliente = repositorio.entityAdd(cliente, TipoConexion.Catalogo);
+            long idCliente = modelo.guardarEmpleadoCliente(cliente, 77);
             Assert.StartsWith("15", idCliente.ToString());
             repositorio.entityAdd(nuevoCliente(12, "3330001111", "", EstatusEntidad.INACTIVO), TipoConexion.Catalogo);
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into saldofavor (idSaldoFavor, idCliente, saldoActual) values (1,@p0,100),(2,@p0,50.5)", idCliente);
@@ -62,20 +62,20 @@ namespace Pruebas
                 sucursal = new Sucursal { idSucursal = 1 }, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now, comentarioEstatus = ""
             };
             Assert.StartsWith("40", repositorio.guardarIncidencia(incidencia, TipoConexion.Catalogo).ToString());
-            Assert.Equal("FALTANTE", repositorio.incidenciaClientePorId(incidencia.idIncidenciaCliente, TipoConexion.LOCAL).descripcion);
+            Assert.Equal("FALTANTE", modelo.incidenciaClientePorId(incidencia.idIncidenciaCliente).descripcion);
 
             Assert.True(repositorio.buscarClientePorTelefono("3339990000", TipoConexion.LOCAL));
-            Cliente encontrado = Assert.Single(repositorio.clientePorTelefono("3330001111", TipoConexion.LOCAL));
+            Cliente encontrado = Assert.Single(modelo.clientePorTelefono("3330001111"));
             Assert.Equal(idCliente, encontrado.idCliente);
             Assert.Equal(150.5, encontrado.saldoFavor);
             Assert.True(encontrado.tieneIncidencia);
             Assert.Equal(77, encontrado.empleadoCliente.idEmpleado);
-            Assert.Null(repositorio.clientePorTelefono("3330000000", TipoConexion.LOCAL));
+            Assert.Null(modelo.clientePorTelefono("3330000000"));
 
             incidencia.estatus = EstatusIncidenciaCliente.APLICADA;
             incidencia.sucursalEstatus = new Sucursal { idSucursal = 1 };
             Assert.Equal(incidencia.idIncidenciaCliente, repositorio.actualizarIncidencia(incidencia, TipoConexion.LOCAL));
-            Assert.False(repositorio.clientePorId(idCliente, TipoConexion.LOCAL).tieneIncidencia);
+            Assert.False(modelo.clientePorId(idCliente).tieneIncidencia);
         }
 
         [Fact]
@@ -93,7 +93,7 @@ namespace Pruebas
             Assert.Equal("ANA RUIZ SOTO - [EMPLEADO]", Assert.Single(repositorio.catalogo(true)).cliente);
 
             sinCredito.estatus = EstatusEntidad.INACTIVO;
-            Assert.Equal(sinCredito.idCliente, repositorio.entityUpdate(sinCredito, TipoConexion.LOCAL));
+            modelo.guardaMigradoDescargado(sinCredito, TipoMovimiento.ACTUALIZACION);
             Assert.Single(repositorio.catalogo(false));
         }
 
@@ -101,17 +101,17 @@ namespace Pruebas
         public void losDatosFiscalesSeGuardanSeLeenYSeRelacionanConUnSoloCliente()
         {
             DatosFiscales datos = nuevosDatosFiscales(15, "RUSA800101");
-            long id = repositorio.registrarDatosFiscales(datos, TipoConexion.Catalogo);
+            long id = modelo.guardarDatosFiscales(datos);
             Assert.StartsWith("81", id.ToString());
 
-            DatosFiscales leidos = repositorio.obtenerDatosFiscales(0, id, true, "", false, TipoConexion.LOCAL);
+            DatosFiscales leidos = modelo.obtenerDatosFiscales(0, id, true, "", false);
             Assert.Equal(new[] { "a@x.mx", "b@x.mx", "" }, new[] { leidos.correo, leidos.correo2, leidos.correo3 });
             Assert.Equal("ZAPOPAN", leidos.municipio.descripcion);
-            Assert.Equal(id, repositorio.obtenerDatosFiscales(0, 0, false, "RUSA800101", true, TipoConexion.LOCAL).idDatosFiscales);
-            Assert.Equal(id, repositorio.obtenerDatosFiscales(15, 0, false, "", false, TipoConexion.LOCAL).idDatosFiscales);
+            Assert.Equal(id, modelo.obtenerDatosFiscales(0, 0, false, "RUSA800101", true).idDatosFiscales);
+            Assert.Equal(id, modelo.obtenerDatosFiscales(15, 0, false, "", false).idDatosFiscales);
 
-            Assert.True(repositorio.validarRfcExistente("RUSA800101", 16, TipoConexion.LOCAL));
-            Assert.False(repositorio.validarRfcExistente("RUSA800101", 15, TipoConexion.LOCAL));
+            Assert.True(modelo.validarRfcExistente("RUSA800101", 16));
+            Assert.False(modelo.validarRfcExistente("RUSA800101", 15));
 
             DatosFiscales otros = nuevosDatosFiscales(0, "XAXX010101");
             repositorio.registrarDatosFiscales(otros, TipoConexion.Catalogo);
@@ -119,8 +119,8 @@ namespace Pruebas
             Assert.Equal(1, repositorio.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 16, TipoConexion.LOCAL));
 
             otros.regimenFiscal = "601";
-            Assert.Equal(otros.idDatosFiscales, repositorio.actualizarDatosFiscales(otros, TipoConexion.LOCAL));
-            Assert.Equal("601", repositorio.obtenerDatosFiscales(16, 0, false, "", false, TipoConexion.LOCAL).regimenFiscal);
+            Assert.Equal(otros.idDatosFiscales, modelo.guardarDatosFiscales(otros));
+            Assert.Equal("601", modelo.obtenerDatosFiscales(16, 0, false, "", false).regimenFiscal);
             Assert.Equal(2, repositorio.catalogoDatosFiscales(TipoConexion.LOCAL).Count());
         }
     }

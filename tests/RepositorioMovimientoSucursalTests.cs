@@ -2,6 +2,7 @@ using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,7 @@ namespace Pruebas
     public class RepositorioMovimientoSucursalTests
     {
         private readonly RepositorioMovimientoSucursal repositorio = new RepositorioMovimientoSucursal();
+        private readonly MovimientoSucursalModelo modelo = new MovimientoSucursalModelo();
         private readonly int hoy = int.Parse(DateTime.Now.ToString("yyMMdd"));
 
         public RepositorioMovimientoSucursalTests()
@@ -40,15 +42,15 @@ namespace Pruebas
             Assert.StartsWith("43", id.ToString());
             Assert.NotEqual(primero, id);
 
-            MovimientoSucursal pendiente = Assert.Single(repositorio.listaMovimientos(ModoMovimiento.MIGRAR, hoy, TipoConexion.LOCAL));
+            MovimientoSucursal pendiente = Assert.Single(modelo.listaMovimientos(ModoMovimiento.MIGRAR, hoy));
             Assert.Equal(id, pendiente.idMovimientoSucursal);
-            Assert.Empty(repositorio.listaMovimientos(ModoMovimiento.MIGRAR, hoy + 1, TipoConexion.LOCAL));
-            Assert.False(repositorio.validarEjecucionExistente(id, TipoConexion.LOCAL));
+            Assert.Empty(modelo.listaMovimientos(ModoMovimiento.MIGRAR, hoy + 1));
+            Assert.False(modelo.validarEjecucionExistente(id));
 
             pendiente.estatus = 2;
-            Assert.Equal(id, repositorio.entityUpdate(pendiente, TipoConexion.LOCAL));
-            Assert.True(repositorio.validarEjecucionExistente(id, TipoConexion.LOCAL));
-            Assert.Empty(repositorio.listaMovimientos(ModoMovimiento.MIGRAR, hoy, TipoConexion.LOCAL));
+            modelo.actualizar(pendiente);
+            Assert.True(modelo.validarEjecucionExistente(id));
+            Assert.Empty(modelo.listaMovimientos(ModoMovimiento.MIGRAR, hoy));
         }
 
         [Fact]
@@ -61,7 +63,7 @@ namespace Pruebas
             repositorio.entityAdd(nuevoMovimiento(7, ModoMovimiento.INTERNET, -2, 2, 17), TipoConexion.INTERNET);
             repositorio.entityAdd(nuevoMovimiento(8, ModoMovimiento.INTERNET, -2, 1, 38), TipoConexion.INTERNET);
 
-            Assert.Equal(new long[] { 5, 6 }, repositorio.listaMovimientos(ModoMovimiento.INTERNET, hoy, TipoConexion.INTERNET).Select(x => x.idEntidad).OrderBy(x => x));
+            Assert.Equal(new long[] { 5, 6 }, new MovimientoSucursalModelo { tipoConexion = TipoConexion.INTERNET }.listaMovimientos(ModoMovimiento.INTERNET, hoy).Select(x => x.idEntidad).OrderBy(x => x));
             Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor(BaseDatos.CENTRAL, "select estatus from movimientosucursal where idMovimientoSucursal=@p0", id)));
         }
 
@@ -78,7 +80,7 @@ namespace Pruebas
                 "insert into remision (idRemision, consecutivo, idCliente, idDomicilio, idSucursal, fechaCreacion) values (101,7,15,12,1,now()),(102,8,15,12,1,now());" +
                 "insert into flujoremision (idRemision, numeroViaje, estatus, idSucursalFrente) values (102,1,4,2)");
 
-            List<RemisionSucursal> locales = repositorio.remisionesSucursal(DateTime.Now, TipoConexion.LOCAL).OrderBy(x => x.idRemision).ToList();
+            List<RemisionSucursal> locales = modelo.remisionesSucursal(DateTime.Now, TipoConexion.LOCAL).OrderBy(x => x.idRemision).ToList();
             Assert.Equal(new[] { "-1", "2" }, locales.Select(x => x.sucursalDestino));
             Assert.Equal(DateTime.Today, locales[0].fecha.Date);
 
@@ -86,7 +88,7 @@ namespace Pruebas
             repositorio.registrarRemisionSucursal(primera);
             primera.estatus = FlujoPedido.IMPRESO;
             repositorio.registrarRemisionSucursal(primera);
-            RemisionSucursal enCentral = Assert.Single(repositorio.remisionesSucursal(DateTime.Now, TipoConexion.INTERNET));
+            RemisionSucursal enCentral = Assert.Single(modelo.remisionesSucursal(DateTime.Now, TipoConexion.INTERNET));
             Assert.Equal("MATRIZ", enCentral.sucursalOrigen);
             Assert.Equal(FlujoPedido.IMPRESO, enCentral.estatus);
             Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from remisionsucursal")));
@@ -99,6 +101,11 @@ namespace Pruebas
             Assert.Equal(1, repositorio.registrarRemisionSucursalFaltantes(locales.Where(x => x.idRemision == faltante.idRemision), TipoConexion.INTERNET));
             Assert.Empty(repositorio.remisionesNoExistentes(locales, 1, TipoConexion.INTERNET));
             Assert.False(repositorio.insertarRemisionesValidar(new List<RemisionSucursal>(), 1));
+
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "delete from remisionsucursal");
+            modelo.registrarRemisionSucursal(DateTime.Now, 1);
+            Assert.Equal(2, Convert.ToInt32(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from remisionsucursal")));
+            Assert.Equal(2, Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from remisionsucursal")));
         }
     }
 }

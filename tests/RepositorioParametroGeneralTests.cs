@@ -17,7 +17,7 @@ namespace Pruebas
         [Fact]
         public void parametrosActivosLeeLosCodigosActivosDeLaSucursal()
         {
-            Assert.Equal(new[] { "A", "C" }, new RepositorioParametroGeneral().parametrosActivos());
+            Assert.Equal(new[] { "A", "C" }, new Domain.Models.ParametroGeneralModelo().parametrosActivos());
         }
 
         [Fact]

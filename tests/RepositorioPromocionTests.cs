@@ -2,6 +2,7 @@ using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Threading;
 using Xunit;
@@ -11,6 +12,7 @@ namespace Pruebas
     public class RepositorioPromocionTests
     {
         private readonly RepositorioPromocion repositorio = new RepositorioPromocion();
+        private readonly PromocionModelo modelo = new PromocionModelo();
 
         public RepositorioPromocionTests()
         {
@@ -41,14 +43,14 @@ namespace Pruebas
             Assert.Equal(2, repositorio.entityAdd(nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(1), DateTime.Now.AddDays(3)), TipoConexion.Default));
             Assert.StartsWith("39", promocion.idPromocion.ToString());
 
-            Assert.Equal(promocion.idPromocion, Assert.Single(repositorio.buscarPromocionProducto(7, TipoConexion.LOCAL)).idPromocion);
+            Assert.Equal(promocion.idPromocion, Assert.Single(modelo.buscarPromocionProducto(7)).idPromocion);
             Assert.Equal(1, repositorio.promocionExistente(7, TipoConexion.LOCAL));
-            Assert.Empty(repositorio.buscarPromocionProducto(8, TipoConexion.LOCAL));
+            Assert.Empty(modelo.buscarPromocionProducto(8));
 
-            Promocion buscada = repositorio.buscarPromocion(1, TipoConexion.LOCAL);
+            Promocion buscada = modelo.buscarPromocion(1);
             Assert.Equal(new[] { "CEM", "CAL" }, new[] { buscada.productoBase.codigoInterno, buscada.productoPromocion.codigoInterno });
-            Assert.Equal(1, repositorio.promocionPorId(promocion.idPromocion, TipoConexion.LOCAL).sucursalAlta.idSucursal);
-            Assert.Null(repositorio.buscarPromocion(3, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.promocionPorId(promocion.idPromocion).sucursalAlta.idSucursal);
+            Assert.Null(modelo.buscarPromocion(3));
         }
 
         [Fact]
@@ -58,13 +60,13 @@ namespace Pruebas
             repositorio.entityAdd(nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(-5), DateTime.Now.AddDays(-1)), TipoConexion.Default);
             Promocion promocion = nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(-1), DateTime.Now);
             Assert.Equal(3, repositorio.entityAdd(promocion, TipoConexion.Default));
-            Assert.Equal(3, repositorio.entityAdd(promocion, TipoConexion.INTERNET));
-            Assert.Equal(promocion.idPromocion, Assert.Single(repositorio.buscarPromocionProducto(7, TipoConexion.INTERNET)).idPromocion);
+            new PromocionModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(promocion, TipoMovimiento.INSERTAR);
+            Assert.Equal(promocion.idPromocion, Assert.Single(new PromocionModelo { tipoConexion = TipoConexion.INTERNET }.buscarPromocionProducto(7)).idPromocion);
 
             promocion.estatus = EstatusPromocion.CANCELADO;
-            Assert.Equal(3, repositorio.entityUpdate(promocion, TipoConexion.LOCAL));
+            Assert.Equal(3, modelo.guardar(promocion));
             Assert.Equal(0, repositorio.promocionExistente(7, TipoConexion.LOCAL));
-            Assert.Equal(0, repositorio.entityUpdate(new Promocion { idPromocion = 1, consecutivo = 9 }, TipoConexion.LOCAL));
+            Assert.Equal(0, modelo.guardar(new Promocion { idPromocion = 1, consecutivo = 9 }));
         }
     }
 }

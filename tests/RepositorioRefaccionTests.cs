@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Linq;
 using Xunit;
@@ -10,6 +11,7 @@ namespace Pruebas
     public class RepositorioRefaccionTests
     {
         private readonly RepositorioRefaccion repositorio = new RepositorioRefaccion();
+        private readonly RefaccionModelo modelo = new RefaccionModelo();
 
         public RepositorioRefaccionTests()
         {
@@ -61,20 +63,20 @@ namespace Pruebas
             repositorio.entityAdd(new Refaccion { idRefaccion = 1, codigo = "b1", descripcion = "balata", estatus = EstatusEntidad.ACTIVO }, TipoConexion.Default);
             RefaccionServicio linea = new RefaccionServicio { idServicioCamion = 470, idRefaccion = 1, cantidad = 2.5 };
 
-            Assert.False(repositorio.validarRefaccionServicio(linea, TipoConexion.Default));
-            Assert.Equal(470, repositorio.guardarRefaccionServicio(linea, TipoConexion.Default));
-            Assert.True(repositorio.validarRefaccionServicio(linea, TipoConexion.Default));
+            Assert.False(modelo.validarRefaccionServicio(linea));
+            Assert.Equal(470, modelo.guardarRefaccionServicio(linea));
+            Assert.True(modelo.validarRefaccionServicio(linea));
 
-            RefaccionServicio leida = repositorio.refaccionesServicio(470, TipoConexion.Default).Single();
+            RefaccionServicio leida = modelo.refaccionesServicio(470).Single();
             Assert.Equal(new object[] { 1L, 2.5, "B1", "BALATA" }, new object[] { leida.idRefaccion, leida.cantidad, leida.codigo, leida.descripcion });
 
             leida.cantidad = 4;
             Assert.Equal(0, repositorio.actualizarCantidadServicioRefaccion(new RefaccionServicio { idRefaccionServicio = leida.idRefaccionServicio, idServicioCamion = 471, idRefaccion = 1 }, TipoConexion.Default));
             Assert.Equal(1, repositorio.actualizarCantidadServicioRefaccion(leida, TipoConexion.Default));
-            Assert.Equal(4.0, repositorio.refaccionesServicio(470, TipoConexion.Default).Single().cantidad);
+            Assert.Equal(4.0, modelo.refaccionesServicio(470).Single().cantidad);
 
-            Assert.Equal(1, repositorio.eliminarServicioRefaccion(leida, TipoConexion.Default));
-            Assert.Null(repositorio.refaccionesServicio(470, TipoConexion.Default));
+            Assert.Equal(1, modelo.eliminarServicioRefaccion(leida));
+            Assert.Null(modelo.refaccionesServicio(470));
         }
     }
 }

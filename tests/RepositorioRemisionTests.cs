@@ -5,6 +5,7 @@ using Common.Objetos;
 using Common.Utils;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -18,6 +19,7 @@ namespace Pruebas
     public class RepositorioRemisionTests
     {
         private readonly RepositorioRemision repositorio = new RepositorioRemision();
+        private readonly RemisionModelo modelo = new RemisionModelo();
 
         public RepositorioRemisionTests()
         {
@@ -51,26 +53,26 @@ namespace Pruebas
         [Fact]
         public void guardarNumeraPorSecuenciaYBuscarEncuentraPorConsecutivoConProductosYFlujo()
         {
-            RemisionDTO primera = repositorio.guardar(nueva(AccionesRemision.RegistrarRemision), TipoConexion.Local);
+            RemisionDTO primera = modelo.guardar(nueva(AccionesRemision.RegistrarRemision));
             Thread.Sleep(20);
-            RemisionDTO segunda = repositorio.guardar(nueva(AccionesRemision.RegistrarRemision), TipoConexion.Local);
+            RemisionDTO segunda = modelo.guardar(nueva(AccionesRemision.RegistrarRemision));
             Thread.Sleep(20);
-            RemisionDTO cotizacion = repositorio.guardar(nueva(AccionesRemision.COTIZACION), TipoConexion.Local);
+            RemisionDTO cotizacion = modelo.guardar(nueva(AccionesRemision.COTIZACION));
 
             Assert.Equal(new[] { 1, 2, 0 }, new[] { primera.consecutivo, segunda.consecutivo, cotizacion.consecutivo });
             Assert.Equal(1, cotizacion.numeroCotizacion);
             Assert.StartsWith("42", primera.idRemision.ToString());
 
-            Remision remision = repositorio.buscar(new RemisionDTO { consecutivo = 2, numeroViaje = 1 }, TipoConexion.Local);
+            Remision remision = modelo.buscar(new RemisionDTO { consecutivo = 2, numeroViaje = 1 });
             Assert.Equal(segunda.idRemision, remision.idRemision);
             Assert.Equal(new[] { "CEMENTO", "VARILLA" }, remision.productosRemision.Select(x => x.descripcion));
-            Assert.Equal(1.5, remision.productosRemision[0].cantidad);
+            Assert.Equal(1.5, remision.productosRemision.First().cantidad);
             Assert.Equal(FlujoPedido.Guardado, remision.flujo.estatus);
             // A quotation has no flow; trip 1 of a remission is registered once.
-            Assert.Null(repositorio.obtenerFlujoRemision(cotizacion.idRemision, 1, TipoConexion.Local));
-            Assert.Null(repositorio.registrarFlujo(remision, false, TipoConexion.Local));
-            Assert.Null(repositorio.buscar(new RemisionDTO { consecutivo = 9 }, TipoConexion.Local));
-            Assert.Equal(new[] { 10m, 10m }, repositorio.conceptosFacturarRemision(segunda.idRemision, TipoConexion.Local).Select(x => x.Importe));
+            Assert.Null(modelo.obtenerFlujoRemision(cotizacion.idRemision, 1));
+            Assert.Null(modelo.registrarFlujo(remision, false));
+            Assert.Null(modelo.buscar(new RemisionDTO { consecutivo = 9 }));
+            Assert.Equal(new[] { 10m, 10m }, modelo.conceptosFacturarRemision(segunda.idRemision).Select(x => x.Importe));
         }
 
         [Fact]
@@ -82,11 +84,11 @@ namespace Pruebas
             {
                 BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno) values (1,'999999'),(2,'9999999'),(3,'99999999')");
                 Remision remision = nueva(AccionesRemision.RegistrarRemision, 12.5);
-                long id = repositorio.guardar(remision, TipoConexion.Local).idRemision;
+                long id = modelo.guardar(remision).idRemision;
                 Assert.Equal(12.5, Convert.ToDouble(BaseDatos.Valor(BaseDatos.SUCURSAL, "select precio from productoremision where idRemision=@p0 and idProducto=7", id)));
 
                 List<ProductoEnvio> productos = new List<ProductoEnvio> { new ProductoEnvio { idProducto = 7, cantidad = 1.5, cantidadEnviar = 0.5, idProductoRemision = 1 } };
-                Assert.Equal(2, repositorio.guardarProductosEnvioRemision(id, 1, productos, TipoElemento.Remision, TipoConexion.Local));
+                Assert.Equal(2, modelo.guardarProductosEnvioRemision(id, 1, productos, TipoElemento.Remision));
 
                 int linea = Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select min(idProductoRemision) from productoremision where idRemision=@p0", id));
                 remision.productosRemision = new List<ProductoRemision> { new ProductoRemision { idProductoRemision = linea, cantidad = 1.5, precio = 13.5 }, new ProductoRemision { idProducto = 8, cantidad = 2.5 } };
@@ -105,34 +107,34 @@ namespace Pruebas
         [Fact]
         public void unViajeReplicadoSeCompletaYSeRegresaYSoloElIncompletoSeElimina()
         {
-            long id = repositorio.guardar(nueva(AccionesRemision.RegistrarRemision), TipoConexion.Local).idRemision;
-            repositorio.replicarFlujo(new FlujoRemision { idRemision = id, numeroViaje = 3 }, TipoConexion.Local);
-            Assert.Equal(3, repositorio.numeroViajesActual(id, TipoConexion.Local));
-            Assert.Equal(3, repositorio.obtenerFlujosRemision(id, 1, TipoConexion.Local).Count);
+            long id = modelo.guardar(nueva(AccionesRemision.RegistrarRemision)).idRemision;
+            modelo.replicarFlujo(new FlujoRemision { idRemision = id, numeroViaje = 3 });
+            Assert.Equal(3, modelo.numeroViajesActual(id));
+            Assert.Equal(3, modelo.obtenerFlujosRemision(id, 1).Count);
 
             repositorio.updateFlujoPedido(new FlujoRemision { idRemision = id, numeroViaje = 2, estatus = FlujoPedido.EnProceso }, TipoConexion.Local);
-            Assert.Equal("ANA", repositorio.obtenerFlujoRemision(id, 2, TipoConexion.Local).usuarioProceso);
-            Assert.Equal(1, repositorio.regresarFlujoRemisiones(id, FlujoPedido.Impreso, 2, TipoConexion.Local));
-            FlujoRemision regresado = repositorio.obtenerFlujoRemision(id, 2, TipoConexion.Local);
+            Assert.Equal("ANA", modelo.obtenerFlujoRemision(id, 2).usuarioProceso);
+            Assert.Equal(1, modelo.regresarFlujoRemisiones(id, FlujoPedido.Impreso, 2));
+            FlujoRemision regresado = modelo.obtenerFlujoRemision(id, 2);
             Assert.Equal(FlujoPedido.Impreso, regresado.estatus);
             Assert.Equal(1, regresado.fechaProceso.Year);
 
             List<ProductoEnvio> productos = new List<ProductoEnvio> { new ProductoEnvio { idProducto = 7, cantidad = 1.5, cantidadEnviar = 0.5, precio = 10, idProductoRemision = 1 } };
-            Assert.Equal(2, repositorio.guardarProductosEnvioRemision(id, 2, productos, TipoElemento.Remision, TipoConexion.Local));
-            FlujoRemision completo = repositorio.obtenerFlujoRemision(id, 2, TipoConexion.Local);
+            Assert.Equal(2, modelo.guardarProductosEnvioRemision(id, 2, productos, TipoElemento.Remision));
+            FlujoRemision completo = modelo.obtenerFlujoRemision(id, 2);
             Assert.Equal("COMPLETA", completo.viajeCompleto);
             Assert.Equal(0.5, completo.productosViaje.Single().cantidadEnviar);
 
-            Assert.Equal(0, repositorio.eliminarFlujoEnvio(id, 2, TipoElemento.Remision, TipoConexion.Local));
-            Assert.Equal(1, repositorio.eliminarFlujoEnvio(id, 3, TipoElemento.Remision, TipoConexion.Local));
-            Assert.Equal(2, repositorio.numeroViajesActual(id, TipoConexion.Local));
+            Assert.Equal(0, modelo.eliminarFlujoEnvio(id, 2, TipoElemento.Remision));
+            Assert.Equal(1, modelo.eliminarFlujoEnvio(id, 3, TipoElemento.Remision));
+            Assert.Equal(2, modelo.numeroViajesActual(id));
         }
 
         [Fact]
         public void eliminarFlujoEnvioDeUnTraspasoBorraSuViajePorIdTraspaso()
         {
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into flujotraspaso (idTraspaso, numeroViaje) values (9,1),(9,2)");
-            Assert.Equal(1, repositorio.eliminarFlujoEnvio(9, 2, TipoElemento.Traspaso, TipoConexion.Local));
+            Assert.Equal(1, modelo.eliminarFlujoEnvio(9, 2, TipoElemento.Traspaso));
         }
 
         [Fact]
@@ -140,38 +142,38 @@ namespace Pruebas
         {
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into envio (idEnvio, idRemision, numeroViaje) values (30,42,1),(30,42,2)");
             List<ProductoEnvio> productos = new List<ProductoEnvio> { new ProductoEnvio { idProducto = 7, cantidadEnviar = 2 } };
-            Assert.Equal(2, repositorio.guardarProductosEnvioRemision(42, 1, productos, TipoElemento.Remision, TipoConexion.Remoto));
-            Assert.Equal(1, repositorio.eliminarFlujoEnvio(42, 2, TipoElemento.Remision, TipoConexion.Remoto));
+            Assert.Equal(2, new RemisionModelo { tipoConexion = TipoConexion.Remoto }.guardarProductosEnvioRemision(42, 1, productos, TipoElemento.Remision));
+            Assert.Equal(1, new RemisionModelo { tipoConexion = TipoConexion.Remoto }.eliminarFlujoEnvio(42, 2, TipoElemento.Remision));
             Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor(BaseDatos.CENTRAL, "select viajeCompleto from envio where idEnvio=30")));
         }
 
         [Fact]
         public void pagarYCancelarCambianElEstatus()
         {
-            long id = repositorio.guardar(nueva(AccionesRemision.RegistrarRemision), TipoConexion.Local).idRemision;
-            Assert.True(repositorio.pagar(id, "ANA", 3, EstatusVentas.Pagado, TipoConexion.Local));
-            Assert.False(repositorio.pagar(1, "ANA", 3, EstatusVentas.Pagado, TipoConexion.Local));
-            Remision pagada = repositorio.buscar(new RemisionDTO { idRemision = id }, TipoConexion.Local);
+            long id = modelo.guardar(nueva(AccionesRemision.RegistrarRemision)).idRemision;
+            Assert.True(modelo.pagar(id, "ANA", 3, EstatusVentas.Pagado, Elemento.Remision, TipoElemento.Remision, false));
+            Assert.False(modelo.pagar(1, "ANA", 3, EstatusVentas.Pagado, Elemento.Remision, TipoElemento.Remision, false));
+            Remision pagada = modelo.buscar(new RemisionDTO { idRemision = id });
             Assert.True(pagada.pagado);
             Assert.Equal(3, pagada.sucursalPago.idSucursal);
 
             pagada.estatus = EstatusVentas.Cancelada;
             pagada.motivoCancelacion = "ERROR";
-            Assert.Equal(id, repositorio.cancelar(pagada));
-            Assert.Equal(EstatusVentas.Cancelada, repositorio.buscar(new RemisionDTO { idRemision = id }, TipoConexion.Local).estatus);
+            Assert.Equal(id, modelo.cancelar(pagada, new RemisionDTO { idRemision = id }));
+            Assert.Equal(EstatusVentas.Cancelada, modelo.buscar(new RemisionDTO { idRemision = id }).estatus);
         }
 
         [Fact]
         public void lasCotizacionesSeListanPorFechaYEstatusYSeConviertenEnRemision()
         {
-            long id = repositorio.guardar(nueva(AccionesRemision.COTIZACION), TipoConexion.Local).idRemision;
+            long id = modelo.guardar(nueva(AccionesRemision.COTIZACION)).idRemision;
             RemisionDTO filtro = new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.Pendiente };
             Assert.Equal(new[] { id }, repositorio.listaPresupuestosRemisiones(filtro, TipoConexion.Local).Select(x => x.idRemision));
             filtro.estatus = EstatusVentas.Pagado;
             Assert.Empty(repositorio.listaPresupuestosRemisiones(filtro, TipoConexion.Local));
 
-            Assert.Equal(1, repositorio.generarRemision(id, "CONFIRMADA"));
-            Assert.Equal(1, repositorio.buscar(new RemisionDTO { consecutivo = 1 }, TipoConexion.Local).numeroCotizacion);
+            Assert.Equal(1, modelo.generarRemision(new Remision { idRemision = id, comentarios = "CONFIRMADA" }));
+            Assert.Equal(1, modelo.buscar(new RemisionDTO { consecutivo = 1 }).numeroCotizacion);
         }
 
         [Fact]
@@ -191,9 +193,9 @@ namespace Pruebas
         [Fact]
         public void impresionesArmaLosDatosDeImpresionDeUnaRemisionGuardada()
         {
-            RemisionDTO guardada = repositorio.guardar(nueva(AccionesRemision.RegistrarRemision), TipoConexion.Local);
-            repositorio.actualizarNumeroImpresion(guardada.idRemision, "PDF", EstatusVentas.POR_CONFIRMAR);
-            Remision remision = repositorio.buscar(new RemisionDTO { idRemision = guardada.idRemision, numeroViaje = 1 }, TipoConexion.Local);
+            RemisionDTO guardada = modelo.guardar(nueva(AccionesRemision.RegistrarRemision));
+            modelo.actualizarNumeroImpresion(guardada.idRemision, "PDF", EstatusVentas.POR_CONFIRMAR);
+            Remision remision = modelo.buscar(new RemisionDTO { idRemision = guardada.idRemision, numeroViaje = 1 });
             Assert.Equal(FlujoPedido.Impreso, remision.flujo.estatus);
             ImpresionSucursal impresionSucursal = new ImpresionSucursal { titulo = "MATERIALES", subTitulo = "", direccion = "", municipio = "", rfc = "", abreviatura = "M" };
 

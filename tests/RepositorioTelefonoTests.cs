@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Linq;
 using Xunit;
@@ -10,6 +11,7 @@ namespace Pruebas
     public class RepositorioTelefonoTests
     {
         private readonly RepositorioTelefono repositorio = new RepositorioTelefono();
+        private readonly TelefonoModelo modelo = new TelefonoModelo();
 
         public RepositorioTelefonoTests()
         {
@@ -33,13 +35,15 @@ namespace Pruebas
 
             Telefono leido = repositorio.telefonosEntidad(15, TipoConexion.MariaDB).Single();
             Assert.Equal(new object[] { id, "4779999999", TipoTelefono.CELULAR, 15 }, new object[] { leido.idTelefono, leido.telefono, leido.tipo, leido.codigoModelo });
-            Assert.Equal("ANA", repositorio.telefonoPorId(id, TipoConexion.MariaDB).usuarioCreacion);
-            Assert.Equal(id, repositorio.entityAdd(repositorio.telefonoPorId(id, TipoConexion.MariaDB), TipoConexion.INTERNET));
+            Assert.Equal("ANA", modelo.telefonoPorId(id).usuarioCreacion);
+            TelefonoModelo central = new TelefonoModelo { tipoConexion = TipoConexion.INTERNET };
+            central.guardaMigradoDescargado(modelo.telefonoPorId(id), TipoMovimiento.INSERTAR);
+            Assert.Equal("ANA", central.telefonoPorId(id).usuarioCreacion);
 
             Assert.Equal(1, repositorio.entityRemove(id, TipoConexion.MariaDB));
             Assert.Equal(0, repositorio.entityRemove(id, TipoConexion.MariaDB));
             Assert.Empty(repositorio.telefonosEntidad(15, TipoConexion.MariaDB));
-            Assert.Null(repositorio.telefonoPorId(id, TipoConexion.MariaDB));
+            Assert.Null(modelo.telefonoPorId(id));
         }
 
         [Fact]

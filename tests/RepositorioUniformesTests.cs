@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Linq;
 using Xunit;
@@ -10,6 +11,7 @@ namespace Pruebas
     public class RepositorioUniformesTests
     {
         private readonly RepositorioUniformes repositorio = new RepositorioUniformes();
+        private readonly UniformeModelo modelo = new UniformeModelo();
 
         public RepositorioUniformesTests()
         {
@@ -40,9 +42,11 @@ namespace Pruebas
             Uniforme leido = repositorio.uniformePorCodigo("PL-M", TipoConexion.Default);
             Assert.Equal(new object[] { id, "PLAYERA PL-M", 90.0, EstatusEntidad.INACTIVO, "PLAYERA-M" },
                 new object[] { leido.idUniforme, leido.descripcion, leido.costo, leido.estatus, leido.codigoProducto });
-            Assert.Equal("PL-M", repositorio.uniformePorId(id, TipoConexion.Default).codigo);
-            Assert.Null(repositorio.uniformePorId(1, TipoConexion.Default));
-            Assert.Equal(id, repositorio.entityAdd(leido, TipoConexion.INTERNET));
+            Assert.Equal("PL-M", modelo.uniformePorId(id).codigo);
+            Assert.Null(modelo.uniformePorId(1));
+            UniformeModelo central = new UniformeModelo { tipoConexion = TipoConexion.INTERNET };
+            central.guardaMigradoDescargado(leido, TipoMovimiento.INSERTAR);
+            Assert.Equal(id, central.uniformePorId(id).idUniforme);
         }
 
         [Fact]
@@ -51,7 +55,7 @@ namespace Pruebas
             long id = repositorio.entityAdd(uniforme("pl-m", 5), TipoConexion.Default);
             repositorio.entityAdd(new Uniforme { idUniforme = 2, codigo = "gorra", descripcion = "gorra", estatus = EstatusEntidad.ACTIVO }, TipoConexion.Default);
 
-            Uniforme[] combo = repositorio.catalogo(true).ToArray();
+            Uniforme[] combo = modelo.catalogo(true).ToArray();
             Assert.Equal(-1, combo[0].idUniforme);
             Assert.Equal(new[] { "2 ", id + " PLAYERA-M" }, combo.Skip(1).Select(u => u.idUniforme + " " + u.codigoProducto).OrderBy(u => u.Length));
         }

@@ -2,6 +2,7 @@ using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using Domain.Models;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -12,6 +13,7 @@ namespace Pruebas
     public class RepositorioValeTests
     {
         private readonly RepositorioVale repositorio = new RepositorioVale();
+        private readonly ValeModelo modelo = new ValeModelo();
 
         public RepositorioValeTests()
         {
@@ -38,28 +40,28 @@ namespace Pruebas
         public void unValeGuardadoSeEncuentraPorReferenciaYConSusProductos()
         {
             Vale vale = nuevoVale(10);
-            Assert.Equal(1, repositorio.entityAdd(vale, TipoConexion.MariaDB));
+            Assert.Equal(1, modelo.guardar(vale));
             Assert.StartsWith("38", vale.idVale.ToString());
 
-            Vale porReferencia = repositorio.buscarPorReferencia("V-1", TipoConexion.LOCAL);
+            Vale porReferencia = modelo.buscarPorReferencia("V-1");
             Assert.Equal(vale.idVale, porReferencia.idVale);
             Assert.Equal(150.5, porReferencia.montoVale);
-            Assert.Null(repositorio.buscarPorReferencia("V-2", TipoConexion.LOCAL));
+            Assert.Null(modelo.buscarPorReferencia("V-2"));
 
-            Vale buscado = repositorio.buscar(new Vale { consecutivo = 1, identificador = "V", sucursal = new Sucursal { idSucursal = 1 } }, TipoConexion.LOCAL);
+            Vale buscado = modelo.buscar(new Vale { consecutivo = 1, identificador = "V", sucursal = new Sucursal { idSucursal = 1 } });
             Assert.Equal("CEM", Assert.Single(buscado.productosVale).codigoInterno);
-            Assert.Equal(vale.idVale, repositorio.valePorId(vale.idVale, TipoConexion.LOCAL).idVale);
+            Assert.Equal(vale.idVale, modelo.valePorId(vale.idVale).idVale);
         }
 
         [Fact]
         public void elConsecutivoSigueLaSecuenciaYLaCopiaCentralConservaIdYConsecutivo()
         {
-            Assert.Equal(1, repositorio.entityAdd(nuevoVale(10), TipoConexion.MariaDB));
+            Assert.Equal(1, modelo.guardar(nuevoVale(10)));
             Vale segundo = nuevoVale(11);
-            Assert.Equal(2, repositorio.entityAdd(segundo, TipoConexion.MariaDB));
+            Assert.Equal(2, modelo.guardar(segundo));
 
             segundo.productosVale = null;
-            Assert.Equal(2, repositorio.entityAdd(segundo, TipoConexion.INTERNET));
+            new ValeModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(segundo, TipoMovimiento.INSERTAR);
             Assert.Equal(segundo.idVale, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select idVale from vale where consecutivo=2")));
             Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from secuencia")));
         }
@@ -68,16 +70,16 @@ namespace Pruebas
         public void unValeCanceladoYaNoCuentaComoExistenteParaSuOrigen()
         {
             Vale vale = nuevoVale(10);
-            repositorio.entityAdd(vale, TipoConexion.MariaDB);
-            Assert.True(repositorio.validarValeExistente(10, TipoConexion.LOCAL));
-            Assert.Equal(vale.idVale, repositorio.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION, TipoConexion.LOCAL).idVale);
-            Assert.Null(repositorio.validarValeExistente(10, OrigenMovimientoFinanciero.TICKET, TipoConexion.LOCAL));
+            modelo.guardar(vale);
+            Assert.True(modelo.validarValeExistente(10));
+            Assert.Equal(vale.idVale, modelo.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION).idVale);
+            Assert.Null(modelo.validarValeExistente(10, OrigenMovimientoFinanciero.TICKET));
 
             vale.estatus = (EstatusMovimientoFinanciero)2;
             vale.sucursalEstatus = new Sucursal { idSucursal = 1 };
-            Assert.Equal(1, repositorio.entityUpdate(vale, TipoConexion.LOCAL));
-            Assert.False(repositorio.validarValeExistente(10, TipoConexion.LOCAL));
-            Assert.Null(repositorio.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.guardar(vale));
+            Assert.False(modelo.validarValeExistente(10));
+            Assert.Null(modelo.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION));
         }
     }
 }
