@@ -28,6 +28,7 @@ namespace Common.Utils
             }
             return conexiones;
         }
+
         /// <summary>The branches of the connection catalog, but the central one (appSetting idSucursalInternet).</summary>
         public static List<CatalogoGenerico> catalogoSucursales()
         {

@@ -278,6 +278,7 @@ namespace Common.Utils
             }
         }
         #endregion
+
         #region generales
         private const double TASA_IVA = 0.16;
         private static readonly CultureInfo culturaMx = new CultureInfo("es-MX");
