@@ -1,3 +1,4 @@
+using Common.ValueObjects;
 using Common.Entities;
 using Domain.Models;
 using System;
@@ -21,7 +22,7 @@ namespace Pruebas
             Assert.Equal(new[] { "impresoraRemision", "impresoraTicket" }, impresoras.Select(i => i.elementoImpresion));
             ConfiguracionImpresoras ticket = impresoras.Single(i => i.elementoImpresion.Equals("impresoraTicket"));
             Assert.True(ticket.esTermica);
-            Assert.Equal(2, ticket.numeroCopias);
+            Assert.Equal(NumeroCopias.DOS, ticket.numeroCopias);
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace DataAccess.Repositories
                     elementoImpresion = dr["elementoImpresion"].ToString(),
                     nombreImpresora = dr["nombreImpresora"].ToString(),
                     esTermica = Convert.ToBoolean(dr["esTermica"]),
-                    numeroCopias = Convert.ToInt32(dr["numeroCopias"])
+                    numeroCopias = (NumeroCopias)Convert.ToInt32(dr["numeroCopias"])
                 });
             }
             return impresoras;

@@ -427,7 +427,7 @@ namespace Presentation.Formularios
                     // the session also see it.
                     if (envio != null && envio.tipo == TipoEnvio.INTERCAMBIO_INTERNO)
                     {
-                        impresora1.numeroCopias = (int)NumeroCopias.DOS;
+                        impresora1.numeroCopias = NumeroCopias.DOS;
                     }
 
                     paso.Append("10-Asignación de Impresora");
