@@ -98,4 +98,31 @@ namespace Squirrel
         {
         }
     }
+
+    /// <summary>
+    /// Runs the install, update or uninstall hook named on the command line
+    /// (--squirrel-install/--squirrel-updated/--squirrel-uninstall VERSION) and then ends the
+    /// process; with no such argument it returns and the program starts.
+    /// </summary>
+    public static class SquirrelAwareApp
+    {
+        public static void HandleEvents(Action<Version> onInitialInstall = null, Action<Version> onAppUpdate = null, Action<Version> onAppObsoleted = null, Action<Version> onAppUninstall = null, Action onFirstRun = null, string[] arguments = null)
+        {
+            string[] args = arguments ?? Environment.GetCommandLineArgs().Skip(1).ToArray();
+            if (args.Length < 2)
+                return;
+            Action<Version> hook = null;
+            switch (args[0])
+            {
+                case "--squirrel-install": hook = onInitialInstall; break;
+                case "--squirrel-updated": hook = onAppUpdate; break;
+                case "--squirrel-obsolete": hook = onAppObsoleted; break;
+                case "--squirrel-uninstall": hook = onAppUninstall; break;
+                default: return;
+            }
+            if (hook != null)
+                hook(new Version(args[1]));
+            Environment.Exit(0);
+        }
+    }
 }
