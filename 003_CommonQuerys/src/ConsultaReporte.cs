@@ -599,7 +599,7 @@ namespace Common.Querys
             resultado.Append("(case A.tipo when 1 then 'REMISION' when 2 then 'CREDITO' when 3 then 'NOTA SIN ENVIO' else 'CLIENTE SE LO LLEVA' end) as tipo,  ");
             resultado.Append("(case A.estatus when 0 then 'GUARDADO' when 1 then 'CANCELADO' when 2 then 'COTIZACION' when 3 then 'PAGADO' when 4 then 'PAGADO PARCIAL' end) as estatus, ");
             resultado.Append("D.descripcion as segmento, ");
-            resultado.Append("concat(E.calle,', #',e.numero,', ',F.descripcion,', ',G.descripcion) as direccion, ");
+            resultado.Append("concat(E.calle,', #',E.numero,', ',F.descripcion,', ',G.descripcion) as direccion, ");
             resultado.Append("(case A.envioExpress when 0 then 'NO' else 'SI' end) as esExpress ");
             resultado.Append(string.Format("from {0} A ", Objetos.Tablas.REMISION));
             resultado.Append(string.Format("inner join {0} B on (A.idCliente=B.idCliente) ", Objetos.Tablas.CLIENTE));
@@ -631,7 +631,7 @@ namespace Common.Querys
             resultado.Append("'ANDAMIO' as tipo,  ");
             resultado.Append("(case A.estatus when 0 then 'GUARDADO' when 1 then 'CANCELADO' when 2 then 'COTIZACION' when 3 then 'PAGADO' when 4 then 'PAGADO PARCIAL' end) as estatus,  ");
             resultado.Append("D.descripcion as segmento,  ");
-            resultado.Append("concat(E.calle,', #',e.numero,', ',F.descripcion,', ',G.descripcion) as direccion,  ");
+            resultado.Append("concat(E.calle,', #',E.numero,', ',F.descripcion,', ',G.descripcion) as direccion,  ");
             resultado.Append("(case A.envioExpress when 0 then 'NO' else 'SI' end) as esExpress  ");
             resultado.Append("from \trenta A  ");
             resultado.Append("inner \tjoin cliente B on (A.idCliente=B.idCliente)  ");
@@ -862,7 +862,7 @@ namespace Common.Querys
             resultado.Append("(case A.elemento when 0 then 'Ticket' when 1 then 'Remisión' end) as Elemento, ");
             resultado.Append("DATE_FORMAT((case A.elemento when 0 then C.fechaCreacion when 1 then D.fechaCreacion end),'%d/%m/%Y %H:%i:%s') as 'Fecha Elemento', ");
             resultado.Append("DATE_FORMAT(A.fecha,'%d/%m/%Y %H:%i:%s') as 'Fecha Pago', ");
-            resultado.Append("(case A.elemento when 0 then format(sum(C.monto),2) when 1 then format(sum(d.total),2) end) as 'Monto Total Elemento', ");
+            resultado.Append("(case A.elemento when 0 then format(sum(C.monto),2) when 1 then format(sum(D.total),2) end) as 'Monto Total Elemento', ");
             resultado.Append("format(A.monto,2) as 'Monto Forma Pago', ");
             resultado.Append("format(A.cambio,2) as Cambio, ");
             resultado.Append("B.descripcion as 'Forma de Pago', ");
@@ -1435,7 +1435,7 @@ namespace Common.Querys
             resultado.Append("(case A.tipo when 1 then 'REMISION' when 2 then 'CREDITO' when 4 then 'CLIENTE SE LO LLEVA' else 'NOTA SIN ENVIO' end) as tipo,  ");
             resultado.Append("(case A.estatus when 0 then 'GUARDADO' when 1 then 'CANCELADO' when 2 then 'COTIZACION' when 3 then 'PAGADO' when 4 then 'PAGADO PARCIAL' end) as estatus, ");
             resultado.Append("D.descripcion as segmento, ");
-            resultado.Append("concat(E.calle,', #',e.numero,', ',F.descripcion,', ',G.descripcion) as direccion, ");
+            resultado.Append("concat(E.calle,', #',E.numero,', ',F.descripcion,', ',G.descripcion) as direccion, ");
             resultado.Append("J.descripcion as producto, ");
             resultado.Append("I.cantidad, ");
             resultado.Append("I.precio as monto, ");
@@ -1466,7 +1466,7 @@ namespace Common.Querys
             resultado.Append("DATE_FORMAT(A.fechaInicio,'%d/%m/%Y') as fechaEntrega,  concat(C.nombre,' ',C.apellidoPaterno,' ',C.apellidoMaterno) as cliente, ");
             resultado.Append("B.telefono, 'ANDAMIO' as tipo, ");
             resultado.Append("(case A.estatus when 0 then 'GUARDADO' when 1 then 'CANCELADO' when 2 then 'COTIZACION' when 3 then 'PAGADO' when 4 then 'PAGADO PARCIAL' end) as estatus, ");
-            resultado.Append("D.descripcion as segmento, concat(E.calle,', #',e.numero,', ',F.descripcion,', ',G.descripcion) as direccion, ");
+            resultado.Append("D.descripcion as segmento, concat(E.calle,', #',E.numero,', ',F.descripcion,', ',G.descripcion) as direccion, ");
             resultado.Append("J.descripcion as producto, I.cantidad, I.precio as monto, I.total ");
             resultado.Append(string.Format("from {0} A ", Objetos.Tablas.RENTA));
             resultado.Append(string.Format("inner join {0} B on (A.idCliente=B.idCliente) ", Objetos.Tablas.CLIENTE));

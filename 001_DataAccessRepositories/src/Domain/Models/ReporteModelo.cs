@@ -1,3 +1,4 @@
+using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
 using DataAccess.Repositories;
@@ -15,9 +16,45 @@ namespace Domain.Models
             throw new NotImplementedException();
         }
 
+        public ReporteDTO reporteAdquisiciones(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteAdquisiciones(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteAndamiosTablero(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteAndamiosTablero(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteAuditoria(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteAuditoria(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteCalendarioConteo(ReporteDTO reporteDTO, bool muestraExistencia, bool referenciados, string claveUbicacion)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteCalendarioConteo(reporteDTO, muestraExistencia, referenciados, claveUbicacion, tipoConexion);
+            return reporteDTO;
+        }
+
         public ReporteDTO reporteCatalogoContpaq()
         {
-            throw new NotImplementedException();
+            return new ReporteDTO { reporte = new RepositorioReporte().reporteCatalogoContpaq(tipoConexion) };
+        }
+
+        public ReporteDTO reporteCreditos(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteCreditos(tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteDevoluciones(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteDevoluciones(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteDiasExtra(ReporteDTO reporteDTO)
@@ -25,9 +62,16 @@ namespace Domain.Models
             throw new NotImplementedException();
         }
 
+        public ReporteDTO reporteFolioRojo(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteFolioRojo(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
         public ReporteDTO reporteFormasPago(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteFormasPago(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteGraficas(ReporteDTO reporteDTO)
@@ -35,14 +79,54 @@ namespace Domain.Models
             throw new NotImplementedException();
         }
 
+        public ReporteDTO reporteImpresionVentaDiaria(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteImpresionVentaDiaria(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteIncidenciasCliente(ReporteDTO reporteDTO, bool soloGeneradas)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteIncidenciasCliente(reporteDTO, soloGeneradas, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteIncidenciasGeneral(ReporteDTO reporteDTO, int estatus)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteIncidenciasGeneral(reporteDTO, estatus, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteMaterialDaniado(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteMaterialDaniado(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
         public ReporteDTO reporteMaximosMinimos(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteMaximosMinimos(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteMontoVales(ReporteDTO reporteDTO)
+        {
+            // The builder reads the document kind; unset, it means both.
+            reporteDTO.elemento = reporteDTO.elemento ?? new Documento { idDocumento = 3 };
+            reporteDTO.reporte = new RepositorioReporte().reporteMontoVales(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteMovimientos(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteMovimientos(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteMovimientosNomina(ReporteDTO reporteDTO, string codigoConcepto, long idEmpleado, bool verPercepciones)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteMovimientosNomina(reporteDTO, codigoConcepto, idEmpleado, verPercepciones, tipoConexion);
+            return reporteDTO;
         }
 
         public IEnumerable<NotificacionDTO> reporteNotificaciones(bool folioRojoRemision, bool folioRojoTraspaso)
@@ -50,54 +134,189 @@ namespace Domain.Models
             return new RepositorioReporte().reporteNotificaciones(folioRojoRemision, folioRojoTraspaso, tipoConexion);
         }
 
+        public ReporteDTO reporteOrdenes(ReporteDTO reporteDTO)
+        {
+            // The builder reads the order filters; unset, they mean all orders.
+            reporteDTO.orden = reporteDTO.orden ?? new Orden { metodoSurtido = MetodoSurtido.TODOS, estatus = EstatusOrden.TODOS };
+            reporteDTO.reporte = new RepositorioReporte().reporteOrdenes(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
         public ReporteDTO reportePedidosChofer(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reportePedidosChofer(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reportePedidosTablero(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reportePedidosTablero(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reportePedidosTableroPagos(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reportePedidosTableroPagos(tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reportePorProductoAmbas(ReporteDTO reporteDTO, int idLinea)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reportePorProductoAmbas(reporteDTO, idLinea, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reportePorProductoContabilizar(ReporteDTO reporteDTO, int idLinea)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reportePorProductoContabilizar(reporteDTO, idLinea, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reportePorProductoRemisiones(ReporteDTO reporteDTO, int idLinea)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reportePorProductoRemisiones(reporteDTO, idLinea, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reportePorProductoTickets(ReporteDTO reporteDTO, int idLinea)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reportePorProductoTickets(reporteDTO, idLinea, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteProductoAyB(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteProductoAyB(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteProductos(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteProductos(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteProductosActualizarPrecios(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteProductosActualizarPrecios(tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reportePromociones(ReporteDTO reporteDTO, int estatus)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reportePromociones(estatus, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteRecalculo(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteRecalculo(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteReferenciados(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteReferenciados(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteRemisionesCanceladas(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteRemisionesCanceladas(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteRemisionesPorCliente(ReporteDTO reporteDTO, long idCliente, int idSegmento)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteRemisionesPorCliente(reporteDTO, idCliente, idSegmento, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteRemisionesPorClienteProducto(ReporteDTO reporteDTO, long idCliente, int idSegmento)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteRemisionesPorClienteProducto(reporteDTO, idCliente, idSegmento, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteReorden(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteReorden(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteRetiros(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteRetiros(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteSaldoFavor(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteSaldoFavor(tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteSeguimientoEnvio(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteSeguimientoEnvio(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteTicketsCancelados(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteTicketsCancelados(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteTicketsRemisionesCancelaciones(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteTicketsRemisionesCancelaciones(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteTraspasos(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteTraspasos(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteTraspasosTablero(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteTraspasosTablero(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteUsoInterno(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteUsoInterno(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteVales(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteVales(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteValorInventario(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteValorInventario(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteVentaAtipica(ReporteDTO reporteDTO, Elemento elemento)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteVentaAtipica(reporteDTO, elemento, tipoConexion);
+            return reporteDTO;
+        }
+
+        public ReporteDTO reporteVentas(ReporteDTO reporteDTO)
+        {
+            // The builder reads the document kind and the seller; unset, they mean tickets and notes of anyone.
+            reporteDTO.elemento = reporteDTO.elemento ?? new Documento { idDocumento = 3 };
+            reporteDTO.atiende = reporteDTO.atiende ?? "";
+            reporteDTO.reporte = new RepositorioReporte().reporteVentas(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
     }
 }

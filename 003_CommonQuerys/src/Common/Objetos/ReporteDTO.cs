@@ -24,6 +24,7 @@ namespace Common.Objetos
         public bool filtroFechaCreacion { get; set; }
         public int idCalendarioClasificacion { get; set; }
         public int idCatalogoMovimiento { get; set; }
+        public long idCliente { get; set; }
         public long idCredito { get; set; }
         public long idProducto { get; set; }
         public int idProveedor { get; set; }

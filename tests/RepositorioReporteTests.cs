@@ -1,0 +1,186 @@
+using Common.Entities;
+using Common.Objetos;
+using Common.ValueObjects;
+using Domain.Models;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioReporteTests
+    {
+        private readonly ReporteModelo modelo = new ReporteModelo();
+
+        public RepositorioReporteTests()
+        {
+            BaseDatos.Preparar("ticket", "productoticket", "producto", "linea", "remision", "productoremision", "flujoremision", "cliente", "persona", "devolucion",
+                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ'),(2,'ANA','RUIZ','DIAZ')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona) values (1,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into linea (idLinea, descripcion) values (1,'OBRA')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, idLinea) values (1,'C1','CEMENTO',1),(2,'V1','VARILLA',1)");
+        }
+
+        private static ReporteDTO filtros()
+        {
+            return new ReporteDTO { fechaInicio = DateTime.Today.AddDays(-1), fechaFin = DateTime.Today, sucursal = new Sucursal { idSucursal = 1 } };
+        }
+
+        private static string[] columna(ReporteDTO reporteDTO, string nombre)
+        {
+            return reporteDTO.reporte.Rows.Cast<DataRow>().Select(r => r[nombre].ToString()).ToArray();
+        }
+
+        private static void remision(int id, int tipo, DateTime fecha, int estatusFlujo)
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, total, estatus, usuarioCreacion, fechaCreacion) values (@p0,@p0,@p1,1,1,200,0,'LUIS',@p2)", id, tipo, fecha);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into flujoremision (idRemision, estatus, fechaImpreso, fechaEntregado, numeroViaje) values (@p0,@p1,@p2,@p2,1)", id, estatusFlujo, fecha);
+        }
+
+        [Fact]
+        public void lasVentasListanTicketsRemisionesYDevolucionesYAgrupadasSumanPorUsuario()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ticket (idTicket, consecutivo, identificador, idSucursal, monto, usuarioCreacion, fechaCreacion) values (1,5,@p0,1,100,'ANA',now()),(2,6,@p1,1,100,'ANA',now())",
+                int.Parse(DateTime.Today.ToString("yyMMdd")), int.Parse(DateTime.Today.AddDays(-9).ToString("yyMMdd")));
+            remision(10, 1, DateTime.Now, 1);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into devolucion (idDevolucion, consecutivo, elemento, monto, fechaCreacion) values (1,2,1,50,now())");
+
+            Assert.Equal(new[] { "T-005", "R-000010", "D-002" }, columna(modelo.reporteVentas(filtros()), "consecutivo"));
+            ReporteDTO agrupado = filtros();
+            agrupado.agrupar = true;
+            Assert.Equal(new[] { "LUIS", "ANA" }, columna(modelo.reporteVentas(agrupado), "usuarioCreacion"));
+        }
+
+        [Fact]
+        public void lasCancelacionesSonLasDeLaSucursalCanceladasEnElRango()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ticket (idTicket, consecutivo, idSucursal, estatus, fechaCancelacion) values (1,5,1,1,now()),(2,6,2,1,now()),(3,7,1,1,'2020-01-01')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productoticket (idTicket, idSucursal, idProducto, Cantidad) values (1,1,1,2),(2,2,1,2),(3,1,1,2)");
+            remision(10, 1, DateTime.Now, 1);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update remision set estatus=1, fechaCancelacion=now()");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productoremision (idRemision, idProducto, cantidad) values (10,2,1)");
+
+            Assert.Equal(new[] { "5" }, columna(modelo.reporteTicketsCancelados(filtros()), "Folio"));
+            Assert.Equal(new[] { "PEDIDO", "TICKET" }, columna(modelo.reporteTicketsRemisionesCancelaciones(filtros()), "Tipo"));
+        }
+
+        [Fact]
+        public void elTableroMuestraLosPedidosDelRangoYLosPendientesSinLosCreditos()
+        {
+            remision(10, 1, DateTime.Now, 1);
+            remision(11, 1, DateTime.Now.AddDays(-30), 5);
+            remision(12, 1, DateTime.Now.AddDays(-30), 2);
+            remision(13, 2, DateTime.Now, 1);
+
+            Assert.Equal(new[] { "12", "10" }, columna(modelo.reportePedidosTablero(filtros()), "consecutivo"));
+        }
+
+        [Fact]
+        public void elReportePorProductoJuntaTicketsYRemisionesDelProducto()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ticket (idTicket, consecutivo, idSucursal, fechaCreacion) values (1,5,1,now())");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productoticket (idTicket, idSucursal, idProducto, Cantidad) values (1,1,1,2),(1,1,2,4)");
+            remision(10, 1, DateTime.Now, 1);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productoremision (idRemision, idProducto, cantidad) values (10,1,3)");
+            ReporteDTO filtro = filtros();
+            filtro.idProducto = 1;
+
+            Assert.Equal(new[] { "TICKET", "REMISION" }, columna(modelo.reportePorProductoAmbas(filtro, 0), "Tipo"));
+            Assert.Equal(5m, Convert.ToDecimal(modelo.reportePorProductoContabilizar(filtro, -1).reporte.Rows.Cast<DataRow>().Single()["C. Vendida"]));
+        }
+
+        [Fact]
+        public void losMovimientosDeNominaSeFiltranPorConceptoEmpleadoYPercepciones()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into empleado (idEmpleado, idPersona) values (1,1),(2,2)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into nomina (idNomina, semana) values (1,10)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion) values (1,'001','SUELDO'),(2,'004','PRESTAMO')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into movimientonomina (idMovimientoNomina, idNomina, idEmpleado, codigoConcepto, fechaMovimiento, monto) values (1,1,1,'001',now(),500),(2,1,1,'004',now(),50),(3,1,2,'004',now(),60)");
+
+            Assert.Equal(new[] { "004-PRESTAMO", "004-PRESTAMO" }, columna(modelo.reporteMovimientosNomina(filtros(), "000", 0, false), "concepto"));
+            Assert.Equal(new[] { "500.0000" }, columna(modelo.reporteMovimientosNomina(filtros(), "001", 1, true), "monto"));
+        }
+
+        [Fact]
+        public void losRetirosSeBuscanPorElIdentificadorDelDia()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into retirodiario (identificador, montoActual, usuarioCreacion) values (@p0,300,'ANA'),(@p1,90,'ANA')",
+                int.Parse(DateTime.Today.ToString("yyMMdd")), int.Parse(DateTime.Today.AddDays(-9).ToString("yyMMdd")));
+
+            Assert.Equal(new[] { "300" }, columna(modelo.reporteRetiros(filtros()), "montoNoRetirado").Select(m => decimal.Parse(m).ToString("0")).ToArray());
+        }
+
+        [Fact]
+        public void todosLosReportesCorrenSobreElEsquema()
+        {
+            var fallas = new List<string>();
+            var llamadas = new Dictionary<string, Func<ReporteDTO>>
+            {
+                { "Adquisiciones", () => modelo.reporteAdquisiciones(filtros()) },
+                { "AndamiosTablero", () => modelo.reporteAndamiosTablero(filtros()) },
+                { "Auditoria", () => modelo.reporteAuditoria(filtros()) },
+                { "CalendarioConteo", () => modelo.reporteCalendarioConteo(filtros(), true, true, "X") },
+                { "CalendarioConteoA", () => modelo.reporteCalendarioConteo(filtros(), false, false, "A") },
+                { "CatalogoContpaq", () => modelo.reporteCatalogoContpaq() },
+                { "Creditos", () => modelo.reporteCreditos(filtros()) },
+                { "Devoluciones", () => modelo.reporteDevoluciones(filtros()) },
+                { "FolioRojo", () => modelo.reporteFolioRojo(filtros()) },
+                { "FormasPago", () => modelo.reporteFormasPago(filtros()) },
+                { "ImpresionVentaDiaria", () => modelo.reporteImpresionVentaDiaria(filtros()) },
+                { "IncidenciasCliente", () => modelo.reporteIncidenciasCliente(filtros(), true) },
+                { "IncidenciasGeneral", () => modelo.reporteIncidenciasGeneral(filtros(), 0) },
+                { "MaterialDaniado", () => modelo.reporteMaterialDaniado(filtros()) },
+                { "MaximosMinimos", () => modelo.reporteMaximosMinimos(filtros()) },
+                { "MontoVales", () => modelo.reporteMontoVales(filtros()) },
+                { "Movimientos", () => modelo.reporteMovimientos(filtros()) },
+                { "MovimientosNomina", () => modelo.reporteMovimientosNomina(filtros(), "004", 1, false) },
+                { "Ordenes", () => modelo.reporteOrdenes(filtros()) },
+                { "PedidosChofer", () => modelo.reportePedidosChofer(filtros()) },
+                { "PedidosTablero", () => modelo.reportePedidosTablero(filtros()) },
+                { "PedidosTableroPagos", () => modelo.reportePedidosTableroPagos(filtros()) },
+                { "PorProductoAmbas", () => modelo.reportePorProductoAmbas(filtros(), 1) },
+                { "PorProductoContabilizar", () => modelo.reportePorProductoContabilizar(filtros(), 1) },
+                { "PorProductoRemisiones", () => modelo.reportePorProductoRemisiones(filtros(), 1) },
+                { "PorProductoTickets", () => modelo.reportePorProductoTickets(filtros(), 1) },
+                { "ProductoAyB", () => modelo.reporteProductoAyB(filtros()) },
+                { "Productos", () => modelo.reporteProductos(filtros()) },
+                { "ProductosActualizarPrecios", () => modelo.reporteProductosActualizarPrecios(filtros()) },
+                { "Promociones", () => modelo.reportePromociones(filtros(), 1) },
+                { "Recalculo", () => modelo.reporteRecalculo(filtros()) },
+                { "Referenciados", () => modelo.reporteReferenciados(filtros()) },
+                { "RemisionesCanceladas", () => modelo.reporteRemisionesCanceladas(filtros()) },
+                { "RemisionesPorCliente", () => modelo.reporteRemisionesPorCliente(filtros(), 1, 1) },
+                { "RemisionesPorClienteProducto", () => modelo.reporteRemisionesPorClienteProducto(filtros(), 1, 1) },
+                { "Reorden", () => modelo.reporteReorden(filtros()) },
+                { "Retiros", () => modelo.reporteRetiros(filtros()) },
+                { "SaldoFavor", () => modelo.reporteSaldoFavor(filtros()) },
+                { "SeguimientoEnvio", () => modelo.reporteSeguimientoEnvio(filtros()) },
+                { "TicketsCancelados", () => modelo.reporteTicketsCancelados(filtros()) },
+                { "TicketsRemisionesCancelaciones", () => modelo.reporteTicketsRemisionesCancelaciones(filtros()) },
+                { "Traspasos", () => modelo.reporteTraspasos(filtros()) },
+                { "TraspasosTablero", () => modelo.reporteTraspasosTablero(filtros()) },
+                { "UsoInterno", () => modelo.reporteUsoInterno(filtros()) },
+                { "Vales", () => modelo.reporteVales(filtros()) },
+                { "ValorInventario", () => modelo.reporteValorInventario(filtros()) },
+                { "VentaAtipica", () => modelo.reporteVentaAtipica(filtros(), Elemento.Ticket) },
+                { "Ventas", () => modelo.reporteVentas(filtros()) },
+                { "VentasAgrupadas", () => { ReporteDTO r = filtros(); r.agrupar = true; return modelo.reporteVentas(r); } },
+            };
+            foreach (var llamada in llamadas)
+            {
+                try
+                {
+                    Assert.NotNull(llamada.Value().reporte);
+                }
+                catch (Exception e)
+                {
+                    fallas.Add(llamada.Key + ": " + e.Message);
+                }
+            }
+            Assert.Empty(fallas);
+        }
+    }
+}
