@@ -137,7 +137,7 @@ namespace Domain.Models
         public ReporteDTO reporteOrdenes(ReporteDTO reporteDTO)
         {
             // The builder reads the order filters; unset, they mean all orders.
-            reporteDTO.orden = reporteDTO.orden ?? new Orden { metodoSurtido = MetodoSurtido.TODOS, estatus = EstatusOrden.TODOS };
+            reporteDTO.orden = reporteDTO.orden ?? new Orden { tipoOrden = TipoOrden.TODAS, metodoSurtido = MetodoSurtido.TODOS, estatus = EstatusOrden.TODOS };
             reporteDTO.reporte = new RepositorioReporte().reporteOrdenes(reporteDTO, tipoConexion);
             return reporteDTO;
         }

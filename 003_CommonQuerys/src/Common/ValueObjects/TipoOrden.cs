@@ -1,15 +1,16 @@
 namespace Common.ValueObjects
 {
+    /// <summary>Stored in orden.tipoOrden: 0 purchase order, 1 transfer order (ConsultaReporte.reporteOrdenes).</summary>
     public enum TipoOrden
     {
-        TODAS = 0,
-        ORDEN_COMPRA = 1,
+        TODAS = -1,
+        ORDEN_COMPRA = 0,
         COMPRA = ORDEN_COMPRA,
         Pedido = ORDEN_COMPRA,
-        ORDEN_TRASPASO = 2,
+        ORDEN_TRASPASO = 1,
         OrdenTraspaso = ORDEN_TRASPASO,
         Traspaso = ORDEN_TRASPASO,
         TRASLADO = ORDEN_TRASPASO,
-        SERVICIO = 3
+        SERVICIO = 2
     }
 }
