@@ -74,7 +74,7 @@ namespace Presentation.Formularios
 
         private void btnContabilizar_Click(object sender, EventArgs e)
         {
-            mostrar(reporteModelo.reportePorProductoContabilizar(filtroProducto(), 0));
+            mostrar(reporteModelo.reportePorProductoContabilizar(filtroProducto(), -1));
         }
 
         private void InitializeComponent()
