@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
 # One command for a clean checkout: installs what is missing (instalar.sh), starts MariaDB and
-# CUPS (printer "PDF"), loads the schema, restores NuGet packages, builds and runs the tests.
+# CUPS (printer "PDF"), loads the schema, restores NuGet packages, builds and runs the tests
+# under Xvfb (the form tests need a display).
 set -euo pipefail
 cd "$(dirname "$0")"
 bash instalar.sh
 bash db/preparar.sh --si-falta sucursal central
 bash stubs/impresora.sh
 export MONO_IOMAP=all
-dotnet test tests/Tests.csproj
+xvfb-run -a dotnet test tests/Tests.csproj

@@ -32,12 +32,12 @@ namespace Pruebas
         public void agregaActualizaYBuscaUnUniformeConElCodigoDeSuProducto()
         {
             Uniforme nuevo = uniforme("pl-m", 5);
-            long id = repositorio.entityAdd(nuevo, TipoConexion.Default);
+            long id = modelo.guardar(nuevo);
             Assert.Matches("^93[0-9]{16}$", id.ToString());
 
             nuevo.costo = 90;
             nuevo.estatus = EstatusEntidad.INACTIVO;
-            Assert.Equal(id, repositorio.entityUpdate(nuevo, TipoConexion.Default));
+            Assert.Equal(id, modelo.guardar(nuevo));
 
             Uniforme leido = repositorio.uniformePorCodigo("PL-M", TipoConexion.Default);
             Assert.Equal(new object[] { id, "PLAYERA PL-M", 90.0, EstatusEntidad.INACTIVO, "PLAYERA-M" },

@@ -59,6 +59,16 @@ namespace Pruebas
         }
 
         [Fact]
+        public void autorizaSoloQuienTieneElPermisoYDaSuClave()
+        {
+            crearUsuario("GERENTE", "clave1", "VEN_REM_CANCELAR");
+            UsuarioModelo modelo = new UsuarioModelo();
+            Assert.True(modelo.validarPermiso("GERENTE", "clave1", "VEN_REM_CANCELAR"));
+            Assert.False(modelo.validarPermiso("GERENTE", "clave1", "VEN_TRAS_F_ROJO"));
+            Assert.False(modelo.validarPermiso("GERENTE", "otra", "VEN_REM_CANCELAR"));
+        }
+
+        [Fact]
         public void cambiarLaClaveExigeLaActualYDejaEntrarSoloConLaNueva()
         {
             crearUsuario("CAJERO", "clave1", "VEN_REM_PAGAR");

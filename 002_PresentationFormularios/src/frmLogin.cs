@@ -27,7 +27,7 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// UsuarioModelo.login checks the credentials and fills UsuarioLoginCache (username,
+        /// UsuarioModelo.iniciarSesion checks the credentials and fills UsuarioLoginCache (username,
         /// nombreUsuario, permisos, sucursalActual...); closing the dialog signs nobody in.
         /// </summary>
         public bool login(IWin32Window owner)
@@ -46,7 +46,7 @@ namespace Presentation.Formularios
             }
 
             Cursor.Current = Cursors.WaitCursor;
-            autenticado = usuarioModelo.login(txtUsuario.Text.Trim(), txtPassword.Text);
+            autenticado = usuarioModelo.iniciarSesion(txtUsuario.Text.Trim(), txtPassword.Text);
             Cursor.Current = Cursors.Default;
             if (!autenticado)
             {
@@ -56,7 +56,6 @@ namespace Presentation.Formularios
                 return;
             }
 
-            UsuarioLoginCache.logged = true;
             Close();
         }
 

@@ -11,6 +11,7 @@ using Common.Entities;
 using Domain.Models;
 using Common.Objetos;
 using Common.Catalogs;
+using RestSharp;
 
 namespace Presentation.Formularios
 {

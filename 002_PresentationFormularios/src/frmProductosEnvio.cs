@@ -50,7 +50,7 @@ namespace Presentation.Formularios
             if (productos.Any(p => p.cantidadEnviar < 0 || p.cantidadEnviar > p.cantidad)) { Mensajes.alert("La cantidad a enviar no puede exceder la cantidad vendida.", Text); return; }
             envio.productosEnvio = productos.Where(p => p.cantidadEnviar > 0).ToList();
             envio.total = envio.productosEnvio.Sum(p => p.cantidadEnviar * p.precio);
-            aceptado = envio.productosEnvio.Count > 0;
+            aceptado = envio.productosEnvio.Count() > 0;
             Close();
         }
 

@@ -48,7 +48,7 @@ namespace Presentation.Formularios
         private void btnEditar_Click(object sender, EventArgs e)
         {
             if (dgvProveedores.CurrentRow == null) { Mensajes.alert("Favor de seleccionar un proveedor", Text); return; }
-            registrarActualizarProveedor(long.Parse(dgvProveedores.CurrentRow.Cells["idProveedor"].Value.ToString()), dgvProveedores.CurrentRow.Cells["nombre"].Value.ToString());
+            registrarActualizarProveedor(long.Parse(dgvProveedores.CurrentRow.Cells["idProveedor"].Value.ToString()), dgvProveedores.CurrentRow.Cells["proveedor"].Value.ToString());
         }
 
         private void InitializeComponent()

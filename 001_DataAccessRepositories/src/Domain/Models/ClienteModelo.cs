@@ -1,6 +1,8 @@
+using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using System;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -10,6 +12,16 @@ namespace Domain.Models
         private readonly RepositorioCliente repositorioCliente = new RepositorioCliente();
 
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public IEnumerable<CatalogoCliente> catalogo(bool aplicaCredito)
+        {
+            return repositorioCliente.catalogo(aplicaCredito);
+        }
+
+        public IEnumerable<DatosFiscales> catalogoDatosFiscales()
+        {
+            return repositorioCliente.catalogoDatosFiscales(tipoConexion);
+        }
 
         public Cliente clientePorId(long idCliente)
         {
@@ -65,6 +77,11 @@ namespace Domain.Models
         public IncidenciaCliente incidenciaClientePorId(long idIncidenciaCliente)
         {
             return repositorioCliente.incidenciaClientePorId(idIncidenciaCliente, tipoConexion);
+        }
+
+        public List<IncidenciaCliente> incidenciasCliente(long idCliente)
+        {
+            throw new NotImplementedException();
         }
 
         public DatosFiscales obtenerDatosFiscales(long idCliente, long idDatosFiscales, bool porIdDatosFiscales, string rfc, bool porRfc)

@@ -10,6 +10,11 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        public IEnumerable<Empleado> catalogo(bool esCombo)
+        {
+            throw new NotImplementedException();
+        }
+
         public IEnumerable<CatalogoChofer> catalogoEmpleadosPorPuesto(Puesto puesto, bool esCombo)
         {
             throw new NotImplementedException();

@@ -4,6 +4,7 @@ using Common.ValueObjects;
 using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 
 namespace Domain.Models
 {
@@ -27,6 +28,16 @@ namespace Domain.Models
         }
 
         public void guardaMigradoDescargado(Producto producto, TipoMovimiento tipoMovimiento)
+        {
+            throw new NotImplementedException();
+        }
+
+        public long guardar(Producto producto)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Image imagenProducto(long idProducto)
         {
             throw new NotImplementedException();
         }

@@ -1,6 +1,8 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
+using System.Data;
 
 namespace Domain.Models
 {
@@ -11,6 +13,11 @@ namespace Domain.Models
         public void guardaMigradoDescargado(ProveedorProducto proveedorProducto, TipoMovimiento tipoMovimiento)
         {
             throw new NotImplementedException();
+        }
+
+        public DataTable proveedoresProducto(long idProducto)
+        {
+            return new RepositorioProveedor().proveedoresProducto(idProducto, tipoConexion);
         }
 
         public ProveedorProducto proveedorProductoPorId(long idProveedorProducto)

@@ -16,6 +16,11 @@ namespace Domain.Models
             repositorioRefaccion.actualizarCantidadServicioRefaccion(refaccionServicio, tipoConexion);
         }
 
+        public List<Refaccion> catalogo(bool esCombo)
+        {
+            return repositorioRefaccion.catalogo(esCombo);
+        }
+
         public int eliminarServicioRefaccion(RefaccionServicio refaccionServicio)
         {
             return repositorioRefaccion.eliminarServicioRefaccion(refaccionServicio, tipoConexion);

@@ -23,6 +23,11 @@ namespace Domain.Models
             return repositorioRemision.buscar(remisionDTO, tipoConexion);
         }
 
+        public int cambiarDatos(Remision remision, bool cambiarEnvioExpress, bool envioDomingo)
+        {
+            return repositorioRemision.cambiarDatos(remision, cambiarEnvioExpress, envioDomingo, tipoConexion);
+        }
+
         public long cancelar(Remision remision, RemisionDTO remisionDTO)
         {
             return repositorioRemision.cancelar(remision);
@@ -48,9 +53,19 @@ namespace Domain.Models
             return repositorioRemision.guardar(remision, tipoConexion);
         }
 
+        public int guardarComentarios(ComentarioRemision comentario)
+        {
+            return repositorioRemision.guardarComentarios(comentario, tipoConexion);
+        }
+
         public int guardarProductosEnvioRemision(long idElemento, int numeroViaje, List<ProductoEnvio> productos, TipoElemento tipoElemento)
         {
             return repositorioRemision.guardarProductosEnvioRemision(idElemento, numeroViaje, productos, tipoElemento, tipoConexion);
+        }
+
+        public IEnumerable<ComentarioRemision> listaComentarios(long idRemision, Elemento elemento)
+        {
+            return repositorioRemision.listaComentarios(idRemision, elemento, tipoConexion);
         }
 
         public int numeroViajesActual(long idRemision)
@@ -91,6 +106,11 @@ namespace Domain.Models
         public FlujoRemision replicarFlujo(FlujoRemision flujo)
         {
             return repositorioRemision.replicarFlujo(flujo, tipoConexion);
+        }
+
+        public FlujoRemision updateFlujoPedido(FlujoRemision flujoRemision)
+        {
+            return repositorioRemision.updateFlujoPedido(flujoRemision, tipoConexion);
         }
     }
 }

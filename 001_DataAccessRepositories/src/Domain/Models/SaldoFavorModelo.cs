@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Domain.Models
 {
@@ -19,6 +20,11 @@ namespace Domain.Models
         }
 
         public MovimientosSaldoFavor movimientoSaldoFavorPorId(long idMovimientoSaldoFavor)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<MovimientosSaldoFavor> movimientosSaldoFavor(long idCliente)
         {
             throw new NotImplementedException();
         }

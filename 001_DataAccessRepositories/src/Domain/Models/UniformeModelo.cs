@@ -16,6 +16,13 @@ namespace Domain.Models
             return repositorioUniformes.catalogo(esCombo);
         }
 
+        public long guardar(Uniforme uniforme)
+        {
+            if (uniforme.idUniforme == 0)
+                return repositorioUniformes.entityAdd(uniforme, tipoConexion);
+            return repositorioUniformes.entityUpdate(uniforme, tipoConexion);
+        }
+
         public void guardaMigradoDescargado(Uniforme uniforme, TipoMovimiento tipoMovimiento)
         {
             if (tipoMovimiento == TipoMovimiento.INSERTAR)

@@ -63,6 +63,13 @@ namespace Domain.Models
             return true;
         }
 
+        /// <summary>Whether the user with this password is active and holds the permission.</summary>
+        public bool validarPermiso(string username, string password, string permiso)
+        {
+            Usuario usuario = login(username, password);
+            return usuario != null && usuario.permisos.Contains(permiso);
+        }
+
         /// <summary>Changes the password when the current one is right; false otherwise.</summary>
         public bool cambiarPassword(string username, string passwordActual, string passwordNuevo)
         {

@@ -1,0 +1,11 @@
+using Common.ValueObjects;
+using System.Data;
+
+namespace DataAccess.Contracts
+{
+    public interface IRepositorioProveedor
+    {
+        DataTable catalogo(bool esCombo, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable proveedoresProducto(long idProducto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+    }
+}
