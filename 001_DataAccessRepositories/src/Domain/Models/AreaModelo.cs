@@ -1,5 +1,6 @@
 using Common.Catalogs;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -7,6 +8,8 @@ namespace Domain.Models
 {
     public class AreaModelo
     {
+        private readonly RepositorioArea repositorioArea = new RepositorioArea();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public void agregarQuitarArea(bool quitar, long idEmpleado, long idArea, bool esMigracion)
@@ -16,12 +19,12 @@ namespace Domain.Models
 
         public IEnumerable<CatalogoArea> catalogo(bool esCombo)
         {
-            throw new NotImplementedException();
+            return repositorioArea.catalogo(esCombo, tipoConexion);
         }
 
         public IEnumerable<CatalogoArea> empleadoAreas(long idEmpleado, bool esCombo, bool soloAsignadas)
         {
-            throw new NotImplementedException();
+            return repositorioArea.empleadoAreas(idEmpleado, esCombo, soloAsignadas, tipoConexion);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -8,6 +9,8 @@ namespace Domain.Models
 {
     public class RequisicionModelo
     {
+        private readonly RepositorioRequisicion repositorioRequisicion = new RepositorioRequisicion();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public void actualizarNumeroImpresion(Requisicion requisicion)
@@ -42,7 +45,7 @@ namespace Domain.Models
 
         public IEnumerable<CatalogoRequisicion> obtenerRequisiciones(DateTime fechaInicio, DateTime fechaFin)
         {
-            throw new NotImplementedException();
+            return repositorioRequisicion.obtenerRequisiciones(fechaInicio, fechaFin, tipoConexion);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -8,16 +9,18 @@ namespace Domain.Models
 {
     public class TraspasoModelo
     {
+        private readonly RepositorioTraspaso repositorioTraspaso = new RepositorioTraspaso();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public void actualizarNumeroImpresion(long idTraspaso, string nombreImpresora, FlujoPedido estatus)
         {
-            throw new NotImplementedException();
+            repositorioTraspaso.actualizarNumeroImpresion(idTraspaso, nombreImpresora, estatus, tipoConexion);
         }
 
         public Traspaso buscar(TraspasoDTO traspasoDTO)
         {
-            throw new NotImplementedException();
+            return repositorioTraspaso.buscar(traspasoDTO, tipoConexion);
         }
 
         public int numeroViajesActual(long idTraspaso)
@@ -42,7 +45,7 @@ namespace Domain.Models
 
         public FlujoTraspaso replicarFlujo(FlujoTraspaso flujo)
         {
-            throw new NotImplementedException();
+            return repositorioTraspaso.replicarFlujo(flujo, tipoConexion);
         }
     }
 }

@@ -12,6 +12,7 @@ namespace Common.Entities
     public class FlujoTraspaso
     {
         public FlujoPedido estatus { get; set; }
+        public long idTraspaso { get; set; }
         public int numeroViaje { get; set; }
         public List<ProductoEnvio> productosViaje { get; set; }
         public string viajeCompleto { get; set; }

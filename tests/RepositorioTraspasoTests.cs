@@ -1,0 +1,62 @@
+using Common.Cache;
+using Common.Entities;
+using Common.Objetos;
+using Common.ValueObjects;
+using Domain.Models;
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioTraspasoTests
+    {
+        private readonly TraspasoModelo modelo = new TraspasoModelo();
+
+        public RepositorioTraspasoTests()
+        {
+            BaseDatos.Preparar("traspaso", "productotraspaso", "flujotraspaso", "producto");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, productoReferencia, cantidadVenta) values (7,'A7','cemento',0,1),(8,'A8','varilla',0,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into traspaso (idTraspaso, consecutivo, idSucursalOrigen, idSucursalDestino, estatus, total, atendio, fechaCreacion) values (50,3,1,2,0,25,'ANA',now()),(51,3,2,1,0,9,'LUIS',now())");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productotraspaso (idProductoTraspaso, idTraspaso, idProducto, cantidad, precio, total) values (1,50,7,2,10,20),(2,50,8,1,5,5),(3,51,7,1,9,9)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into flujotraspaso (idTraspaso, estatus, numeroViaje, usuarioProceso) values (50,0,1,'ANA')");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "ANA";
+        }
+
+        [Fact]
+        public void buscarEncuentraElConsecutivoDeLaSucursalActualConSusProductos()
+        {
+            Traspaso traspaso = modelo.buscar(new TraspasoDTO { consecutivo = 3, numeroViaje = 1 });
+            Assert.Equal(50, traspaso.idTraspaso);
+            Assert.Equal("ANA", traspaso.atendio);
+            Assert.Equal(new[] { "cemento", "varilla" }, traspaso.productosTraspaso.Select(p => p.descripcion));
+            Assert.Equal(20, traspaso.productosTraspaso[0].total);
+            Assert.Null(modelo.buscar(new TraspasoDTO { consecutivo = 4, numeroViaje = 1 }));
+        }
+
+        [Fact]
+        public void replicarFlujoAgregaSoloLosViajesQueFaltanCopiandoElPrimero()
+        {
+            modelo.replicarFlujo(new FlujoTraspaso { idTraspaso = 50, numeroViaje = 2 });
+            modelo.replicarFlujo(new FlujoTraspaso { idTraspaso = 50, numeroViaje = 3 });
+            modelo.replicarFlujo(new FlujoTraspaso { idTraspaso = 50, numeroViaje = 2 });
+            Assert.Equal(3L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from flujotraspaso where idTraspaso=50"));
+            Assert.Equal(2L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from flujotraspaso where idTraspaso=50 and numeroViaje>1 and estatus=1 and usuarioProceso='ANA'"));
+        }
+
+        [Fact]
+        public void imprimirCuentaSiempreYSoloUnTraspasoGuardadoPasaAImpreso()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into flujotraspaso (idTraspaso, estatus, numeroViaje) values (50,0,2),(51,4,1)");
+            modelo.actualizarNumeroImpresion(50, "PDF", FlujoPedido.GUARDADO);
+            modelo.actualizarNumeroImpresion(51, "PDF", FlujoPedido.EN_RUTA);
+            Traspaso traspaso = modelo.buscar(new TraspasoDTO { consecutivo = 3 });
+            Assert.True(traspaso.impreso);
+            Assert.Equal(1, traspaso.numeroImpresion);
+            Assert.Equal(2L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from flujotraspaso where idTraspaso=50 and estatus=1 and impresora='PDF' and usuarioImpresion='ANA'"));
+            Assert.Equal(4, Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select estatus from flujotraspaso where idTraspaso=51")));
+            Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select numeroImpresion from traspaso where idTraspaso=51")));
+        }
+    }
+}
