@@ -495,7 +495,7 @@ CREATE TABLE domicilio (
   idPais int DEFAULT 0,
   idPersona bigint DEFAULT 0,
   numero varchar(255) DEFAULT '',
-  origenDomicilio varchar(255) DEFAULT '',
+  origenDomicilio int DEFAULT 0,
   recibe varchar(255) DEFAULT '',
   referencias text DEFAULT '',
   telefono varchar(255) DEFAULT '',

@@ -1,4 +1,7 @@
+using Common.Cache;
+using Common.Catalogs;
 using Common.Entities;
+using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Linq;
@@ -10,9 +13,12 @@ namespace Pruebas
     {
         public RepositorioProductoTests()
         {
-            BaseDatos.Preparar("producto", "productosucursal", "promocion", "paquete", "productopaquete");
+            BaseDatos.Preparar("producto", "productosucursal", "promocion", "paquete", "productopaquete", "ubicacion");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, precioCompra, productoReferencia, aplicaIva, estatus) values (7,'CEM','750100','CEMENTO',116,90,7,1,1),(8,'CAL','','CAL',50,40,8,0,1),(9,'VIE','','VIEJO',10,5,9,0,0)");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productosucursal (idProducto, idSucursal, existencia, estatus) values (7,1,25,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productosucursal (idProducto, idSucursal, existencia, estatus, idUbicacion) values (7,1,25,1,3),(8,2,4,1,3),(9,1,1,1,3)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ubicacion values (3,'A1','PASILLO')");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into promocion (idPromocion, productoBase, estatus, inicioVigencia, finVigencia) values (1,7,1,@p0,@p1)", DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
         }
 
@@ -58,6 +64,53 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, codigoInterno) values (70,'CEM'),(80,'CAL')");
             modelo.guardaMigradoDescargado(new PaqueteModelo().buscarPaquetePorIdCodigo(84, null, false), Common.ValueObjects.TipoMovimiento.INSERTAR);
             Assert.Equal(2, modelo.buscarPaquetePorIdCodigo(84, null, false).productosPaquete.Count);
+        }
+
+        [Fact]
+        public void elCatalogoTraeLosActivosDeLaSucursalConSuZonaYPromocionYLuegoLosPaquetes()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into paquete (idPaquete, codigo, descripcion) values (84,'OBRA1','OBRA NEGRA')");
+            Assert.Equal(new[] { "7 CEM CEMENTO 25 [A1]-PASILLO SI 0", "84 OBRA1 PAQ-OBRA NEGRA 0 N/A NO 1" },
+                new ProductoModelo().catalogo(false).Select(c => string.Join(" ", c.idProducto, c.codigoInterno, c.descripcion, c.existencia, c.zona, c.tienePromo, c.esPaquete)));
+        }
+
+        [Fact]
+        public void actualizarElPrecioCambiaLosDosPrecios()
+        {
+            new ProductoModelo().actualizarPrecioProducto(7, 120.5, 95, new MovimientoSucursal { idEntidad = 7 });
+            Assert.Equal("120.5000 95.0000 prueba", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(precioVenta,' ',precioCompra,' ',usuarioModificacion) from producto where idProducto=7"));
+        }
+
+        [Fact]
+        public void migrarUnAltaConSuFilaDeSucursalYLuegoUnaActualizacionDeInternetQueConservaLaExistencia()
+        {
+            Producto producto = new ProductoModelo().productoPorId(7, 1);
+            producto.productoSucursal = new ProductoSucursal { idProducto = 7, idSucursal = 100, existencia = producto.existencia, estatus = producto.estatus, ubicacion = producto.ubicacion };
+            ProductoModelo central = new ProductoModelo { tipoConexion = TipoConexion.INTERNET };
+            central.guardaMigradoDescargado(producto, TipoMovimiento.INSERTAR);
+            Producto copia = central.productoPorId(7, 100);
+            Assert.Equal("CEM 750100 CEMENTO 116 25 True 3", string.Join(" ", copia.codigoInterno, copia.codigoBarra, copia.descripcion, copia.precioVenta.ToString("0"), copia.existencia, copia.aplicaIva, copia.ubicacion.idUbicacion));
+
+            producto.descripcion = "CEMENTO GRIS";
+            producto.existencia = 0;
+            producto.vieneDeActualizacionInternet = true;
+            producto.productoSucursal = null;
+            central.guardaMigradoDescargado(producto, TipoMovimiento.ACTUALIZACION);
+            Assert.Equal("CEMENTO GRIS 25", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat(descripcion,' ',existencia) from producto where idProducto=7"));
+        }
+
+        [Fact]
+        public void guardarUnoNuevoLeDaIdYLoHaceSuPropiaReferenciaYUnoExistenteSeActualiza()
+        {
+            ProductoModelo modelo = new ProductoModelo();
+            long idProducto = modelo.guardar(new Producto { codigoInterno = "ARE", descripcion = "ARENA", precioVenta = 300, estatus = "1" });
+            Assert.StartsWith("20", idProducto.ToString());
+            Assert.Equal(idProducto, modelo.productoVenta("ARE").productoReferencia);
+
+            Producto producto = modelo.productoPorId(7, 1);
+            producto.precioVenta = 130;
+            Assert.Equal(7, modelo.guardar(producto));
+            Assert.Equal(130, modelo.productoVenta("CEM").precioVenta);
         }
     }
 }

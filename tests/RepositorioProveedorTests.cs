@@ -1,4 +1,9 @@
+using Common.Catalogs;
+using Common.Entities;
+using Common.ValueObjects;
 using Domain.Models;
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Xunit;
@@ -9,7 +14,7 @@ namespace Pruebas
     {
         public RepositorioProveedorTests()
         {
-            BaseDatos.Preparar("proveedor", "persona", "proveedorproducto");
+            BaseDatos.Preparar("proveedor", "persona", "proveedorproducto", "domicilio");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, tipoPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'F','JUAN','PEREZ','LOPEZ'),(2,'M','CEMENTOS SA','X','Y'),(3,'M','BAJA SA','','')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into proveedor (idProveedor, idPersona, estatus, telefono) values (10,1,1,'555'),(20,2,1,'777'),(30,3,0,'999')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into proveedorproducto (idProveedorProducto, idProveedor, idProducto) values (1,10,7),(2,30,7),(3,20,8)");
@@ -30,6 +35,34 @@ namespace Pruebas
         public void losProveedoresDeUnProductoSonSoloLosActivos()
         {
             Assert.Equal(new[] { "10 JUAN PEREZ LOPEZ 555" }, filas(new ProveedorProductoModelo().proveedoresProducto(7)));
+        }
+
+        private static Proveedor proveedor(long idProveedor, EstatusEntidad estatus)
+        {
+            Persona persona = new Persona { idPersona = 1, tipoPersona = new CatalogoTipoPersona { tipoPersona = "F" }, nombre = "JUANA", apellidoPaterno = "PEREZ", apellidoMaterno = "LOPEZ", fechaModificacion = DateTime.Now };
+            persona.domicilios = new List<Domicilio> { new Domicilio { idDomicilio = 50, calle = "MORELOS", esPrincipal = 1, activa = true, fechaModificacion = DateTime.Now }, new Domicilio { calle = "NUEVO", esPrincipal = 1 } };
+            return new Proveedor { idProveedor = idProveedor, telefono = "111", estatus = estatus, persona = persona, fechaModificacion = DateTime.Now, usuarioModificacion = "prueba" };
+        }
+
+        [Fact]
+        public void guardarActualizaElProveedorSuPersonaYSuDomicilioYUnoNuevoDaCero()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into domicilio (idDomicilio, idPersona, calle, esPrincipal, activa) values (50,1,'JUAREZ',1,1)");
+            ProveedorModelo modelo = new ProveedorModelo();
+            Assert.Equal(10, modelo.guardar(proveedor(10, EstatusEntidad.ACTIVO)));
+            Assert.Contains("10 JUANA PEREZ LOPEZ 111", filas(modelo.catalogo(false)));
+            Assert.Equal("MORELOS", BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(calle) from domicilio"));
+
+            Assert.Equal(0, modelo.guardar(proveedor(0, EstatusEntidad.ACTIVO)));
+            Assert.Equal(3L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(0) from proveedor"));
+        }
+
+        [Fact]
+        public void migrarUnaActualizacionEscribeElProveedorEnLaOtraBase()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into proveedor (idProveedor, idPersona, estatus, telefono) values (10,1,1,'555')");
+            new ProveedorModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(proveedor(10, EstatusEntidad.INACTIVO), TipoMovimiento.ACTUALIZACION);
+            Assert.Equal("0 111", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat(estatus,' ',telefono) from proveedor where idProveedor=10"));
         }
     }
 }

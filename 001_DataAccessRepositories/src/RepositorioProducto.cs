@@ -1,3 +1,5 @@
+using Common.Cache;
+using Common.Catalogs;
 using Common.Entities;
 using Common.FacturacionCommon;
 using Common.Objetos;
@@ -71,16 +73,196 @@ namespace DataAccess.Repositories
             {
                 idProducto = Convert.ToInt64(dr["idProducto"]),
                 codigoInterno = dr["codigoInterno"].ToString(),
+                codigoBarra = dr["codigoBarra"].ToString(),
                 descripcion = dr["descripcion"].ToString(),
+                descripcion2 = dr["descripcion2"].ToString(),
                 precioVenta = Convert.ToDecimal(dr["precioVenta"]),
+                precioCompra = Convert.ToDecimal(dr["precioCompra"]),
                 cantidadVenta = Convert.ToDouble(dr["cantidadVenta"]),
-                clasificacion = dr["clasificacion"].ToString(),
-                estatus = dr["estatus"].ToString(),
-                existencia = Convert.ToDouble(dr["existencia"]),
-                reorden = Convert.ToDouble(dr["reorden"]),
-                promedioVentaDiario = Convert.ToDouble(dr["promedioVentaDiario"]),
+                idLinea = Convert.ToInt64(dr["idLinea"]),
+                idSublinea = Convert.ToInt64(dr["idSublinea"]),
+                idMarca = Convert.ToInt64(dr["idMarca"]),
+                idProveedor = Convert.ToInt64(dr["idProveedor"]),
                 productoReferencia = new Producto { idProducto = Convert.ToInt64(dr["productoReferencia"]) },
-                unidad = new CfdiUnidad { idUnidad = Convert.ToInt32(dr["idUnidad"]) }
+                codigoCompuesto = dr["codigoCompuesto"].ToString(),
+                diasEntregaProveedor = Convert.ToInt32(dr["diasEntregaProveedor"]),
+                diasSeguridad = Convert.ToInt32(dr["diasSeguridad"]),
+                cicloRevision = Convert.ToInt32(dr["cicloRevision"]),
+                minimo = Convert.ToDouble(dr["minimo"]),
+                maximo = Convert.ToDouble(dr["maximo"]),
+                clasificacion = dr["clasificacion"].ToString(),
+                promedioVentaDiario = Convert.ToDouble(dr["promedioVentaDiario"]),
+                restriccionCompra = Convert.ToBoolean(dr["restriccionCompra"]),
+                idUnidadCompra = Convert.ToInt64(dr["idUnidadCompra"]),
+                idDisponibilidadProducto = Convert.ToInt64(dr["idDisponibilidadProducto"]),
+                codigoFiscal = dr["codigoFiscal"].ToString(),
+                idUnidadMedida = Convert.ToInt64(dr["idUnidadMedida"]),
+                porcentajePrecio = Convert.ToDouble(dr["porcentajePrecio"]),
+                disponibleEnSucursal = Convert.ToBoolean(dr["disponibleEnSucursal"]),
+                esPropio = Convert.ToBoolean(dr["esPropio"]),
+                esEstacionario = Convert.ToBoolean(dr["esEstacionario"]),
+                aplicaIva = Convert.ToBoolean(dr["aplicaIva"]),
+                usuarioCreacion = dr["usuarioCreacion"].ToString(),
+                fechaCreacion = Convert.ToDateTime(dr["fechaCreacion"]),
+                fechaModificacion = Convert.ToDateTime(dr["fechaModificacion"]),
+                usuarioModificacion = dr["usuarioModificacion"].ToString(),
+                reorden = Convert.ToDouble(dr["reorden"]),
+                existencia = Convert.ToDouble(dr["existencia"]),
+                ubicacion = new Ubicacion { idUbicacion = Convert.ToInt64(dr["idUbicacion"]) },
+                estatus = dr["estatus"].ToString(),
+                unidad = new CfdiUnidad { idUnidad = Convert.ToInt32(dr["idUnidad"]) },
+                objImpuesto = dr["objImpuesto"].ToString(),
+                impuesto = dr["impuesto"].ToString(),
+                tipoFactor = dr["tipoFactor"].ToString(),
+                tasaCuota = Convert.ToDouble(dr["tasaCuota"])
+            };
+        }
+
+        /// <summary>
+        /// The active products with their stock and zone in the branch and whether a promotion is in
+        /// force for them, then the packages (esPaquete 1), by description.
+        /// </summary>
+        public IEnumerable<CatalogoProducto> catalogo(long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idSucursal", idSucursal) };
+            List<CatalogoProducto> catalogo = new List<CatalogoProducto>();
+            foreach (DataRow dr in ExecuteReaderParameters(consultaProducto.obtenerCatalogoProducto().ToString(), tipoConexion).Rows)
+            {
+                catalogo.Add(new CatalogoProducto
+                {
+                    idProducto = Convert.ToInt64(dr["idProducto"]),
+                    codigoInterno = dr["codigoInterno"].ToString(),
+                    descripcion = dr["descripcion"].ToString(),
+                    descripcion2 = dr["descripcion2"].ToString(),
+                    precioVenta = Convert.ToDecimal(dr["precioVenta"]),
+                    precioCompra = Convert.ToDecimal(dr["precioCompra"]),
+                    existencia = Convert.ToDouble(dr["existencia"]),
+                    zona = dr["zona"].ToString(),
+                    tienePromo = dr["tienePromo"].ToString(),
+                    esPaquete = Convert.ToInt32(dr["esPaquete"])
+                });
+            }
+            return catalogo;
+        }
+
+        /// <summary>Sets both prices of a product; returns the rows changed.</summary>
+        public int actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProducto", idProducto),
+                new MySqlParameter("@precioVenta", precioVenta),
+                new MySqlParameter("@precioCompra", precioCompra),
+                new MySqlParameter("@fechaModificacion", DateTime.Now),
+                new MySqlParameter("@usuarioModificacion", UsuarioLoginCache.username)
+            };
+            return ExecuteNonQuery(consultaProducto.actualizarPrecioProducto().ToString(), tipoConexion);
+        }
+
+        /// <summary>The columns of the product row both the insert and the full update write.</summary>
+        private void parametrosProducto(Producto producto)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProducto", producto.idProducto),
+                new MySqlParameter("@codigoBarra", producto.codigoBarra),
+                new MySqlParameter("@codigoInterno", producto.codigoInterno),
+                new MySqlParameter("@descripcion", producto.descripcion),
+                new MySqlParameter("@descripcion2", producto.descripcion2),
+                new MySqlParameter("@precioVenta", producto.precioVenta),
+                new MySqlParameter("@precioCompra", producto.precioCompra),
+                new MySqlParameter("@cantidadVenta", producto.cantidadVenta),
+                new MySqlParameter("@idLinea", producto.idLinea),
+                new MySqlParameter("@idSublinea", producto.idSublinea),
+                new MySqlParameter("@idMarca", producto.idMarca),
+                new MySqlParameter("@idProveedor", producto.idProveedor),
+                new MySqlParameter("@reorden", producto.reorden),
+                new MySqlParameter("@productoReferencia", producto.productoReferencia?.idProducto ?? 0),
+                new MySqlParameter("@codigoCompuesto", producto.codigoCompuesto),
+                new MySqlParameter("@existencia", producto.existencia),
+                new MySqlParameter("@idUbicacion", producto.ubicacion?.idUbicacion ?? 0),
+                new MySqlParameter("@diasEntregaProveedor", producto.diasEntregaProveedor),
+                new MySqlParameter("@diasSeguridad", producto.diasSeguridad),
+                new MySqlParameter("@cicloRevision", producto.cicloRevision),
+                new MySqlParameter("@minimo", producto.minimo),
+                new MySqlParameter("@maximo", producto.maximo),
+                new MySqlParameter("@clasificacion", producto.clasificacion),
+                new MySqlParameter("@promedioVentaDiario", producto.promedioVentaDiario),
+                new MySqlParameter("@restriccionCompra", producto.restriccionCompra),
+                new MySqlParameter("@idDisponibilidadProducto", producto.idDisponibilidadProducto),
+                new MySqlParameter("@disponibleEnSucursal", producto.disponibleEnSucursal),
+                new MySqlParameter("@esPropio", producto.esPropio),
+                new MySqlParameter("@esEstacionario", producto.esEstacionario),
+                new MySqlParameter("@idUnidadCompra", producto.idUnidadCompra),
+                new MySqlParameter("@codigoFiscal", producto.codigoFiscal),
+                new MySqlParameter("@idUnidadMedida", producto.idUnidadMedida),
+                new MySqlParameter("@porcentajePrecio", producto.porcentajePrecio),
+                new MySqlParameter("@aplicaIva", producto.aplicaIva),
+                new MySqlParameter("@estatus", producto.estatus),
+                new MySqlParameter("@usuarioCreacion", producto.usuarioCreacion),
+                new MySqlParameter("@fechaCreacion", producto.fechaCreacion),
+                new MySqlParameter("@fechaModificacion", producto.fechaModificacion),
+                new MySqlParameter("@usuarioModificacion", producto.usuarioModificacion),
+                new MySqlParameter("@idUnidad", producto.unidad?.idUnidad ?? 0),
+                new MySqlParameter("@objImpuesto", producto.objImpuesto),
+                new MySqlParameter("@impuesto", producto.impuesto),
+                new MySqlParameter("@tipoFactor", producto.tipoFactor),
+                new MySqlParameter("@tasaCuota", producto.tasaCuota)
+            };
+        }
+
+        /// <summary>A new product id: its model code and the time to the hundredth of a second.</summary>
+        public long nuevoIdProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", producto.CODIGO_MODELO) };
+            DataTable dt = ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProducto", tipoConexion);
+            return Convert.ToInt64(dt.Rows[0]["idProducto"]);
+        }
+
+        /// <summary>Inserts the product row under its idProducto; returns the id, or 0.</summary>
+        public long guardarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parametrosProducto(producto);
+            return ExecuteNonQuery(consultaProducto.guardarProducto().ToString(), tipoConexion) > 0 ? producto.idProducto : 0;
+        }
+
+        /// <summary>
+        /// Updates the product row (without its stock and replenishment columns when it comes from the
+        /// central update, vieneDeActualizacionInternet); returns the id, or 0 when no row has it.
+        /// </summary>
+        public long actualizarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parametrosProducto(producto);
+            return ExecuteNonQuery(consultaProducto.actualizarProducto(producto.vieneDeActualizacionInternet).ToString(), tipoConexion) > 0 ? producto.idProducto : 0;
+        }
+
+        /// <summary>Inserts a product's row for a branch; returns the rows written.</summary>
+        public int guardarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parametrosProductoSucursal(productoSucursal);
+            return ExecuteNonQuery(consultaProducto.guardarProductoSucursal().ToString(), tipoConexion);
+        }
+
+        /// <summary>Updates a product's row for a branch; returns the rows changed.</summary>
+        public int actualizarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parametrosProductoSucursal(productoSucursal);
+            return ExecuteNonQuery(consultaProducto.actualizarProductoSucursal().ToString(), tipoConexion);
+        }
+
+        private void parametrosProductoSucursal(ProductoSucursal productoSucursal)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProducto", productoSucursal.idProducto),
+                new MySqlParameter("@idSucursal", productoSucursal.idSucursal),
+                new MySqlParameter("@reorden", productoSucursal.reorden),
+                new MySqlParameter("@existencia", productoSucursal.existencia),
+                new MySqlParameter("@idUbicacion", productoSucursal.ubicacion?.idUbicacion ?? 0),
+                new MySqlParameter("@clasificacion", productoSucursal.clasificacion),
+                new MySqlParameter("@estatus", productoSucursal.estatus),
+                new MySqlParameter("@fechaModificacion", productoSucursal.fechaModificacion),
+                new MySqlParameter("@promedioVentaDiario", productoSucursal.promedioVentaDiario)
             };
         }
     }

@@ -1,3 +1,4 @@
+using Common.Entities;
 using Common.Querys;
 using Common.ValueObjects;
 using DataAccess.Contracts;
@@ -33,6 +34,29 @@ namespace DataAccess.Repositories
         {
             parameters = new List<MySqlParameter> { new MySqlParameter("@idProducto", idProducto) };
             return ExecuteReaderParameters(new ConsultaVarias().proveedoresProducto().ToString(), tipoConexion);
+        }
+
+        /// <summary>Updates a supplier's own columns; returns its id, or 0 when no row has it.</summary>
+        public long actualizarProveedor(Proveedor proveedor, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProveedor", proveedor.idProveedor),
+                new MySqlParameter("@telefono", proveedor.telefono),
+                new MySqlParameter("@telefono2", proveedor.telefono2),
+                new MySqlParameter("@observaciones", proveedor.observaciones),
+                new MySqlParameter("@contacto", proveedor.contacto),
+                new MySqlParameter("@fax", proveedor.fax),
+                new MySqlParameter("@condicion", proveedor.condicion),
+                new MySqlParameter("@correo", proveedor.correo),
+                new MySqlParameter("@contactoCompra", proveedor.contactoCompra),
+                new MySqlParameter("@contactoPago", proveedor.contactoPago),
+                new MySqlParameter("@metodoEnvio", proveedor.metodoEnvio),
+                new MySqlParameter("@estatus", (int)proveedor.estatus),
+                new MySqlParameter("@fechaModificacion", proveedor.fechaModificacion),
+                new MySqlParameter("@usuarioModificacion", proveedor.usuarioModificacion)
+            };
+            return ExecuteNonQuery(consultaProveedor.actualizarProveedor().ToString(), tipoConexion) > 0 ? proveedor.idProveedor : 0;
         }
     }
 }

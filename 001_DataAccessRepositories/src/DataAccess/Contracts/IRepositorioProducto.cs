@@ -1,5 +1,7 @@
+using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
+using System.Collections.Generic;
 
 namespace DataAccess.Contracts
 {
@@ -8,5 +10,12 @@ namespace DataAccess.Contracts
         long buscarIdProducto(string codigo, TipoConexion tipoConexion = TipoConexion.LOCAL);
         ProductoVenta productoVenta(long idProducto, int cantidad, TipoConexion tipoConexion = TipoConexion.LOCAL);
         Producto productoPorId(long idProducto, long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        IEnumerable<CatalogoProducto> catalogo(long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        int actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long nuevoIdProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long guardarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long actualizarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        int guardarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        int actualizarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

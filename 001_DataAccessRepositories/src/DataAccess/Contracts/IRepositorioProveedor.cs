@@ -1,3 +1,4 @@
+using Common.Entities;
 using Common.ValueObjects;
 using System.Data;
 
@@ -7,5 +8,6 @@ namespace DataAccess.Contracts
     {
         DataTable catalogo(bool esCombo, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable proveedoresProducto(long idProducto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long actualizarProveedor(Proveedor proveedor, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

@@ -1,26 +1,38 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 
 namespace Domain.Models
 {
     public class DomicilioModelo
     {
+        private readonly RepositorioDomicilio repositorioDomicilio = new RepositorioDomicilio();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public Domicilio domicilioPorId(long idDomicilio)
         {
-            throw new NotImplementedException();
+            return repositorioDomicilio.domicilioPorId(idDomicilio, tipoConexion);
         }
 
+        /// <summary>
+        /// An update is written; the source has no address insert, so another movement writes nothing.
+        /// </summary>
         public void guardaMigradoDescargado(Domicilio domicilio, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
         }
 
+        /// <summary>
+        /// Updates an existing address and returns its id; a new one (idDomicilio 0) has no insert in
+        /// the source and gives 0.
+        /// </summary>
         public long guardar(Domicilio domicilio)
         {
-            throw new NotImplementedException();
+            if (domicilio.idDomicilio == 0)
+                return 0;
+            return repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
         }
     }
 }

@@ -1,3 +1,4 @@
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
@@ -10,11 +11,13 @@ namespace Domain.Models
 {
     public class ProductoModelo
     {
+        private readonly RepositorioProducto repositorioProducto = new RepositorioProducto();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public void actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, MovimientoSucursal movimientoSucursal)
         {
-            throw new NotImplementedException();
+            repositorioProducto.actualizarPrecioProducto(idProducto, precioVenta, precioCompra, tipoConexion);
         }
 
         public void bajarImagen(long idProducto)
@@ -22,19 +25,46 @@ namespace Domain.Models
             throw new NotImplementedException();
         }
 
+        /// <summary>The products and packages of the signed-in branch.</summary>
         public IEnumerable<CatalogoProducto> catalogo(bool esCombo)
         {
-            throw new NotImplementedException();
+            return repositorioProducto.catalogo(UsuarioLoginCache.sucursalActual.idSucursal, tipoConexion);
         }
 
+        /// <summary>
+        /// Inserts (INSERTAR) or updates (ACTUALIZACION) the product row and, when it carries one, its
+        /// branch row; an image movement carries no row and writes nothing.
+        /// </summary>
         public void guardaMigradoDescargado(Producto producto, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+            {
+                repositorioProducto.guardarProducto(producto, tipoConexion);
+                if (producto.productoSucursal != null)
+                    repositorioProducto.guardarProductoSucursal(producto.productoSucursal, tipoConexion);
+            }
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+            {
+                repositorioProducto.actualizarProducto(producto, tipoConexion);
+                if (producto.productoSucursal != null)
+                    repositorioProducto.actualizarProductoSucursal(producto.productoSucursal, tipoConexion);
+            }
         }
 
+        /// <summary>
+        /// A new product (idProducto 0) gets an id, refers to itself unless it names another product,
+        /// and is inserted; an existing one is updated. Returns the id, or 0.
+        /// </summary>
         public long guardar(Producto producto)
         {
-            throw new NotImplementedException();
+            if (producto.idProducto == 0)
+            {
+                producto.idProducto = repositorioProducto.nuevoIdProducto(producto, tipoConexion);
+                if (producto.productoReferencia == null)
+                    producto.productoReferencia = new Producto { idProducto = producto.idProducto };
+                return repositorioProducto.guardarProducto(producto, tipoConexion);
+            }
+            return repositorioProducto.actualizarProducto(producto, tipoConexion);
         }
 
         public Image imagenProducto(long idProducto)
@@ -44,7 +74,7 @@ namespace Domain.Models
 
         public Producto productoPorId(long idProducto, long idSucursal)
         {
-            return new RepositorioProducto().productoPorId(idProducto, idSucursal, tipoConexion);
+            return repositorioProducto.productoPorId(idProducto, idSucursal, tipoConexion);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace Domain.Models
@@ -15,14 +16,35 @@ namespace Domain.Models
             return new RepositorioProveedor().catalogo(esCombo, tipoConexion);
         }
 
+        /// <summary>
+        /// An update is written; the source has no supplier insert, so another movement writes nothing.
+        /// </summary>
         public void guardaMigradoDescargado(Proveedor proveedor, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
         }
 
+        /// <summary>
+        /// Updates an existing supplier with its person and its saved addresses and returns its id. The
+        /// source has no supplier or address insert: a new supplier (idProveedor 0) gives 0 and a new
+        /// address is not written.
+        /// </summary>
         public long guardar(Proveedor proveedor)
         {
-            throw new NotImplementedException();
+            if (proveedor.idProveedor == 0)
+                return 0;
+            long idProveedor = new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
+            if (idProveedor > 0 && proveedor.persona != null)
+            {
+                new RepositorioPersona().actualizarPersona(proveedor.persona, tipoConexion);
+                foreach (Domicilio domicilio in proveedor.persona.domicilios ?? new List<Domicilio>())
+                {
+                    if (domicilio.idDomicilio > 0)
+                        new RepositorioDomicilio().actualizarDomicilio(domicilio, tipoConexion);
+                }
+            }
+            return idProveedor;
         }
 
         public Proveedor proveedorPorId(long idProveedor)

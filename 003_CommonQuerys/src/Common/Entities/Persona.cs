@@ -14,9 +14,11 @@ namespace Common.Entities
         public string apellidoMaterno { get; set; }
         public string apellidoPaterno { get; set; }
         public string CODIGO_MODELO { get; } = "11";
+        public string curp { get; set; }
         public List<Domicilio> domicilios { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
+        public DateTime fechaNacimiento { get; set; }
         public long idPersona { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
         public string nombre { get; set; }
