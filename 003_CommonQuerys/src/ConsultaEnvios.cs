@@ -100,7 +100,7 @@ namespace Common.Querys
         public StringBuilder buscarProductosEnvio()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append("select A.idProductoenvio, A.idEnvio, A.idProducto, ");
+            stringBuilder.Append("select distinct A.idProductoenvio, A.idEnvio, A.idProducto, ");
             stringBuilder.Append("A.cantidad,A.cantidadEnviar, A.precio, A.importe, A.iva, A.subtotal, ");
             stringBuilder.Append("A.descuento, A.total, B.descripcion, B.codigoInterno, B.productoReferencia, B.cantidadVenta,A.atipica,A.consecutivoPromocion,A.idIncidenciaCliente,A.precioCompra ");
             stringBuilder.Append($"from {Tablas.PRODUCTO_ENVIO} A ");

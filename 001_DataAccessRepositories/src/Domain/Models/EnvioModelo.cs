@@ -2,6 +2,7 @@ using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +11,8 @@ namespace Domain.Models
 {
     public class EnvioModelo : ModoConexion
     {
+        private readonly RepositorioEnvio repositorioEnvio = new RepositorioEnvio();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public EnvioModelo()
@@ -28,12 +31,12 @@ namespace Domain.Models
 
         public List<InformacionEnvioDTO> buscarEnvioExistente(EnvioDTO envioDTO)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.buscarEnvioExistente(envioDTO, tipoConexion);
         }
 
         public DataTable buscarEnviosCobro(long idSucursal, DateTime fechaInicio, DateTime fechaFin)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.buscarEnviosCobro(idSucursal, fechaInicio, fechaFin, tipoConexion);
         }
 
         public void cambiarEstatusBloqueo(Envio envio)
@@ -108,17 +111,17 @@ namespace Domain.Models
 
         public Envio obtenerInformacionEnvio(long idEnvio)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.obtenerInformacionEnvio(idEnvio, tipoConexion);
         }
 
         public List<CatalogoEnvio> pedidosEnviados(long idSucursal, DateTime fechaInicio, DateTime fechaFin)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.pedidosEnviados(idSucursal, fechaInicio, fechaFin, tipoConexion);
         }
 
         public List<CatalogoEnvio> pedidosRecibidos(long idSucursal, DateTime fechaInicio, DateTime fechaFin)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.pedidosRecibidos(idSucursal, fechaInicio, fechaFin, tipoConexion);
         }
 
         public int regresarFlujoRemisiones(long idEnvio, FlujoPedido flujoPedido)
@@ -128,7 +131,7 @@ namespace Domain.Models
 
         public FlujoRemision replicarEnvioViaje(long idEnvio, long idRemision, int numeroViaje)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.replicarFlujo(idEnvio, idRemision, numeroViaje, tipoConexion);
         }
     }
 }

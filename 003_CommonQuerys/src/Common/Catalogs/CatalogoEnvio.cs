@@ -22,12 +22,14 @@ namespace Common.Catalogs
         public DateTime fechaEntrega { get; set; }
         public DateTime fechaPago { get; set; }
         public long idEnvio { get; set; }
-        public int idRemision { get; set; }
+        public long idRemision { get; set; }
         public long idSucursal { get; set; }
         public string modoEnvio { get; set; }
         public string motivoCancelacion { get; set; }
+        public int numeroViaje { get; set; }
         public string origen { get; set; }
         public double restante { get; set; }
+        public TipoEnvio tipo { get; set; }
         public string tipoCadena { get; set; }
         public double total { get; set; }
         public string usuarioCancelacion { get; set; }

@@ -1,0 +1,111 @@
+using Common.Catalogs;
+using Common.Entities;
+using Common.Objetos;
+using Common.ValueObjects;
+using Domain.Models;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    /// <summary>The shipments live in the central database: the Modelo goes there with NUBE.</summary>
+    public class RepositorioEnvioTests
+    {
+        private readonly EnvioModelo modelo = new EnvioModelo(TipoConexion.NUBE);
+
+        public RepositorioEnvioTests()
+        {
+            BaseDatos.Preparar("envio", "productoenvio", "remision", "sucursal", "producto", "cliente", "persona");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'),(2,'NORTE')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, pagado) values (420240101000000001,7,1,1,1,0),(420240101000000002,8,2,1,2,1)");
+        }
+
+        private static void envio(long idEnvio, int consecutivo, long origen, long destino, int tipo, DateTime creacion, DateTime entrega, int estatus = 1)
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into envio (idEnvio, idRemision, consecutivo, idSucursalOrigen, idSucursalDestino, tipo, modoEnvio, estatus, total, restante, fechaCreacion, fechaEntrega) " +
+                "values (@p0, if(@p1=8,420240101000000002,420240101000000001), @p1, @p2, @p3, @p4, 1, @p5, 100, 40, @p6, @p7)", idEnvio, consecutivo, origen, destino, tipo, estatus, creacion, entrega);
+        }
+
+        [Fact]
+        public void enviadosYRecibidosSonDeLaSucursalConLaEntregaOLaCreacionEnElRango()
+        {
+            DateTime hoy = DateTime.Today, antes = new DateTime(2020, 1, 1);
+            envio(1, 7, 1, 2, 1, hoy.AddHours(15), antes, 6);
+            envio(2, 7, 1, 2, 1, antes, hoy.AddHours(23));
+            envio(3, 7, 1, 2, 1, antes, antes);
+            envio(4, 8, 2, 1, 1, hoy, hoy);
+
+            List<CatalogoEnvio> enviados = modelo.pedidosEnviados(1, hoy.AddHours(9), hoy.AddHours(9));
+            Assert.Equal(new long[] { 2, 1 }, enviados.Select(e => e.idEnvio));
+            Assert.Equal(FlujoPedido.CANCELADO, enviados[1].estatus);
+            Assert.Equal(new[] { "NORTE", "Por Cobrar", "Pedido" }, new[] { enviados[1].descripcion, enviados[1].modoEnvio, enviados[1].tipoCadena });
+            Assert.Equal(TipoEnvio.PedidoCliente, enviados[1].tipo);
+            Assert.Equal(420240101000000001, enviados[0].idRemision);
+
+            CatalogoEnvio recibido = Assert.Single(modelo.pedidosRecibidos(1, hoy, hoy));
+            Assert.Equal(new object[] { 4L, "NORTE", 2L }, new object[] { recibido.idEnvio, recibido.origen, recibido.idSucursal });
+            Assert.Empty(new EnvioModelo().pedidosRecibidos(1, hoy, hoy));
+        }
+
+        [Fact]
+        public void laInformacionDelEnvioTraeSuRemisionYSusProductosONullSiNoExiste()
+        {
+            envio(1, 7, 1, 2, 1, DateTime.Now, DateTime.Today);
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, codigoInterno, descripcion) values (5,'C1','CEMENTO')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into productoenvio (idProductoenvio, idEnvio, idProducto, cantidad, precio, total) values (1,1,5,3,10,30)");
+
+            Envio informacion = modelo.obtenerInformacionEnvio(1);
+            Assert.Equal(new object[] { 420240101000000001L, 7, "MATRIZ", 2L, 1 }, new object[] { informacion.remision.idRemision, informacion.remision.consecutivo, informacion.sucursalOrigen.descripcion, informacion.sucursalDestino.idSucursal, informacion.modoEnvio.idModoEnvio });
+            ProductoRemision producto = Assert.Single(informacion.productosEnvio);
+            Assert.Equal(new object[] { "CEMENTO", 3.0, 30.0 }, new object[] { producto.descripcion, producto.cantidad, producto.total });
+            Assert.Null(modelo.obtenerInformacionEnvio(9));
+        }
+
+        [Fact]
+        public void replicarAgregaLosViajesQueFaltanComoCopiaDelPrimeroYSinElPrimeroDevuelveNull()
+        {
+            envio(1, 7, 1, 2, 1, DateTime.Now, DateTime.Today, 5);
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, descripcion) values (5,'CEMENTO')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into productoenvio (idProductoenvio, idEnvio, idProducto, cantidad) values (1,1,5,3)");
+
+            Assert.NotNull(modelo.replicarEnvioViaje(1, 420240101000000001, 3));
+            List<InformacionEnvioDTO> viajes = modelo.buscarEnvioExistente(new EnvioDTO { idRemision = 420240101000000001, consecutivo = 7, idSucursalOrigen = 1 });
+            Assert.Equal(new[] { 1, 2, 3 }, viajes.Select(v => v.numeroViaje).OrderBy(v => v));
+            Assert.Equal(new[] { FlujoPedido.ENTREGADO, FlujoPedido.IMPRESO, FlujoPedido.IMPRESO }, viajes.OrderBy(v => v.numeroViaje).Select(v => v.estatus).ToArray());
+            Assert.Single(modelo.obtenerInformacionEnvio(1).productosEnvio);
+
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "update envio set numeroViaje=numeroViaje+10");
+            Assert.Null(modelo.replicarEnvioViaje(1, 420240101000000001, 14));
+        }
+
+        [Fact]
+        public void elEnvioExistenteEsElDeLaRemisionConsecutivoYOrigen()
+        {
+            envio(1, 7, 1, 2, 2, DateTime.Now, DateTime.Today);
+            envio(2, 7, 2, 1, 1, DateTime.Now, DateTime.Today);
+            envio(3, 8, 1, 2, 1, DateTime.Now, DateTime.Today);
+
+            InformacionEnvioDTO existente = Assert.Single(modelo.buscarEnvioExistente(new EnvioDTO { idRemision = 420240101000000001, consecutivo = 7, idSucursalOrigen = 1, tipo = TipoEnvio.ENVIO_COBRO }));
+            Assert.Equal(new object[] { true, 1L, TipoEnvio.ENVIO_COBRO, 2L, false }, new object[] { existente.existe, existente.idEnvio, existente.tipo, existente.idSucursalDestino, existente.pagado });
+        }
+
+        [Fact]
+        public void losEnviosParaCobroSonLosDeCobroDesdeOHaciaLaSucursalCreadosEnElRango()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into cliente (idCliente, idPersona) values (1,1)");
+            envio(1, 7, 1, 2, 2, DateTime.Now, DateTime.Today, 11);
+            envio(2, 8, 2, 1, 2, DateTime.Now, DateTime.Today, 10);
+            envio(3, 7, 1, 2, 1, DateTime.Now, DateTime.Today);
+            envio(4, 7, 1, 2, 2, new DateTime(2020, 1, 1), DateTime.Today);
+
+            DataTable cobro = modelo.buscarEnviosCobro(1, DateTime.Today, DateTime.Today);
+            Assert.Equal(new[] { "1 Pagado JUAN PEREZ LOPEZ 40", "2 Por Cobrar JUAN PEREZ LOPEZ 40" },
+                cobro.Rows.Cast<DataRow>().Select(r => $"{r["idEnvio"]} {r["estatus"]} {r["cliente"]} {Convert.ToDouble(r["monto"])}").OrderBy(t => t));
+            Assert.Equal(0, modelo.buscarEnviosCobro(3, DateTime.Today, DateTime.Today).Rows.Count);
+        }
+    }
+}
