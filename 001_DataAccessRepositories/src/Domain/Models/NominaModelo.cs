@@ -1,6 +1,7 @@
 using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,11 +10,13 @@ namespace Domain.Models
 {
     public class NominaModelo
     {
+        private readonly RepositorioNomina repositorioNomina = new RepositorioNomina();
+
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
         public long altaMovimientoNomina(MovimientoNomina movimientoNomina)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.altaMovimientoNomina(movimientoNomina, tipoConexion);
         }
 
         public bool eliminarMovimiento(long idMovimientoNomina, long idEmpleado)
@@ -28,17 +31,17 @@ namespace Domain.Models
 
         public List<ConceptoNomina> listaConceptosNomina(bool verActivos, bool ocultarPercepciones)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.listaConceptosNomina(ocultarPercepciones, tipoConexion);
         }
 
         public List<ConceptoNomina> listaConceptosVacaciones()
         {
-            throw new NotImplementedException();
+            return repositorioNomina.listaConceptosVacaciones(tipoConexion);
         }
 
         public List<Nomina> listaNomina(long idSucursal, bool esDescargar, int identificador)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.listaNomina(idSucursal, esDescargar, identificador, tipoConexion);
         }
 
         public bool migrarDescargarMovimientosNomina(Nomina nomina, long idSucursal, ModoMovimiento modoMovimiento, int identificador)
@@ -48,27 +51,27 @@ namespace Domain.Models
 
         public long modificarMovimientoNomina(MovimientoNomina movimientoNomina)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.modificarMovimientoNomina(movimientoNomina, tipoConexion);
         }
 
         public List<MovimientoNomina> movimientosNominaEmpleado(long idEmpleado, long idNomina, bool verPercepciones)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.movimientosNominaEmpleado(idEmpleado, idNomina, verPercepciones, tipoConexion);
         }
 
         public MovimientoNomina movimientosNominaPorId(long idMovimientoNomina)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.movimientoNominaPorId(idMovimientoNomina, 0, tipoConexion);
         }
 
         public Nomina nominaPorFecha(DateTime fecha, long idSucursal)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.nominaPorFecha(fecha, idSucursal, tipoConexion);
         }
 
         public Nomina nominaPorId(long idNomina)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.nominaPorId(idNomina, tipoConexion);
         }
 
         public void procesarNomina(Nomina nomina)
@@ -78,12 +81,12 @@ namespace Domain.Models
 
         public List<CatalogoGenerico> semanasNomina(long idSucursal)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.semanasNomina(idSucursal, tipoConexion);
         }
 
         public DataTable tablaMovimientosNomina(long idNomina, long idEmpleado)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.tablaMovimientosNomina(idNomina, idEmpleado, tipoConexion);
         }
     }
 }

@@ -11,6 +11,10 @@ namespace Common.Entities
 {
     public class MovimientoNomina
     {
+        public string CODIGO_MODELO { get; } = "49";
+        public int codigoModelo { get; set; }
+        public long idModelo { get; set; }
+        public long idMovimientoNomina { get; set; }
         public string codigoConcepto { get; set; }
         public string comentarios { get; set; }
         public string descripcionConcepto { get; set; }
@@ -26,5 +30,6 @@ namespace Common.Entities
         public string usuarioCreacion { get; set; }
         public string usuarioModificacion { get; set; }
         public bool ventanaMovimientos { get; set; }
+        public string ventanaMovimientosStr { get { return ventanaMovimientos ? "1" : "0"; } }
     }
 }

@@ -22,6 +22,7 @@ namespace Common.Entities
         public List<MovimientoNomina> movimientos { get; set; }
         public string semana { get; set; }
         public Sucursal sucursal { get; set; }
+        public string sucursalStr { get; set; }
         public DataTable tablaMovimientos { get; set; }
         public string usuarioCreacion { get; set; }
         public string usuarioModificacion { get; set; }

@@ -1,0 +1,232 @@
+using Common.Catalogs;
+using Common.Entities;
+using Common.Querys;
+using Common.ValueObjects;
+using DataAccess.Contracts;
+using MySql.Data.MySqlClient;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+
+namespace DataAccess.Repositories
+{
+    /// <summary>
+    /// Weekly payroll periods, their concepts and movements (ConsultaNomina).
+    /// </summary>
+    public class RepositorioNomina : RepositorioMaestro, IRepositorioNomina
+    {
+        private readonly ConsultaNomina consultaNomina = new ConsultaNomina();
+        // Same id scheme as the other repositories: model code followed by 16 timestamp characters.
+        private readonly StringBuilder selectObtenerId = new StringBuilder("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idMovimientoNomina");
+
+        public List<ConceptoNomina> listaConceptosNomina(bool quitarPercepciones, TipoConexion tipoConexion)
+        {
+            return conceptos(ExecuteReader(consultaNomina.listaConceptosNomina(quitarPercepciones).ToString(), tipoConexion));
+        }
+
+        public List<ConceptoNomina> listaConceptosVacaciones(TipoConexion tipoConexion)
+        {
+            return conceptos(ExecuteReader(consultaNomina.listaConceptosVacaciones().ToString(), tipoConexion));
+        }
+
+        /// <summary>
+        /// The branch's period whose days hold the date; null when there is none.
+        /// </summary>
+        public Nomina nominaPorFecha(DateTime fecha, long idSucursal, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@fechaPeriodo", fecha));
+            parameters.Add(new MySqlParameter("@idSucursal", idSucursal));
+            DataTable dt = ExecuteReaderParameters(consultaNomina.nominaPorFechaId(0).ToString(), tipoConexion);
+            return dt.Rows.Count > 0 ? nomina(dt.Rows[0]) : null;
+        }
+
+        public Nomina nominaPorId(long idNomina, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idNomina", idNomina));
+            DataTable dt = ExecuteReaderParameters(consultaNomina.nominaPorFechaId(idNomina).ToString(), tipoConexion);
+            return dt.Rows.Count > 0 ? nomina(dt.Rows[0]) : null;
+        }
+
+        /// <summary>
+        /// The periods with their branch name: of one branch (every branch with idSucursal 0 or less),
+        /// or with esDescargar those of the week identificador at every other branch.
+        /// </summary>
+        public List<Nomina> listaNomina(long idSucursal, bool esDescargar, int identificador, TipoConexion tipoConexion)
+        {
+            List<Nomina> nominas = new List<Nomina>();
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idSucursal", idSucursal));
+            parameters.Add(new MySqlParameter("@identificador", identificador));
+            foreach (DataRow dr in ExecuteReaderParameters(consultaNomina.listaNomina(idSucursal, esDescargar).ToString(), tipoConexion).Rows)
+            {
+                Nomina nominaConsulta = nomina(dr);
+                nominaConsulta.sucursalStr = dr["sucursalStr"].ToString();
+                nominas.Add(nominaConsulta);
+            }
+            return nominas;
+        }
+
+        /// <summary>
+        /// The branch's periods as id (idCatalogoGenerico) and week (descripcion).
+        /// </summary>
+        public List<CatalogoGenerico> semanasNomina(long idSucursal, TipoConexion tipoConexion)
+        {
+            List<CatalogoGenerico> semanas = new List<CatalogoGenerico>();
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idSucursal", idSucursal));
+            foreach (DataRow dr in ExecuteReaderParameters(consultaNomina.semanasNomina().ToString(), tipoConexion).Rows)
+            {
+                semanas.Add(new CatalogoGenerico
+                {
+                    idCatalogoGenerico = long.Parse(dr["idNomina"].ToString()),
+                    descripcion = dr["semana"].ToString()
+                });
+            }
+            return semanas;
+        }
+
+        public List<MovimientoNomina> movimientosNominaEmpleado(long idEmpleado, long idNomina, bool verPercepciones, TipoConexion tipoConexion)
+        {
+            List<MovimientoNomina> movimientos = new List<MovimientoNomina>();
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idNomina", idNomina));
+            parameters.Add(new MySqlParameter("@idEmpleado", idEmpleado));
+            foreach (DataRow dr in ExecuteReaderParameters(consultaNomina.movimientosNominaEmpleado(idEmpleado, verPercepciones).ToString(), tipoConexion).Rows)
+            {
+                MovimientoNomina movimiento = movimientoNomina(dr);
+                movimiento.descripcionConcepto = dr["descripcionConcepto"].ToString();
+                movimiento.modo = (TipoMovimientoFinanciero)int.Parse(dr["modo"].ToString());
+                movimiento.ventanaMovimientos = int.Parse(dr["ventanaMovimientos"].ToString()) == 1;
+                movimientos.Add(movimiento);
+            }
+            return movimientos;
+        }
+
+        public DataTable tablaMovimientosNomina(long idNomina, long idEmpleado, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idNomina", idNomina));
+            parameters.Add(new MySqlParameter("@idEmpleado", idEmpleado));
+            return ExecuteReaderParameters(consultaNomina.tablaMovimientosNomina(idEmpleado).ToString(), tipoConexion);
+        }
+
+        /// <summary>
+        /// The movement, of that employee when idEmpleado is positive; null when there is none.
+        /// </summary>
+        public MovimientoNomina movimientoNominaPorId(long idMovimientoNomina, long idEmpleado, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idMovimientoNomina", idMovimientoNomina));
+            parameters.Add(new MySqlParameter("@idEmpleado", idEmpleado));
+            DataTable dt = ExecuteReaderParameters(consultaNomina.movimientosNominaPorIds(idMovimientoNomina, idEmpleado).ToString(), tipoConexion);
+            return dt.Rows.Count > 0 ? movimientoNomina(dt.Rows[0]) : null;
+        }
+
+        /// <summary>
+        /// A movement without an id gets one first. Returns the id, or 0 when nothing was inserted.
+        /// </summary>
+        public long altaMovimientoNomina(MovimientoNomina movimientoNomina, TipoConexion tipoConexion)
+        {
+            if (movimientoNomina.idMovimientoNomina == 0)
+            {
+                parameters = new List<MySqlParameter>();
+                parameters.Add(new MySqlParameter("@CODIGO_MODELO", movimientoNomina.CODIGO_MODELO));
+                DataTable dt = ExecuteReaderParameters(selectObtenerId.ToString(), tipoConexion);
+                if (dt.Rows.Count == 0)
+                {
+                    return 0;
+                }
+                movimientoNomina.idMovimientoNomina = long.Parse(dt.Rows[0]["idMovimientoNomina"].ToString());
+            }
+
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idMovimientoNomina", movimientoNomina.idMovimientoNomina));
+            parameters.Add(new MySqlParameter("@idNomina", movimientoNomina.nomina.idNomina));
+            parameters.Add(new MySqlParameter("@idEmpleado", movimientoNomina.empleado.idEmpleado));
+            parameters.Add(new MySqlParameter("@codigoConcepto", movimientoNomina.codigoConcepto));
+            parameters.Add(new MySqlParameter("@fechaMovimiento", movimientoNomina.fechaMovimiento));
+            parameters.Add(new MySqlParameter("@monto", movimientoNomina.monto));
+            parameters.Add(new MySqlParameter("@referencia", movimientoNomina.referencia));
+            parameters.Add(new MySqlParameter("@periodoSemanas", (int)movimientoNomina.periodoSemanas));
+            parameters.Add(new MySqlParameter("@comentarios", movimientoNomina.comentarios));
+            parameters.Add(new MySqlParameter("@codigoModelo", movimientoNomina.codigoModelo));
+            parameters.Add(new MySqlParameter("@idModelo", movimientoNomina.idModelo));
+            parameters.Add(new MySqlParameter("@ventanaMovimientos", movimientoNomina.ventanaMovimientos ? 1 : 0));
+            parameters.Add(new MySqlParameter("@usuarioCreacion", movimientoNomina.usuarioCreacion));
+            parameters.Add(new MySqlParameter("@fechaCreacion", movimientoNomina.fechaCreacion));
+            parameters.Add(new MySqlParameter("@fechaModificacion", movimientoNomina.fechaModificacion));
+            parameters.Add(new MySqlParameter("@usuarioModificacion", movimientoNomina.usuarioModificacion));
+            return ExecuteNonQuery(consultaNomina.altaMovimientoNomina().ToString(), tipoConexion) > 0 ? movimientoNomina.idMovimientoNomina : 0;
+        }
+
+        /// <summary>
+        /// Changes the amount of the movement of that period and employee. Returns its id, or 0 when
+        /// no row matched.
+        /// </summary>
+        public long modificarMovimientoNomina(MovimientoNomina movimientoNomina, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@monto", movimientoNomina.monto));
+            parameters.Add(new MySqlParameter("@idMovimientoNomina", movimientoNomina.idMovimientoNomina));
+            parameters.Add(new MySqlParameter("@idNomina", movimientoNomina.nomina.idNomina));
+            parameters.Add(new MySqlParameter("@idEmpleado", movimientoNomina.empleado.idEmpleado));
+            return ExecuteNonQuery(consultaNomina.modificarMovimientoNomina().ToString(), tipoConexion) > 0 ? movimientoNomina.idMovimientoNomina : 0;
+        }
+
+        private List<ConceptoNomina> conceptos(DataTable dt)
+        {
+            List<ConceptoNomina> lista = new List<ConceptoNomina>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                lista.Add(new ConceptoNomina
+                {
+                    codigoConcepto = dr["codigoConcepto"].ToString(),
+                    descripcion = dr["descripcion"].ToString()
+                });
+            }
+            return lista;
+        }
+
+        private Nomina nomina(DataRow dr)
+        {
+            return new Nomina
+            {
+                idNomina = long.Parse(dr["idNomina"].ToString()),
+                semana = dr["semana"].ToString(),
+                fechaInicio = Convert.ToDateTime(dr["fechaInicio"]),
+                fechaFin = Convert.ToDateTime(dr["fechaFin"]),
+                sucursal = new Sucursal { idSucursal = long.Parse(dr["idSucursal"].ToString()) },
+                estatus = (EstatusNomina)int.Parse(dr["estatus"].ToString()),
+                usuarioCreacion = dr["usuarioCreacion"].ToString(),
+                fechaCreacion = Convert.ToDateTime(dr["fechaCreacion"]),
+                fechaModificacion = Convert.ToDateTime(dr["fechaModificacion"]),
+                usuarioModificacion = dr["usuarioModificacion"].ToString(),
+                fechaBase = Convert.ToDateTime(dr["fechaBase"]),
+                identificador = int.Parse(dr["identificador"].ToString())
+            };
+        }
+
+        private MovimientoNomina movimientoNomina(DataRow dr)
+        {
+            return new MovimientoNomina
+            {
+                idMovimientoNomina = long.Parse(dr["idMovimientoNomina"].ToString()),
+                nomina = new Nomina { idNomina = long.Parse(dr["idNomina"].ToString()) },
+                empleado = new Empleado { idEmpleado = long.Parse(dr["idEmpleado"].ToString()) },
+                codigoConcepto = dr["codigoConcepto"].ToString(),
+                fechaMovimiento = Convert.ToDateTime(dr["fechaMovimiento"]),
+                monto = double.Parse(dr["monto"].ToString()),
+                referencia = dr["referencia"].ToString(),
+                periodoSemanas = (PeriodoSemanas)int.Parse(dr["periodoSemanas"].ToString()),
+                comentarios = dr["comentarios"].ToString(),
+                usuarioCreacion = dr["usuarioCreacion"].ToString(),
+                fechaCreacion = Convert.ToDateTime(dr["fechaCreacion"]),
+                fechaModificacion = Convert.ToDateTime(dr["fechaModificacion"]),
+                usuarioModificacion = dr["usuarioModificacion"].ToString()
+            };
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    public class RepositorioNominaTests
+    {
+        private readonly NominaModelo modelo = new NominaModelo();
+
+        public RepositorioNominaTests()
+        {
+            BaseDatos.Preparar("nomina", "movimientonomina", "conceptonomina", "sucursal", "empleado", "persona");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, descripcion) values (1,'CENTRO'),(2,'NORTE')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion, modo) values " +
+                "(1,'000','SELECCIONE',0),(2,'001','VENTA',1),(3,'005','FALTA AUTORIZADA',0),(4,'015','VACACIONES',1),(5,'016','INCAPACIDAD',1),(6,'023','BONO',1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into nomina (idNomina, semana, fechaInicio, fechaFin, fechaBase, idSucursal, estatus, identificador) values " +
+                "(10,12,'2024-03-14','2024-03-20','2024-03-16',1,1,202412),(11,11,'2024-03-07','2024-03-13','2024-03-09',1,6,202411),(20,12,'2024-03-14','2024-03-20','2024-03-16',2,1,202412)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ'),(2,'ANA','RUIZ','DIAZ')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into empleado (idEmpleado, codigo, idPersona) values (1,'E1',1),(2,'E2',2)");
+        }
+
+        private MovimientoNomina movimiento(long idMovimientoNomina, long idEmpleado, string codigoConcepto, double monto)
+        {
+            return new MovimientoNomina
+            {
+                idMovimientoNomina = idMovimientoNomina,
+                nomina = new Nomina { idNomina = 10 }, empleado = new Empleado { idEmpleado = idEmpleado }, codigoConcepto = codigoConcepto,
+                fechaMovimiento = new DateTime(2024, 3, 15), monto = monto, referencia = "R", periodoSemanas = PeriodoSemanas.UNA_SEMANA,
+                comentarios = "C", ventanaMovimientos = true, usuarioCreacion = "LUIS", usuarioModificacion = "LUIS", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now
+            };
+        }
+
+        [Fact]
+        public void losConceptosOcultanLasPercepcionesYLasVacacionesSonEl015YEl016()
+        {
+            Assert.Equal(new[] { "000", "001", "005", "015", "016", "023" }, modelo.listaConceptosNomina(true, false).Select(c => c.codigoConcepto).OrderBy(c => c));
+            Assert.Equal(new[] { "000", "005", "015", "016" }, modelo.listaConceptosNomina(true, true).Select(c => c.codigoConcepto).OrderBy(c => c));
+            Assert.Equal(new[] { "INCAPACIDAD", "VACACIONES" }, modelo.listaConceptosVacaciones().Select(c => c.descripcion).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void laNominaDeUnaFechaEsLaDelPeriodoDeEsaSucursalConSusExtremosACualquierHora()
+        {
+            Nomina nomina = modelo.nominaPorFecha(new DateTime(2024, 3, 20, 18, 30, 0), 2);
+            Assert.Equal(20, nomina.idNomina);
+            Assert.Equal(10, modelo.nominaPorFecha(new DateTime(2024, 3, 14, 8, 0, 0), 1).idNomina);
+            Assert.Null(modelo.nominaPorFecha(new DateTime(2024, 3, 21), 1));
+
+            nomina = modelo.nominaPorId(11);
+            Assert.Equal(EstatusNomina.DESCARGADA, nomina.estatus);
+            Assert.Equal(new DateTime(2024, 3, 9), nomina.fechaBase);
+            Assert.Equal(202411, nomina.identificador);
+            Assert.Equal("11", nomina.semana);
+            Assert.Null(modelo.nominaPorId(99));
+        }
+
+        [Fact]
+        public void lasNominasSeListanPorSucursalOParaDescargarLasDeLaSemanaEnOtrasSucursales()
+        {
+            Assert.Equal(new long[] { 10, 11 }, modelo.listaNomina(1, false, -1).Select(n => n.idNomina).OrderBy(n => n));
+            Assert.Equal(3, modelo.listaNomina(0, false, -1).Count);
+            Nomina descargar = Assert.Single(modelo.listaNomina(1, true, 202412));
+            Assert.Equal(20, descargar.idNomina);
+            Assert.Equal("NORTE", descargar.sucursalStr);
+
+            Assert.Equal(new[] { "11", "12" }, modelo.semanasNomina(1).Select(s => s.descripcion));
+            Assert.Equal(new long[] { 11, 10 }, modelo.semanasNomina(1).Select(s => s.idCatalogoGenerico));
+        }
+
+        [Fact]
+        public void unMovimientoDadoDeAltaSeLeeYSoloSuMontoSeModifica()
+        {
+            long id = modelo.altaMovimientoNomina(movimiento(0, 1, "005", 150));
+            Assert.StartsWith("49", id.ToString());
+            Assert.Equal(2, modelo.altaMovimientoNomina(movimiento(2, 1, "001", 900)));
+            modelo.altaMovimientoNomina(movimiento(3, 2, "005", 50));
+
+            MovimientoNomina leido = Assert.Single(modelo.movimientosNominaEmpleado(1, 10, false));
+            Assert.Equal(id, leido.idMovimientoNomina);
+            Assert.Equal("FALTA AUTORIZADA", leido.descripcionConcepto);
+            Assert.Equal(TipoMovimientoFinanciero.CARGO, leido.modo);
+            Assert.Equal("1", leido.ventanaMovimientosStr);
+            Assert.Equal(new[] { "001", "005" }, modelo.movimientosNominaEmpleado(1, 10, true).Select(m => m.codigoConcepto));
+            Assert.Equal(3, modelo.movimientosNominaEmpleado(0, 10, true).Count);
+
+            leido = modelo.movimientosNominaPorId(id);
+            Assert.Equal(PeriodoSemanas.UNA_SEMANA, leido.periodoSemanas);
+            leido.monto = 200;
+            leido.comentarios = "OTRO";
+            Assert.Equal(id, modelo.modificarMovimientoNomina(leido));
+            leido = modelo.movimientosNominaPorId(id);
+            Assert.Equal(200, leido.monto);
+            Assert.Equal("C", leido.comentarios);
+
+            leido.empleado.idEmpleado = 2;
+            Assert.Equal(0, modelo.modificarMovimientoNomina(leido));
+            Assert.Null(modelo.movimientosNominaPorId(99));
+        }
+
+        [Fact]
+        public void laTablaDeMovimientosNiegaLasDeduccionesYOrdenaPorEmpleado()
+        {
+            modelo.altaMovimientoNomina(movimiento(1, 1, "005", 150));
+            modelo.altaMovimientoNomina(movimiento(2, 1, "001", 900));
+            modelo.altaMovimientoNomina(movimiento(3, 2, "005", 50));
+
+            DataTable tabla = modelo.tablaMovimientosNomina(10, 0);
+            Assert.Equal(new[] { "ANA RUIZ DIAZ|005|-50", "JUAN PEREZ LOPEZ|001|900", "JUAN PEREZ LOPEZ|005|-150" },
+                tabla.Rows.Cast<DataRow>().Select(r => string.Format("{0}|{1}|{2:0}", r["empleado"], r["Codigo Concepto"], Convert.ToDouble(r["Monto Concepto"]))));
+            Assert.Single(modelo.tablaMovimientosNomina(10, 2).Rows);
+        }
+    }
+}
