@@ -17,7 +17,7 @@ namespace Pruebas
         {
             BaseDatos.Preparar("traspaso", "productotraspaso", "flujotraspaso", "producto");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, productoReferencia, cantidadVenta) values (7,'A7','cemento',0,1),(8,'A8','varilla',0,1)");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into traspaso (idTraspaso, consecutivo, idSucursalOrigen, idSucursalDestino, estatus, total, atendio, fechaCreacion) values (50,3,1,2,0,25,'ANA',now()),(51,3,2,1,0,9,'LUIS',now())");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into traspaso (idTraspaso, consecutivo, idSucursalOrigen, idSucursalDestino, estatus, total, atendio, fechaCreacion, fechaEntrega) values (50,3,1,2,0,25,'ANA',now(),'2026-05-06'),(51,3,2,1,0,9,'LUIS',now(),null)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productotraspaso (idProductoTraspaso, idTraspaso, idProducto, cantidad, precio, total) values (1,50,7,2,10,20),(2,50,8,1,5,5),(3,51,7,1,9,9)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into flujotraspaso (idTraspaso, estatus, numeroViaje, usuarioProceso) values (50,0,1,'ANA')");
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
@@ -30,6 +30,7 @@ namespace Pruebas
             Traspaso traspaso = modelo.buscar(new TraspasoDTO { consecutivo = 3, numeroViaje = 1 });
             Assert.Equal(50, traspaso.idTraspaso);
             Assert.Equal("ANA", traspaso.atendio);
+            Assert.Equal(new DateTime(2026, 5, 6), traspaso.fechaEntrega);
             Assert.Equal(new[] { "cemento", "varilla" }, traspaso.productosTraspaso.Select(p => p.descripcion));
             Assert.Equal(20, traspaso.productosTraspaso[0].total);
             Assert.Null(modelo.buscar(new TraspasoDTO { consecutivo = 4, numeroViaje = 1 }));

@@ -16,9 +16,7 @@ namespace Common.Querys
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("select idTraspaso,consecutivo,numeroOrden,idSucursalOrigen,idSucursalDestino, estatus, ");
             stringBuilder.Append("descuento,monto,iva,total,impreso,numeroImpresion,motivoCancelacion, usuarioCreacion, ");
-            // fechaEntrega always comes back as the minimum date, because ifnull(null, ...) always
-            // returns its second argument.
-            stringBuilder.Append("fechaCreacion,usuarioCancelacion,fechaCancelacion,usuarioModificacion,fechaModificacion, chofer, idCamion, ifnull(null, '0001-01-01 00:00:00') as fechaEntrega,atendio ");
+            stringBuilder.Append("fechaCreacion,usuarioCancelacion,fechaCancelacion,usuarioModificacion,fechaModificacion, chofer, idCamion, ifnull(fechaEntrega, '0001-01-01 00:00:00') as fechaEntrega,atendio ");
             stringBuilder.Append($"from {Tablas.TRASPASO} ");
             stringBuilder.Append("where idSucursalOrigen=@idSucursalOrigen ");
             stringBuilder.Append("and consecutivo=@consecutivo ");
