@@ -1,8 +1,13 @@
+using Common.Cache;
+using Common.Entities;
+using Presentation.Formularios;
 using Presentation.Reportes;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -10,9 +15,9 @@ namespace Pruebas
 {
     public class ReporteTests
     {
-        /// <summary>A remission report as the forms use it (SetDataSource, margins, export and print to the cups-pdf queue "PDF").</summary>
+        /// <summary>A remission report as the forms use it (SetDataSource, margins, export to PDF): the PDF holds the data, a page per agrupadorPagina.</summary>
         [Fact]
-        public void laRemisionSeExportaAPdfYSeImprimeEnCupsPdf()
+        public void laRemisionSeExportaAPdfConSusDatos()
         {
             DataSet datos = new DataSet();
             DataTable remision = datos.Tables.Add("dataTableDatosRemision");
@@ -36,12 +41,35 @@ namespace Pruebas
             Assert.StartsWith("%PDF-", contenido);
             Assert.Contains("Juan Pérez", contenido);
             Assert.Contains("/Count 2", contenido);
+        }
+
+        /// <summary>
+        /// frmEnviosEnviadosRecibidos loads the received shipments of the central database and
+        /// prints the settlement report to the printer of role "impresoraFrentes", the cups-pdf queue.
+        /// </summary>
+        [Fact]
+        public void laFormaDeEnviosImprimeLosFrentesEnCupsPdf()
+        {
+            BaseDatos.Preparar("envio", "remision", "sucursal");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'),(2,'NORTE')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, pagado) values (420240101000000002,8,2,1,2,1)");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into envio (idEnvio, idRemision, consecutivo, idSucursalOrigen, idSucursalDestino, tipo, modoEnvio, estatus, total, restante, fechaCreacion, fechaEntrega) " +
+                "values (4, 420240101000000002, 8, 2, 1, 1, 1, 1, 100, 40, @p0, @p0)", DateTime.Today);
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
+            UsuarioLoginCache.permisos = new List<string> { "VEN_ENV_FRENTES" };
+            UsuarioLoginCache.impresoras = new List<ConfiguracionImpresoras> { new ConfiguracionImpresoras { elementoImpresion = "impresoraFrentes", nombreImpresora = "PDF", numeroCopias = Common.ValueObjects.NumeroCopias.UNA } };
 
             string salida = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(salida);
             DateTime antes = DateTime.Now.AddSeconds(-1);
-            report.PrintOptions.PrinterName = "PDF";
-            report.PrintToPrinter(1, true, 2, 2);
+            using (frmEnviosEnviadosRecibidos forma = new frmEnviosEnviadosRecibidos())
+            {
+                BindingFlags privado = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(frmEnviosEnviadosRecibidos).GetMethod("cargarPedidosRecibidos", privado).Invoke(forma, null);
+                Assert.Single((List<Common.Catalogs.CatalogoEnvio>)typeof(frmEnviosEnviadosRecibidos).GetField("pedidosRecibidos", privado).GetValue(forma));
+                typeof(frmEnviosEnviadosRecibidos).GetMethod("imprimir", privado).Invoke(forma, new object[] { false, false });
+            }
             string[] impresos = new string[0];
             for (int i = 0; i < 100 && impresos.Length == 0; i++, Thread.Sleep(200))
                 impresos = Directory.GetFiles(salida, "*.pdf").Where(f => File.GetLastWriteTime(f) >= antes && new FileInfo(f).Length > 0).ToArray();

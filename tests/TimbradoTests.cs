@@ -1,10 +1,13 @@
 using Common.Entities;
 using Common.Facturacion40;
-using Newtonsoft.Json;
-using RestSharp;
+using Common.FacturacionCommon;
+using Presentation.Formularios;
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Text;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Xunit;
@@ -13,19 +16,14 @@ namespace Pruebas
 {
     public class TimbradoTests
     {
-        /// <summary>The request and the reading of the stamp as frmFacturacion (PostItem, facturar) do them.</summary>
-        private static ResponseTimbrar timbrar(string urlServicio, string xml)
-        {
-            RestClient client = new RestClient(urlServicio + "/timbrar");
-            RestRequest request = new RestRequest();
-            request.Method = Method.Post;
-            request.AddHeader("content-type", "application/json");
-            request.AddParameter("application/json", JsonConvert.SerializeObject(new RequestTimbrar { apikey = "clave", xmlCFDI = xml }), ParameterType.RequestBody);
-            return JsonConvert.DeserializeObject<ResponseTimbrar>(client.Execute(request).Content);
-        }
+        private const BindingFlags Privado = BindingFlags.Instance | BindingFlags.NonPublic;
 
+        /// <summary>
+        /// frmFacturacion writes the XML (generaXml) and sends it (PostItem) to the stamping
+        /// stand-in; the stamp is read back from the file PostItem rewrote, as facturar reads it.
+        /// </summary>
         [Fact]
-        public void elServicioTimbraElCfdiEnviadoYElCodigoLeeElTimbre()
+        public void elServicioTimbraElCfdiQueEnviaLaFormaYSeLeeElTimbre()
         {
             Comprobante40 comprobante = new Comprobante40
             {
@@ -35,24 +33,24 @@ namespace Pruebas
                 Receptor = new ComprobanteReceptor40 { Rfc = "XAXX010101000", Nombre = "PUBLICO", DomicilioFiscalReceptor = "45000", RegimenFiscalReceptor = "616", UsoCFDI = "S01" },
                 Conceptos = new[] { new ComprobanteConcepto40 { ClaveProdServ = "30111601", Cantidad = 1, ClaveUnidad = "H87", Descripcion = "Cemento", ValorUnitario = 100, Importe = 100, ObjetoImp = "02" } }
             };
-            XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
-            ns.Add("cfdi", "http://www.sat.gob.mx/cfd/4");
-            XmlSerializer serializer = new XmlSerializer(typeof(Comprobante40));
-            string xml;
-            using (var sww = new Common.Utils.StringWriterWithEncoding(Encoding.UTF8))
-            using (XmlWriter writer = XmlWriter.Create(sww))
-            {
-                serializer.Serialize(writer, comprobante, ns);
-                writer.Flush();
-                xml = sww.ToString();
-            }
+            string pathXml = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
 
             using (Servidor pac = new Servidor("timbrado"))
+            using (frmFacturacion forma = new frmFacturacion())
             {
-                ResponseTimbrar respuesta = timbrar(pac.url, xml);
-                Assert.Equal("200", respuesta.code);
+                typeof(frmFacturacion).GetField("emisorComprobante", Privado).SetValue(forma, new CfdiEmisor { urlServicio = pac.url, apiKey = "clave" });
+                MethodInfo postItem = typeof(frmFacturacion).GetMethod("PostItem", Privado);
+                typeof(frmFacturacion).GetMethod("generaXml", Privado).Invoke(forma, new object[] { comprobante, pathXml });
+                string data = File.ReadAllText(pathXml);
 
-                Comprobante40 timbrado = (Comprobante40)serializer.Deserialize(new StringReader(respuesta.data));
+                ResponseTimbrar respuesta = null;
+                Assert.Equal(1, cerrandoAvisos(() => respuesta = (ResponseTimbrar)postItem.Invoke(forma, new object[] { data, pathXml })));
+                Assert.Equal("200", respuesta.code);
+                Assert.True(respuesta.correcto);
+
+                Comprobante40 timbrado;
+                using (StreamReader reader = new StreamReader(pathXml))
+                    timbrado = (Comprobante40)new XmlSerializer(typeof(Comprobante40)).Deserialize(reader);
                 XmlElement timbre = Assert.Single(timbrado.Complemento.Any);
                 Assert.Contains("TimbreFiscalDigital", timbre.Name);
                 TimbreFiscalDigital40 tfd = (TimbreFiscalDigital40)new XmlSerializer(typeof(TimbreFiscalDigital40)).Deserialize(new StringReader(timbre.OuterXml));
@@ -60,10 +58,37 @@ namespace Pruebas
                 Assert.Equal(comprobante.Sello, tfd.SelloCFD);
                 Assert.Equal("Cemento", timbrado.Conceptos[0].Descripcion);
 
-                ResponseTimbrar otraVez = timbrar(pac.url, xml);
+                // The same XML again: the service answers 307 with the stamp it gave, which PostItem also takes.
+                ResponseTimbrar otraVez = null;
+                cerrandoAvisos(() => otraVez = (ResponseTimbrar)postItem.Invoke(forma, new object[] { data, pathXml }));
                 Assert.Equal("307", otraVez.code);
+                Assert.True(otraVez.correcto);
                 Assert.Equal(respuesta.data, otraVez.data);
             }
+            File.Delete(pathXml);
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; returns how many were shown.</summary>
+        private static int cerrandoAvisos(Action accion)
+        {
+            int cerrados = 0;
+            using (Timer reloj = new Timer { Interval = 200 })
+            {
+                reloj.Tick += (s, e) =>
+                {
+                    foreach (Form forma in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        if (forma.Modal)
+                        {
+                            forma.Close();
+                            cerrados++;
+                        }
+                    }
+                };
+                reloj.Start();
+                accion();
+            }
+            return cerrados;
         }
     }
 }
