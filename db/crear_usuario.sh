@@ -3,12 +3,15 @@
 # local MariaDB, with the same password hash the program checks: lower-case hex SHA-256 of
 # salt + password, with a random salt for the user.
 #   bash db/crear_usuario.sh [-b BASE] [-s ID_SUCURSAL] USUARIO PASSWORD [CODIGO_PERMISO...]
-# BASE defaults to "sucursal". With no permission codes the user gets every code the program
-# checks (the MNU_/VEN_ codes in the source and the Tag codes of frmPrincipal's menu buttons).
+# BASE defaults to "sucursal", ID_SUCURSAL to App.config's idSucursal. With no permission codes
+# the user gets every code the program checks (the MNU_/VEN_ codes in the source and the Tag
+# codes of frmPrincipal's menu buttons).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 base=sucursal
-idSucursal=0
+# The user's branch defaults to this machine's (idSucursal in App.config); its sucursal row is made
+# when missing, since signing in reads the branch from it.
+idSucursal=$(grep -oP 'key="idSucursal" value="\K[0-9]+' 002_PresentationFormularios/src/App.config || echo 0)
 while [ $# -gt 0 ]; do
   case "$1" in
     -b) base=$2; shift 2 ;;
@@ -46,6 +49,7 @@ DELETE FROM usuario WHERE idUsuario = @id;
 INSERT INTO usuario (idUsuario, username, password, salt, nombre, atiende, idSucursal, estatus, usuarioCreacion, fechaCreacion)
   VALUES (@id, @u, SHA2(CONCAT(@salt, @p), 256), @salt, @u, @u, $idSucursal, 1, 'crear_usuario.sh', NOW());
 DELETE FROM permisousuario WHERE idUsuario = @id;
+INSERT IGNORE INTO sucursal (idSucursal, abreviatura, descripcion) VALUES ($idSucursal, 'SUC$idSucursal', 'Sucursal $idSucursal');
 $( [ -n "$valores" ] && echo "INSERT INTO permisousuario (idUsuario, codigo) VALUES $valores;" )
 SQL
 echo "usuario $usuario creado en $base con ${#codigos[@]} permisos"

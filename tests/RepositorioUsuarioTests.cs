@@ -20,10 +20,10 @@ namespace Pruebas
         }
 
         /// <summary>db/crear_usuario.sh, as the README has the first user made.</summary>
-        private static void crearUsuario(params string[] argumentos)
+        internal static void crearUsuario(params string[] argumentos)
         {
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "db", "crear_usuario.sh"));
-            ProcessStartInfo inicio = new ProcessStartInfo("bash", "\"" + script + "\" -b prueba_sucursal " + string.Join(" ", argumentos)) { UseShellExecute = false };
+            ProcessStartInfo inicio = new ProcessStartInfo("bash", "\"" + script + "\" -b " + new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(System.Configuration.ConfigurationManager.ConnectionStrings[BaseDatos.SUCURSAL].ConnectionString).Database + " " + string.Join(" ", argumentos)) { UseShellExecute = false };
             using (Process proceso = Process.Start(inicio))
             {
                 proceso.WaitForExit();

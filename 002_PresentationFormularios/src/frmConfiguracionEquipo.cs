@@ -16,7 +16,7 @@ namespace Presentation.Formularios
         private Label lblEquipo;
         private Label lblMaquina;
         private Label lblTipo;
-        private NumericUpDown nudTipo;
+        private ComboBox cboTipo;
         private Button btnGuardar;
         private ConfiguracionModelo configuracionModelo = new ConfiguracionModelo();
 
@@ -28,14 +28,18 @@ namespace Presentation.Formularios
         private void frmConfiguracionEquipo_Load(object sender, EventArgs e)
         {
             lblMaquina.Text = Environment.MachineName;
+            cboTipo.DisplayMember = "descripcion";
+            cboTipo.ValueMember = "idTipo";
+            cboTipo.DataSource = configuracionModelo.catalogoTipoEquipo();
             TipoEquipo tipoEquipo = configuracionModelo.obtenerTipoEquipo();
-            if (tipoEquipo != null && tipoEquipo.tipoEquipo.idTipo >= 1 && tipoEquipo.tipoEquipo.idTipo <= 3) { nudTipo.Value = tipoEquipo.tipoEquipo.idTipo; }
+            cboTipo.SelectedValue = tipoEquipo != null ? tipoEquipo.tipoEquipo.idTipo : 2;
         }
 
         private void btnGuardar_Click(object sender, EventArgs e)
         {
+            if (cboTipo.SelectedValue == null) { return; }
             TipoEquipo tipoEquipo = new TipoEquipo { maquina = Environment.MachineName, idSucursal = UsuarioLoginCache.sucursalActual != null ? UsuarioLoginCache.sucursalActual.idSucursal : 0 };
-            tipoEquipo.tipoEquipo.idTipo = (int)nudTipo.Value;
+            tipoEquipo.tipoEquipo.idTipo = (int)cboTipo.SelectedValue;
             configuracionModelo.guardarTipoEquipo(tipoEquipo);
             UsuarioLoginCache.tipoEquipo = configuracionModelo.obtenerTipoEquipo();
             DialogResult = DialogResult.OK;
@@ -46,7 +50,7 @@ namespace Presentation.Formularios
             this.lblEquipo = new Label();
             this.lblMaquina = new Label();
             this.lblTipo = new Label();
-            this.nudTipo = new NumericUpDown();
+            this.cboTipo = new ComboBox();
             this.btnGuardar = new Button();
             this.SuspendLayout();
             // 
@@ -77,15 +81,13 @@ namespace Presentation.Formularios
             this.lblTipo.Text = "Tipo de equipo";
             this.lblTipo.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // nudTipo
+            // cboTipo
             // 
-            this.nudTipo.Location = new Point(115, 55);
-            this.nudTipo.Name = "nudTipo";
-            this.nudTipo.Size = new Size(60, 23);
-            this.nudTipo.TabIndex = 3;
-            this.nudTipo.Minimum = 1;
-            this.nudTipo.Maximum = 3;
-            this.nudTipo.Value = 2;
+            this.cboTipo.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboTipo.Location = new Point(115, 55);
+            this.cboTipo.Name = "cboTipo";
+            this.cboTipo.Size = new Size(200, 23);
+            this.cboTipo.TabIndex = 3;
             // 
             // btnGuardar
             // 
@@ -101,7 +103,7 @@ namespace Presentation.Formularios
             // 
             this.ClientSize = new Size(340, 140);
             this.Controls.Add(this.btnGuardar);
-            this.Controls.Add(this.nudTipo);
+            this.Controls.Add(this.cboTipo);
             this.Controls.Add(this.lblTipo);
             this.Controls.Add(this.lblMaquina);
             this.Controls.Add(this.lblEquipo);

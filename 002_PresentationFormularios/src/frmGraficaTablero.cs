@@ -57,6 +57,7 @@ namespace Presentation.Formularios
             this.ClientSize = new Size(800, 450);
             this.Controls.Add(this.dgvGrafica);
             this.Load += new EventHandler(this.frmGraficaTablero_Load);
+            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "frmGraficaTablero";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Gráfica";

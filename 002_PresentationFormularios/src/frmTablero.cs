@@ -116,6 +116,7 @@ namespace Presentation.Formularios
             this.Controls.Add(this.btnPedidos);
             this.Controls.Add(this.txtFechaFin);
             this.Controls.Add(this.txtFechaInicio);
+            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "frmTablero";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Tablero";

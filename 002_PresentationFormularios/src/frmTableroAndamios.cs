@@ -97,6 +97,7 @@ namespace Presentation.Formularios
             this.Controls.Add(this.btnConsultar);
             this.Controls.Add(this.txtFechaFin);
             this.Controls.Add(this.txtFechaInicio);
+            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "frmTableroAndamios";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Tablero de Andamios";

@@ -81,7 +81,8 @@ namespace Presentation.Formularios
             producto.importe = (decimal)(producto.precioVenta * cantidad);
             productos.Add(producto);
             mostrarProductos();
-            if (txtCodigo != null && !vieneDePaquete) { txtCodigo.Clear(); }
+            // A package's code ("PAQ-...") is cleared too once its lines are in.
+            if (txtCodigo != null) { txtCodigo.Clear(); }
         }
 
         private void mostrarProductos()
@@ -164,6 +165,7 @@ namespace Presentation.Formularios
             this.Controls.Add(this.lblTotal);
             this.Controls.Add(this.btnConvertir);
             this.Controls.Add(this.btnEliminar);
+            this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "frmTickets";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Tickets";
