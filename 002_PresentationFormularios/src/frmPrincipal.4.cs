@@ -457,7 +457,7 @@ namespace Presentation.Formularios
                 if (notificaciones.Count() > 0)
                 {
                     Random random = new Random();
-                    int numeroMensaje = random.Next(1, notificaciones.Count());
+                    int numeroMensaje = random.Next(1, notificaciones.Count() + 1);
                     frmAnuncios frmAnuncios = new frmAnuncios();
                     frmAnuncios.inicializar(UsuarioLoginCache.username, notificaciones.Where(x => x.consecutivo == numeroMensaje).FirstOrDefault(), this);
                 }
