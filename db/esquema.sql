@@ -594,6 +594,7 @@ CREATE TABLE faltante (
   fechaAtencion datetime DEFAULT '0001-01-01 00:00:00',
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   idProducto bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
   reporta varchar(255) DEFAULT '',
   usuarioAtencion varchar(255) DEFAULT '',
   usuarioCreacion varchar(255) DEFAULT '',

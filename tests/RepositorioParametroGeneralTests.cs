@@ -21,6 +21,17 @@ namespace Pruebas
         }
 
         [Fact]
+        public void laPantallaListaLosParametrosYCambiaElEstatusDelElegido()
+        {
+            Domain.Models.ParametroGeneralModelo modelo = new Domain.Models.ParametroGeneralModelo();
+            ParametroGeneral b = System.Linq.Enumerable.Single(modelo.lista(), x => x.codigo == "B");
+            Assert.False(b.estatus);
+            b.estatus = true;
+            Assert.Equal(1, modelo.actualizar(b));
+            Assert.Equal(new[] { "A", "B", "C" }, modelo.parametrosActivos());
+        }
+
+        [Fact]
         public void unNombreDeLaConexionCentralLlegaALaBaseCentralYUnoDeSucursalALaSucursal()
         {
             RepositorioParametroGeneral repositorio = new RepositorioParametroGeneral();

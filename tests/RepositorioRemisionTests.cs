@@ -177,6 +177,20 @@ namespace Pruebas
         }
 
         [Fact]
+        public void sinEstatusLaPantallaDePresupuestosListaCotizacionesYRemisionesDelPeriodo()
+        {
+            RemisionDTO remision = modelo.guardar(nueva(AccionesRemision.RegistrarRemision));
+            Thread.Sleep(20);
+            RemisionDTO cotizacion = modelo.guardar(nueva(AccionesRemision.COTIZACION));
+            var lista = modelo.listaPresupuestosRemisiones(new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.NoIdentificado }).ToList();
+            Assert.Equal(new[] { remision.idRemision, cotizacion.idRemision }, lista.Select(x => x.idRemision));
+            Assert.True(lista[0].consecutivo > 0);
+            Assert.Equal(0, lista[1].consecutivo);
+            Assert.True(lista[1].numeroCotizacion > 0);
+            Assert.Empty(modelo.listaPresupuestosRemisiones(new RemisionDTO { fechaInicio = DateTime.Today.AddDays(-9), fechaFin = DateTime.Today.AddDays(-1), estatus = EstatusVentas.NoIdentificado }));
+        }
+
+        [Fact]
         public void losComentariosSeListanDelElementoDelMasNuevoAlMasViejo()
         {
             foreach (string texto in new[] { "UNO", "DOS" })

@@ -1,3 +1,4 @@
+using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
 using System.Collections.Generic;
@@ -7,6 +8,16 @@ namespace Domain.Models
     public class ParametroGeneralModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+
+        public IEnumerable<ParametroGeneral> lista()
+        {
+            return new RepositorioParametroGeneral().entityList();
+        }
+
+        public long actualizar(ParametroGeneral parametroGeneral)
+        {
+            return new RepositorioParametroGeneral().entityUpdate(parametroGeneral, tipoConexion);
+        }
 
         public List<string> parametrosActivos()
         {

@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.Facturacion40;
+using Common.Listados;
 using Common.Objetos;
 using Common.ValueObjects;
 using DataAccess.Repositories;
@@ -66,6 +67,11 @@ namespace Domain.Models
         public IEnumerable<ComentarioRemision> listaComentarios(long idRemision, Elemento elemento)
         {
             return repositorioRemision.listaComentarios(idRemision, elemento, tipoConexion);
+        }
+
+        public IEnumerable<ListadoPresupuestoRemision> listaPresupuestosRemisiones(RemisionDTO remisionDTO)
+        {
+            return repositorioRemision.listaPresupuestosRemisiones(remisionDTO, tipoConexion);
         }
 
         public int numeroViajesActual(long idRemision)
