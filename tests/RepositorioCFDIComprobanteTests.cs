@@ -194,5 +194,13 @@ namespace Pruebas
             Assert.Equal(2, incluido.folio);
             Assert.Null(repositorio.validarElementoExistenteTimbrado(500, TipoElemento.TICKET, TipoConexion.LOCAL));
         }
+
+        [Fact]
+        public void elListadoDeFacturasContpaqiEsElDeLasFechasElegidas()
+        {
+            repositorio.registrarDocumentoContpaqi(documento(TipoElemento.REMISION, 500), TipoConexion.LOCAL);
+            Assert.Equal(500, modelo.obtenerComprobantesContpaq(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today }).Single().idElemento);
+            Assert.Empty(modelo.obtenerComprobantesContpaq(new ReporteDTO { fechaInicio = DateTime.Today.AddDays(1), fechaFin = DateTime.Today.AddDays(2) }));
+        }
     }
 }

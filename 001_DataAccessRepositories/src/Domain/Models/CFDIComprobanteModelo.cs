@@ -1,3 +1,4 @@
+using Common.Catalogs;
 using Common.Contpaqi;
 using Common.Entities;
 using Common.Facturacion40;
@@ -53,6 +54,11 @@ namespace Domain.Models
         public Comprobante40 obtenerComprobante(long idRemision, EstatusCfdi estatus)
         {
             return repositorioCFDIComprobante.obtenerComprobante(idRemision, estatus, tipoConexion);
+        }
+
+        public IEnumerable<CatalogoComprobantes> obtenerComprobantesContpaq(ReporteDTO reporteDTO)
+        {
+            return repositorioCFDIComprobante.obtenerComprobantesContpaq(reporteDTO, tipoConexion);
         }
 
         public ConfiguracionContpaqi obtenerConfiguracionContpaqi(string sistema, string maquina, long idSucursal)
