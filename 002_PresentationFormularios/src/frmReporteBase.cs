@@ -1,0 +1,91 @@
+using Common.Cache;
+using Common.Objetos;
+using Domain.Models;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Presentation.Formularios
+{
+    /// <summary>
+    /// Base of the report screens: two dates, then each screen's own filters and buttons in one row,
+    /// and a grid where a button's query is shown.
+    /// </summary>
+    public class frmReporteBase : Form
+    {
+        protected DateTimePicker txtFechaInicio;
+        protected DateTimePicker txtFechaFin;
+        protected DataGridView dgvReporte;
+        protected ReporteModelo reporteModelo = new ReporteModelo();
+        private int siguienteX = 12;
+
+        protected frmReporteBase(string titulo)
+        {
+            this.ClientSize = new Size(800, 450);
+            this.Name = GetType().Name;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = titulo;
+            this.dgvReporte = new DataGridView();
+            this.dgvReporte.Location = new Point(12, 45);
+            this.dgvReporte.Name = "dgvReporte";
+            this.dgvReporte.Size = new Size(776, 393);
+            this.dgvReporte.AllowUserToAddRows = false;
+            this.dgvReporte.AllowUserToDeleteRows = false;
+            this.dgvReporte.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.dgvReporte.ReadOnly = true;
+            this.dgvReporte.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.Controls.Add(this.dgvReporte);
+            this.txtFechaInicio = agregar(new DateTimePicker { Name = "txtFechaInicio", Format = DateTimePickerFormat.Short }, 110);
+            this.txtFechaFin = agregar(new DateTimePicker { Name = "txtFechaFin", Format = DateTimePickerFormat.Short }, 110);
+        }
+
+        /// <summary>
+        /// Places a control next in the row of filters; the grid stays last in the tab order.
+        /// </summary>
+        protected T agregar<T>(T control, int ancho) where T : Control
+        {
+            bool esBoton = control is Button;
+            control.Location = new Point(siguienteX, esBoton ? 11 : 12);
+            control.Size = new Size(ancho, esBoton ? 25 : 23);
+            control.TabIndex = dgvReporte.TabIndex++;
+            siguienteX += ancho + 6;
+            this.Controls.Add(control);
+            return control;
+        }
+
+        protected Button agregarBoton(string nombre, string texto, Func<ReporteDTO> consulta)
+        {
+            Button boton = agregar(new Button { Name = nombre, Text = texto, UseVisualStyleBackColor = true }, 100);
+            boton.Click += (sender, e) => mostrar(consulta());
+            return boton;
+        }
+
+        protected Button agregarConsultar(Func<ReporteDTO> consulta)
+        {
+            return agregarBoton("btnConsultar", "&Consultar", consulta);
+        }
+
+        protected ReporteDTO filtros()
+        {
+            return new ReporteDTO { fechaInicio = txtFechaInicio.Value.Date, fechaFin = txtFechaFin.Value.Date, sucursal = UsuarioLoginCache.sucursalActual };
+        }
+
+        protected static long numero(TextBox texto)
+        {
+            long valor = 0;
+            long.TryParse(texto.Text.Trim(), out valor);
+            return valor;
+        }
+
+        protected void mostrar(ReporteDTO reporteDTO)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            dgvReporte.DataSource = reporteDTO != null ? reporteDTO.reporte : null;
+            Cursor.Current = Cursors.Default;
+            if (dgvReporte.Rows.Count == 0)
+            {
+                Mensajes.alert("No se encontró Información para mostrar", Text);
+            }
+        }
+    }
+}
