@@ -2,7 +2,6 @@ using Common.Cache;
 using Common.Entities;
 using Domain.Models;
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Presentation.Formularios
@@ -10,19 +9,15 @@ namespace Presentation.Formularios
     /// <summary>
     /// New or existing uniform: code, description and cost; inicializar returns true when it was saved.
     /// </summary>
-    public class frmAgregarEditarUniforme : Form
+    public class frmAgregarEditarUniforme : frmDialogo
     {
-        private Label lblCodigo;
         private TextBox txtCodigo;
-        private Label lblDescripcion;
         private TextBox txtDescripcion;
-        private Label lblCosto;
         private TextBox txtCosto;
-        private Button btnGuardar;
         private Uniforme uniforme;
         private bool guardado;
 
-        public frmAgregarEditarUniforme()
+        public frmAgregarEditarUniforme() : base("Uniforme", 410, 175)
         {
             InitializeComponent();
         }
@@ -56,91 +51,13 @@ namespace Presentation.Formularios
 
         private void InitializeComponent()
         {
-            this.lblCodigo = new Label();
-            this.txtCodigo = new TextBox();
-            this.lblDescripcion = new Label();
-            this.txtDescripcion = new TextBox();
-            this.lblCosto = new Label();
-            this.txtCosto = new TextBox();
-            this.btnGuardar = new Button();
-            this.SuspendLayout();
-            // 
-            // lblCodigo
-            // 
-            this.lblCodigo.Location = new Point(20, 20);
-            this.lblCodigo.Name = "lblCodigo";
-            this.lblCodigo.Size = new Size(100, 23);
-            this.lblCodigo.TabIndex = 0;
-            this.lblCodigo.Text = "Código";
-            this.lblCodigo.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // txtCodigo
-            // 
-            this.txtCodigo.Location = new Point(130, 20);
-            this.txtCodigo.Name = "txtCodigo";
-            this.txtCodigo.Size = new Size(250, 23);
-            this.txtCodigo.TabIndex = 1;
-            // 
-            // lblDescripcion
-            // 
-            this.lblDescripcion.Location = new Point(20, 55);
-            this.lblDescripcion.Name = "lblDescripcion";
-            this.lblDescripcion.Size = new Size(100, 23);
-            this.lblDescripcion.TabIndex = 2;
-            this.lblDescripcion.Text = "Descripción";
-            this.lblDescripcion.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // txtDescripcion
-            // 
-            this.txtDescripcion.Location = new Point(130, 55);
-            this.txtDescripcion.Name = "txtDescripcion";
-            this.txtDescripcion.Size = new Size(250, 23);
-            this.txtDescripcion.TabIndex = 3;
-            // 
-            // lblCosto
-            // 
-            this.lblCosto.Location = new Point(20, 90);
-            this.lblCosto.Name = "lblCosto";
-            this.lblCosto.Size = new Size(100, 23);
-            this.lblCosto.TabIndex = 4;
-            this.lblCosto.Text = "Costo";
-            this.lblCosto.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // txtCosto
-            // 
-            this.txtCosto.Location = new Point(130, 90);
-            this.txtCosto.Name = "txtCosto";
-            this.txtCosto.Size = new Size(120, 23);
-            this.txtCosto.TabIndex = 5;
-            // 
-            // btnGuardar
-            // 
-            this.btnGuardar.Location = new Point(280, 130);
-            this.btnGuardar.Name = "btnGuardar";
-            this.btnGuardar.Size = new Size(100, 28);
-            this.btnGuardar.TabIndex = 6;
-            this.btnGuardar.Text = "&Guardar";
-            this.btnGuardar.UseVisualStyleBackColor = true;
-            this.btnGuardar.Click += new EventHandler(this.btnGuardar_Click);
-            // 
-            // frmAgregarEditarUniforme
-            // 
-            this.ClientSize = new Size(410, 175);
-            this.Controls.Add(this.btnGuardar);
-            this.Controls.Add(this.txtCosto);
-            this.Controls.Add(this.lblCosto);
-            this.Controls.Add(this.txtDescripcion);
-            this.Controls.Add(this.lblDescripcion);
-            this.Controls.Add(this.txtCodigo);
-            this.Controls.Add(this.lblCodigo);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frmAgregarEditarUniforme";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Uniforme";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            agregarEtiqueta("lblCodigo", "Código");
+            this.txtCodigo = agregarCampo(new TextBox { Name = "txtCodigo" }, 130, 250);
+            agregarEtiqueta("lblDescripcion", "Descripción");
+            this.txtDescripcion = agregarCampo(new TextBox { Name = "txtDescripcion" }, 130, 250);
+            agregarEtiqueta("lblCosto", "Costo");
+            this.txtCosto = agregarCampo(new TextBox { Name = "txtCosto" }, 130, 120);
+            agregarBoton("btnGuardar", "&Guardar", 280, 130, this.btnGuardar_Click);
         }
     }
 }
