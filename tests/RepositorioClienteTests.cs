@@ -115,12 +115,15 @@ namespace Pruebas
 
             DatosFiscales otros = nuevosDatosFiscales(0, "XAXX010101");
             repositorio.registrarDatosFiscales(otros, TipoConexion.Catalogo);
-            Assert.Equal(-1, repositorio.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 15, TipoConexion.LOCAL));
-            Assert.Equal(1, repositorio.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 16, TipoConexion.LOCAL));
+            Assert.Equal(-1, modelo.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 15));
+            Assert.Equal(1, modelo.relacionarDatosFiscalesCliente(otros.idDatosFiscales, 16));
 
             otros.regimenFiscal = "601";
             Assert.Equal(otros.idDatosFiscales, modelo.guardarDatosFiscales(otros));
             Assert.Equal("601", modelo.obtenerDatosFiscales(16, 0, false, "", false).regimenFiscal);
+            modelo.actualizarRegimenFiscal(otros.idDatosFiscales, "612", "G03");
+            leidos = modelo.obtenerDatosFiscales(16, 0, false, "", false);
+            Assert.Equal("612 G03", leidos.regimenFiscal + " " + leidos.usoCfdi);
             Assert.Equal(2, repositorio.catalogoDatosFiscales(TipoConexion.LOCAL).Count());
         }
     }

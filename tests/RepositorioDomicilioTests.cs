@@ -2,6 +2,8 @@ using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
 using System;
+using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace Pruebas
@@ -10,7 +12,7 @@ namespace Pruebas
     {
         public RepositorioDomicilioTests()
         {
-            BaseDatos.Preparar("domicilio", "pais", "estado", "municipio", "colonia");
+            BaseDatos.Preparar("domicilio", "pais", "estado", "municipio", "colonia", "persona", "cliente");
             foreach (string baseDatos in new[] { BaseDatos.SUCURSAL, BaseDatos.CENTRAL })
             {
                 BaseDatos.Ejecutar(baseDatos, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO'); insert into municipio values (3,'ZAPOPAN',2),(4,'TLAQUEPAQUE',2)");
@@ -39,6 +41,19 @@ namespace Pruebas
             Assert.Equal(11, domicilio.persona.idPersona);
             Assert.Equal(15, domicilio.origenDomicilio);
             Assert.Null(new DomicilioModelo().domicilioPorId(99));
+        }
+
+        [Fact]
+        public void losDomiciliosActivosDeUnaPersonaYLosDeLosClientesActivos()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into domicilio (idDomicilio, calle, idColonia, idPersona, activa) values (14,'ALLENDE',6,11,0),(15,'COLON',6,20,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno, tipoPersona) values (11,'ANA','RUIZ','SOTO','F'),(20,'FERRE SA','','','M')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona, estatus) values (1,11,1),(2,20,0)");
+            DomicilioModelo modelo = new DomicilioModelo();
+
+            DataTable domicilios = modelo.domiciliosPersona(11);
+            Assert.Equal(new[] { "JUAREZ CENTRO ZAPOPAN 80.0000", "HIDALGO CENTRO ZAPOPAN 80.0000" }, domicilios.Rows.Cast<DataRow>().Select(r => r["calle"] + " " + r["colonia"] + " " + r["municipio"] + " " + r["flete"]));
+            Assert.Equal(new[] { "ANA RUIZ SOTO" }, modelo.clienteDomicilio().Rows.Cast<DataRow>().Select(r => r["cliente"].ToString()).Distinct());
         }
 
         [Fact]

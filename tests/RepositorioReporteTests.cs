@@ -17,7 +17,7 @@ namespace Pruebas
         public RepositorioReporteTests()
         {
             BaseDatos.Preparar("ticket", "productoticket", "producto", "linea", "remision", "productoremision", "flujoremision", "cliente", "persona", "devolucion",
-                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro");
+                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ'),(2,'ANA','RUIZ','DIAZ')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona) values (1,1)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into linea (idLinea, descripcion) values (1,'OBRA')");
@@ -114,6 +114,21 @@ namespace Pruebas
         }
 
         [Fact]
+        public void lasEntregasPorChoferJuntanLosPedidosYLosFrentesRecibidosYLosTraspasosVanAparte()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into empleado (idEmpleado, idPersona) values (3,2); insert into sucursal (idSucursal, descripcion) values (1,'CENTRO'),(2,'NORTE'); insert into camion (idCamion, codigoInterno) values (4,'C-4')");
+            remision(10, 1, DateTime.Now, 5);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update flujoremision set chofer=3, idCamion=4, costoViaje=50");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into envio (idEnvio, idRemision, consecutivo, numeroViaje, idSucursalOrigen, idSucursalDestino, estatus, fechaEntregado, chofer, idCamion) values (1,10,8,1,2,1,5,@p0,3,4),(2,10,9,1,1,2,5,@p0,3,4)", DateTime.Now);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into traspaso (idTraspaso, consecutivo, estatus, fechaEntrega, chofer, idCamion, idSucursalOrigen) values (1,3,2,@p0,3,4,1),(2,4,1,@p0,3,4,1)", DateTime.Now);
+
+            ReporteDTO entregas = modelo.reportePedidosChofer(filtros());
+            Assert.Equal(new[] { "P-000010", "F-000008-1" }, columna(entregas, "pedido"));
+            Assert.Equal(new[] { "ANA RUIZ DIAZ", "ANA RUIZ DIAZ" }, columna(entregas, "chofer"));
+            Assert.Equal(new[] { "T-000003 C-4 CENTRO" }, modelo.reporteTraspasoChofer(filtros()).reporte.Rows.Cast<DataRow>().Select(r => r["pedido"] + " " + r["camion"] + " " + r["SucursalOrigen"]).ToArray());
+        }
+
+        [Fact]
         public void todosLosReportesCorrenSobreElEsquema()
         {
             var fallas = new List<string>();
@@ -139,6 +154,7 @@ namespace Pruebas
                 { "MovimientosNomina", () => modelo.reporteMovimientosNomina(filtros(), "004", 1, false) },
                 { "Ordenes", () => modelo.reporteOrdenes(filtros()) },
                 { "PedidosChofer", () => modelo.reportePedidosChofer(filtros()) },
+                { "TraspasoChofer", () => modelo.reporteTraspasoChofer(filtros()) },
                 { "PedidosTablero", () => modelo.reportePedidosTablero(filtros()) },
                 { "PedidosTableroPagos", () => modelo.reportePedidosTableroPagos(filtros()) },
                 { "PorProductoAmbas", () => modelo.reportePorProductoAmbas(filtros(), 1) },

@@ -33,23 +33,25 @@ namespace Pruebas
             Assert.Equal(0, repositorio.entityUpdate(new Telefono { idTelefono = id, idEntidad = 16, telefono = "1" }, TipoConexion.MariaDB));
             Assert.Equal(id, repositorio.entityUpdate(nuevo, TipoConexion.MariaDB));
 
-            Telefono leido = repositorio.telefonosEntidad(15, TipoConexion.MariaDB).Single();
+            Telefono leido = modelo.telefonosEntidad(15).Single();
             Assert.Equal(new object[] { id, "4779999999", TipoTelefono.CELULAR, 15 }, new object[] { leido.idTelefono, leido.telefono, leido.tipo, leido.codigoModelo });
             Assert.Equal("ANA", modelo.telefonoPorId(id).usuarioCreacion);
             TelefonoModelo central = new TelefonoModelo { tipoConexion = TipoConexion.INTERNET };
             central.guardaMigradoDescargado(modelo.telefonoPorId(id), TipoMovimiento.INSERTAR);
             Assert.Equal("ANA", central.telefonoPorId(id).usuarioCreacion);
 
-            Assert.Equal(1, repositorio.entityRemove(id, TipoConexion.MariaDB));
-            Assert.Equal(0, repositorio.entityRemove(id, TipoConexion.MariaDB));
-            Assert.Empty(repositorio.telefonosEntidad(15, TipoConexion.MariaDB));
+            Assert.Equal(1, modelo.eliminar(id));
+            Assert.Equal(0, modelo.eliminar(id));
+            Assert.Empty(modelo.telefonosEntidad(15));
             Assert.Null(modelo.telefonoPorId(id));
         }
 
         [Fact]
         public void unNumeroYaUsadoPorOtroTelefonoDaMenosUno()
         {
-            long id = repositorio.entityAdd(new Telefono { idEntidad = 15, telefono = "4771234567", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now }, TipoConexion.MariaDB);
+            long id = modelo.agregar(new Telefono { idEntidad = 15, telefono = "4771234567", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
+            Assert.Equal(-1, modelo.agregar(new Telefono { idEntidad = 16, telefono = "4771234567" }));
+            Assert.Single(modelo.telefonosEntidad(15));
 
             Assert.Equal(-1, repositorio.validarTelefonoExistente("4771234567", 0, TipoConexion.MariaDB));
             Assert.Equal(-1, repositorio.validarTelefonoExistente("4771234567", 1, TipoConexion.MariaDB));

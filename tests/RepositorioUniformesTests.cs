@@ -39,7 +39,8 @@ namespace Pruebas
             nuevo.estatus = EstatusEntidad.INACTIVO;
             Assert.Equal(id, modelo.guardar(nuevo));
 
-            Uniforme leido = repositorio.uniformePorCodigo("PL-M", TipoConexion.Default);
+            Uniforme leido = modelo.uniformePorCodigo("PL-M");
+            Assert.Null(modelo.uniformePorCodigo("GORRA"));
             Assert.Equal(new object[] { id, "PLAYERA PL-M", 90.0, EstatusEntidad.INACTIVO, "PLAYERA-M" },
                 new object[] { leido.idUniforme, leido.descripcion, leido.costo, leido.estatus, leido.codigoProducto });
             Assert.Equal("PL-M", modelo.uniformePorId(id).codigo);

@@ -90,5 +90,18 @@ namespace DataAccess.Repositories
             }
             return ExecuteNonQuery(consultaDomicilio.actualizarDomicilio(domicilio.esPrincipal).ToString(), tipoConexion) > 0 ? domicilio.idDomicilio : 0;
         }
+
+        /// <summary>The active addresses of one person, with their colony's freight values.</summary>
+        public DataTable domiciliosPersona(long idPersona, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idPersona", idPersona) };
+            return ExecuteReaderParameters(consultaDomicilio.domiciliosPersona().ToString(), tipoConexion);
+        }
+
+        /// <summary>The active addresses of all active clients, by client name.</summary>
+        public DataTable clienteDomicilio(TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            return ExecuteReader(consultaDomicilio.clienteDomicilio().ToString(), tipoConexion);
+        }
     }
 }

@@ -183,6 +183,16 @@ namespace DataAccess.Repositories
             return leer(consultaReporte.reportePedidosChofer(), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO), idSucursal(reporteDTO));
         }
 
+        public DataTable reporteFrentesChofer(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            return leer(consultaReporte.reporteFrentesChofer(), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO), idSucursal(reporteDTO));
+        }
+
+        public DataTable reporteTraspasoChofer(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            return leer(consultaReporte.reporteTraspasoChofer(), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO), idSucursal(reporteDTO));
+        }
+
         public DataTable reporteVentaAtipica(ReporteDTO reporteDTO, Elemento elemento, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             return leer(consultaReporte.reporteVentaAtipica(elemento), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO));

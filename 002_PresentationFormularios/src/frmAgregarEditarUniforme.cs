@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// New or existing uniform: code, description and cost; inicializar returns true when it was saved.
+    /// New or existing uniform: code (not another uniform's), description and cost; inicializar returns
+    /// true when it was saved.
     /// </summary>
     public class frmAgregarEditarUniforme : frmDialogo
     {
@@ -40,6 +41,12 @@ namespace Presentation.Formularios
             if (txtCodigo.Text.Trim().Length == 0 || txtDescripcion.Text.Trim().Length == 0 || !double.TryParse(txtCosto.Text, out costo))
             {
                 Mensajes.alert("Favor de especificar el código, la descripción y el costo", Text);
+                return;
+            }
+            Uniforme mismoCodigo = new UniformeModelo().uniformePorCodigo(txtCodigo.Text.Trim().ToUpper());
+            if (mismoCodigo != null && mismoCodigo.idUniforme != uniforme.idUniforme)
+            {
+                Mensajes.alert("El código ya está asignado a otro uniforme", Text);
                 return;
             }
             uniforme.codigo = txtCodigo.Text.Trim().ToUpper();

@@ -1,3 +1,4 @@
+using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using System;
@@ -5,15 +6,19 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Domain.Models;
 
 namespace Presentation.Formularios
 {
     /// <summary>
     /// Purchase or transfer order of the products the main window hands over (listaProductos) for the
-    /// order type it sets (tipoOrden).
+    /// order type it sets (tipoOrden); an order of that type already saved in the branch is found by
+    /// its consecutive.
     /// </summary>
     public class frmOrden : Form
     {
+        private TextBox txtConsecutivo;
+        private Button btnBuscar;
         private DataGridView dgvProductos;
         public List<ProductoVenta> listaProductos;
         public TipoOrden tipoOrden;
@@ -32,17 +37,30 @@ namespace Presentation.Formularios
             }
         }
 
+        private void btnBuscar_Click(object sender, EventArgs e)
+        {
+            int consecutivo = 0;
+            if (!int.TryParse(txtConsecutivo.Text.Trim(), out consecutivo)) { Mensajes.alert("Favor de especificar el consecutivo", Text); return; }
+            Orden orden = new OrdenModelo().buscarOrden(UsuarioLoginCache.sucursalActual.idSucursal, consecutivo, tipoOrden);
+            if (orden == null) { Mensajes.alert("No se encontró la orden", Text); return; }
+            Text = string.Format("Orden [{0}] {1:00000}", orden.tipoOrden, orden.consecutivo);
+            dgvProductos.DataSource = orden.productosOrden.Select(p => new { p.codigoInterno, p.descripcion, p.cantidadSolicitada, p.cantidadSurtida, precio = p.precioCompraOrden }).ToList();
+        }
+
         private void InitializeComponent()
         {
+            this.txtConsecutivo = new TextBox { Name = "txtConsecutivo", Location = new Point(12, 14), Size = new Size(100, 23), TabIndex = 0 };
+            this.btnBuscar = new Button { Name = "btnBuscar", Location = new Point(118, 12), Size = new Size(100, 28), TabIndex = 1, Text = "&Buscar", UseVisualStyleBackColor = true };
+            this.btnBuscar.Click += new EventHandler(this.btnBuscar_Click);
             this.dgvProductos = new DataGridView();
             this.SuspendLayout();
             // 
             // dgvProductos
             // 
-            this.dgvProductos.Location = new Point(12, 12);
+            this.dgvProductos.Location = new Point(12, 48);
             this.dgvProductos.Name = "dgvProductos";
-            this.dgvProductos.Size = new Size(776, 426);
-            this.dgvProductos.TabIndex = 0;
+            this.dgvProductos.Size = new Size(776, 390);
+            this.dgvProductos.TabIndex = 2;
             this.dgvProductos.AllowUserToAddRows = false;
             this.dgvProductos.AllowUserToDeleteRows = false;
             this.dgvProductos.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -54,6 +72,8 @@ namespace Presentation.Formularios
             // 
             this.ClientSize = new Size(800, 450);
             this.Controls.Add(this.dgvProductos);
+            this.Controls.Add(this.btnBuscar);
+            this.Controls.Add(this.txtConsecutivo);
             this.Load += new EventHandler(this.frmOrden_Load);
             this.Name = "frmOrden";
             this.StartPosition = FormStartPosition.CenterScreen;

@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using System.Data;
 
 namespace DataAccess.Contracts
 {
@@ -7,5 +8,7 @@ namespace DataAccess.Contracts
     {
         Domicilio domicilioPorId(long idDomicilio, TipoConexion tipoConexion = TipoConexion.LOCAL);
         long actualizarDomicilio(Domicilio domicilio, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable domiciliosPersona(long idPersona, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable clienteDomicilio(TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

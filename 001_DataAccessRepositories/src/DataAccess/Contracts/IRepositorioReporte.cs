@@ -32,6 +32,8 @@ namespace DataAccess.Contracts
         DataTable reporteFormasPago(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteSeguimientoEnvio(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reportePedidosChofer(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable reporteFrentesChofer(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable reporteTraspasoChofer(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteVentaAtipica(ReporteDTO reporteDTO, Elemento elemento, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteTraspasos(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteMaterialDaniado(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);

@@ -13,6 +13,12 @@ namespace Domain.Models
 
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>Sets the regime and CFDI use of a fiscal record.</summary>
+        public void actualizarRegimenFiscal(long idDatosFiscales, string regimenFiscal, string usoCfdi)
+        {
+            repositorioCliente.actualizarRegimenFiscal(idDatosFiscales, regimenFiscal, usoCfdi, tipoConexion);
+        }
+
         public IEnumerable<CatalogoCliente> catalogo(bool aplicaCredito)
         {
             return repositorioCliente.catalogo(aplicaCredito);
@@ -87,6 +93,12 @@ namespace Domain.Models
         public DatosFiscales obtenerDatosFiscales(long idCliente, long idDatosFiscales, bool porIdDatosFiscales, string rfc, bool porRfc)
         {
             return repositorioCliente.obtenerDatosFiscales(idCliente, idDatosFiscales, porIdDatosFiscales, rfc, porRfc, tipoConexion);
+        }
+
+        /// <summary>-1 when the client already has another fiscal record, else the rows updated.</summary>
+        public int relacionarDatosFiscalesCliente(long idDatosFiscales, long idCliente)
+        {
+            return repositorioCliente.relacionarDatosFiscalesCliente(idDatosFiscales, idCliente, tipoConexion);
         }
 
         public bool validarRfcExistente(string rfc, long idCliente)

@@ -2,6 +2,7 @@ using System;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using System.Data;
 
 namespace Domain.Models
 {
@@ -14,6 +15,16 @@ namespace Domain.Models
         public Domicilio domicilioPorId(long idDomicilio)
         {
             return repositorioDomicilio.domicilioPorId(idDomicilio, tipoConexion);
+        }
+
+        public DataTable domiciliosPersona(long idPersona)
+        {
+            return repositorioDomicilio.domiciliosPersona(idPersona, tipoConexion);
+        }
+
+        public DataTable clienteDomicilio()
+        {
+            return repositorioDomicilio.clienteDomicilio(tipoConexion);
         }
 
         /// <summary>

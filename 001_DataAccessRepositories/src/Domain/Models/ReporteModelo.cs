@@ -142,9 +142,22 @@ namespace Domain.Models
             return reporteDTO;
         }
 
+        /// <summary>
+        /// Deliveries by driver: the delivered orders and transfers of the branch, then the fronts it
+        /// received (same columns, 'F-' folios).
+        /// </summary>
         public ReporteDTO reportePedidosChofer(ReporteDTO reporteDTO)
         {
-            reporteDTO.reporte = new RepositorioReporte().reportePedidosChofer(reporteDTO, tipoConexion);
+            RepositorioReporte repositorioReporte = new RepositorioReporte();
+            reporteDTO.reporte = repositorioReporte.reportePedidosChofer(reporteDTO, tipoConexion);
+            reporteDTO.reporte.Merge(repositorioReporte.reporteFrentesChofer(reporteDTO, tipoConexion));
+            return reporteDTO;
+        }
+
+        /// <summary>Transfers that left the branch, by driver and truck.</summary>
+        public ReporteDTO reporteTraspasoChofer(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteTraspasoChofer(reporteDTO, tipoConexion);
             return reporteDTO;
         }
 

@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using System.Collections.Generic;
 
 namespace Domain.Models
 {
@@ -16,6 +17,27 @@ namespace Domain.Models
                 repositorioTelefono.entityAdd(telefono, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioTelefono.entityUpdate(telefono, tipoConexion);
+        }
+
+        /// <summary>
+        /// Adds a phone unless the number is already registered: returns its new id, -1 when the number
+        /// exists, 0 when it was not written.
+        /// </summary>
+        public long agregar(Telefono telefono)
+        {
+            if (repositorioTelefono.validarTelefonoExistente(telefono.telefono, telefono.idTelefono, tipoConexion) == -1)
+                return -1;
+            return repositorioTelefono.entityAdd(telefono, tipoConexion);
+        }
+
+        public int eliminar(long idTelefono)
+        {
+            return repositorioTelefono.entityRemove(idTelefono, tipoConexion);
+        }
+
+        public IEnumerable<Telefono> telefonosEntidad(long idEntidad)
+        {
+            return repositorioTelefono.telefonosEntidad(idEntidad, tipoConexion);
         }
 
         public Telefono telefonoPorId(long idTelefono)

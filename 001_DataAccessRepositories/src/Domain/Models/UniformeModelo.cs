@@ -31,6 +31,11 @@ namespace Domain.Models
                 repositorioUniformes.entityUpdate(uniforme, tipoConexion);
         }
 
+        public Uniforme uniformePorCodigo(string codigo)
+        {
+            return repositorioUniformes.uniformePorCodigo(codigo, tipoConexion);
+        }
+
         public Uniforme uniformePorId(long idUniforme)
         {
             return repositorioUniformes.uniformePorId(idUniforme, tipoConexion);
