@@ -91,7 +91,7 @@ namespace Pruebas
         [Fact]
         public void elFolioFiscalSeTomaDelContadorDelEmisorYSinContadorEsCero()
         {
-            Assert.Equal(1, repositorio.guardarCfdiEmisor(new CfdiEmisor { idSucursal = 1, rfc = "EKU9003173C9", serie = "F", fechaCreacion = DateTime.Now }, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.guardarEmisor(new CfdiEmisor { idSucursal = 1, rfc = "EKU9003173C9", serie = "F", fechaCreacion = DateTime.Now }));
             int idEmisor = Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select idEmisor from cfdiemisor"));
 
             Assert.Equal(1, modelo.obtenerFolioFiscal("F", idEmisor));
@@ -100,16 +100,31 @@ namespace Pruebas
         }
 
         [Fact]
+        public void elEmisorNuevoRecibeSuIdYSeActualizaSoloEnSuSucursal()
+        {
+            CfdiEmisor emisor = new CfdiEmisor { idSucursal = 1, rfc = "EKU9003173C9", nombre = "Materiales", serie = "F", fechaCreacion = DateTime.Now };
+            modelo.guardarEmisor(emisor);
+            Assert.Equal(Convert.ToInt32(BaseDatos.Valor(BaseDatos.SUCURSAL, "select idEmisor from cfdiemisor")), emisor.idEmisor);
+
+            emisor.nombre = "Materiales Norte";
+            emisor.fechaModificacion = DateTime.Now;
+            Assert.Equal(1, modelo.guardarEmisor(emisor));
+            Assert.Equal("Materiales Norte", BaseDatos.Valor(BaseDatos.SUCURSAL, "select nombre from cfdiemisor"));
+            emisor.idSucursal = 2;
+            Assert.Equal(0, modelo.guardarEmisor(emisor));
+        }
+
+        [Fact]
         public void laConfiguracionContpaqiSeGuardaSeActualizaYSoloSeLeeActiva()
         {
             ConfiguracionContpaqi configuracion = new ConfiguracionContpaqi { sistema = "COMERCIAL", maquina = "CAJA1", idSucursal = 1, serie = "A", estatus = true, idEmpresaContpaq = 2, sistemaOrigen = 205 };
-            Assert.Equal(1, repositorio.guardarConfiguracionContpaq(configuracion, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.guardarConfiguracionContpaq(configuracion));
             ConfiguracionContpaqi leida = modelo.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1);
             Assert.True(leida.estatus);
             Assert.Equal(205, leida.sistemaOrigen);
 
             leida.serie = "B";
-            Assert.Equal(1, repositorio.guardarConfiguracionContpaq(leida, TipoConexion.LOCAL));
+            Assert.Equal(1, modelo.guardarConfiguracionContpaq(leida));
             Assert.Equal("B", modelo.obtenerConfiguracionContpaqi("COMERCIAL", "CAJA1", 1).serie);
 
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update contpaqiconfiguracion set estatus=0");
@@ -120,7 +135,7 @@ namespace Pruebas
         public void unaFacturaProgramadaSeRegistraSeValidaYSeLista()
         {
             ProgramacionFactura programacion = new ProgramacionFactura { elemento = TipoElemento.REMISION, idElemento = 500, idDatosFiscales = 77, idSucursal = 1, estatus = EstatusCfdi.noTimbrada, fechaCreacion = DateTime.Now, usoCfdi = "G03", moneda = 1 };
-            Assert.Equal(EstatusCfdi.noTimbrada, repositorio.registrarProgramacionFactura(programacion, TipoConexion.LOCAL).estatus);
+            Assert.Equal(EstatusCfdi.noTimbrada, modelo.registrarProgramacionFactura(programacion).estatus);
 
             ProgramacionFactura registrada = modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, 500);
             Assert.Equal(31, registrada.consecutivo);

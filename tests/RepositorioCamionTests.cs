@@ -40,8 +40,8 @@ namespace Pruebas
 
             Assert.Equal(nuevo.idCamion, id);
             Assert.Matches("^19[0-9]{16}$", id.ToString());
-            Assert.True(repositorio.buscarCamionPorCodigo("007"));
-            Assert.False(repositorio.buscarCamionPorCodigo("008"));
+            Assert.True(modelo.buscarCamionPorCodigo("007"));
+            Assert.False(modelo.buscarCamionPorCodigo("008"));
 
             nuevo.placas = "xyz-9";
             nuevo.estatus.idEstatus = 2;
@@ -88,18 +88,18 @@ namespace Pruebas
             long id = repositorio.entityAdd(camion("007", 1));
             CamionRefaccion linea = new CamionRefaccion { idCamion = id, idRefaccion = 1, cantidad = 2 };
 
-            Assert.False(repositorio.existeCamionRefaccion(linea));
-            Assert.Equal(1, repositorio.guardarCamionRefaccion(linea));
-            Assert.True(repositorio.existeCamionRefaccion(linea));
+            Assert.False(modelo.existeCamionRefaccion(linea));
+            Assert.Equal(1, modelo.guardarCamionRefaccion(linea));
+            Assert.True(modelo.existeCamionRefaccion(linea));
             linea.cantidad = 5;
-            Assert.Equal(1, repositorio.actualizarCantidadCamionRefaccion(linea));
+            Assert.Equal(1, modelo.actualizarCantidadCamionRefaccion(linea));
 
             CamionRefaccion leida = modelo.camionPorId(id).refacciones.Single();
             Assert.Equal(new object[] { id, 1L, "R1", "filtro", 5, "R1filtro" }, new object[] { leida.idCamion, leida.idRefaccion, leida.codigo, leida.refaccion, leida.cantidad, leida.filtro });
 
-            Assert.Equal(1, repositorio.eliminarCamionRefaccion(linea));
-            Assert.Equal(0, repositorio.actualizarCantidadCamionRefaccion(linea));
-            Assert.Null(repositorio.refaccionesCamion(id));
+            Assert.Equal(1, modelo.eliminarCamionRefaccion(linea));
+            Assert.Equal(0, modelo.actualizarCantidadCamionRefaccion(linea));
+            Assert.Null(modelo.refaccionesCamion(id));
         }
 
         [Fact]

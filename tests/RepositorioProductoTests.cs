@@ -75,10 +75,12 @@ namespace Pruebas
         }
 
         [Fact]
-        public void actualizarElPrecioCambiaLosDosPrecios()
+        public void actualizarElPrecioCambiaLosDosPreciosOSoloElDeCompra()
         {
             new ProductoModelo().actualizarPrecioProducto(7, 120.5, 95, new MovimientoSucursal { idEntidad = 7 });
             Assert.Equal("120.5000 95.0000 prueba", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(precioVenta,' ',precioCompra,' ',usuarioModificacion) from producto where idProducto=7"));
+            Assert.Equal(1, new ProductoModelo().actualizarPrecioCompraProducto(7, 88));
+            Assert.Equal("120.5000 88.0000", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(precioVenta,' ',precioCompra) from producto where idProducto=7"));
         }
 
         [Fact]

@@ -37,6 +37,20 @@ namespace Pruebas
             Assert.Equal(new[] { "10 JUAN PEREZ LOPEZ 555" }, filas(new ProveedorProductoModelo().proveedoresProducto(7)));
         }
 
+        [Fact]
+        public void unProveedorSeAgregaAlProductoSoloSiNoLoSurteYa()
+        {
+            ProveedorProductoModelo modelo = new ProveedorProductoModelo();
+            Assert.True(modelo.validarProveedorExistente(new ProveedorProducto { idProveedor = 10, idProducto = 7 }));
+            Assert.False(modelo.validarProveedorExistente(new ProveedorProducto { idProveedorProducto = 1, idProveedor = 10, idProducto = 7 }));
+
+            ProveedorProducto nuevo = new ProveedorProducto { idProveedor = 20, idProducto = 7, fechaCreacion = DateTime.Now };
+            Assert.False(modelo.validarProveedorExistente(nuevo));
+            Assert.Matches("^36[0-9]{16}$", modelo.guardar(nuevo).ToString());
+            Assert.True(modelo.validarProveedorExistente(new ProveedorProducto { idProveedor = 20, idProducto = 7 }));
+            Assert.Equal(new[] { "20 CEMENTOS SA 777", "10 JUAN PEREZ LOPEZ 555" }, filas(modelo.proveedoresProducto(7)).OrderBy(f => f.Length).ToArray());
+        }
+
         private static Proveedor proveedor(long idProveedor, EstatusEntidad estatus)
         {
             Persona persona = new Persona { idPersona = 1, tipoPersona = new CatalogoTipoPersona { tipoPersona = "F" }, nombre = "JUANA", apellidoPaterno = "PEREZ", apellidoMaterno = "LOPEZ", fechaModificacion = DateTime.Now };

@@ -58,6 +58,20 @@ namespace Pruebas
         }
 
         [Fact]
+        public void laPantallaDaDeAltaEditaYDaDeBajaUnaRefaccion()
+        {
+            Refaccion nueva = refaccion("F1", EstatusEntidad.ACTIVO);
+            long id = modelo.guardar(nueva);
+            Assert.True(modelo.validarCodigoExistente("F1"));
+
+            Refaccion leida = modelo.refaccionPorId(id);
+            leida.estatus = EstatusEntidad.INACTIVO;
+            Assert.Equal(id, modelo.guardar(leida));
+            Assert.Equal(EstatusEntidad.INACTIVO, modelo.refaccionPorId(id).estatus);
+            Assert.False(modelo.validarCodigoExistente("F1"));
+        }
+
+        [Fact]
         public void lasRefaccionesDeUnServicioSeAgreganCambianYQuitan()
         {
             repositorio.entityAdd(new Refaccion { idRefaccion = 1, codigo = "b1", descripcion = "balata", estatus = EstatusEntidad.ACTIVO }, TipoConexion.Default);

@@ -159,6 +159,19 @@ namespace DataAccess.Repositories
             return ExecuteNonQuery(consultaProducto.actualizarPrecioProducto().ToString(), tipoConexion);
         }
 
+        /// <summary>Sets only the purchase price of a product; returns the rows changed.</summary>
+        public int actualizarPrecioCompraProducto(long idProducto, double precioCompra, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProducto", idProducto),
+                new MySqlParameter("@precioCompra", precioCompra),
+                new MySqlParameter("@fechaModificacion", DateTime.Now),
+                new MySqlParameter("@usuarioModificacion", UsuarioLoginCache.username)
+            };
+            return ExecuteNonQuery(consultaProducto.actualizarPrecioCompraProducto().ToString(), tipoConexion);
+        }
+
         /// <summary>The columns of the product row both the insert and the full update write.</summary>
         private void parametrosProducto(Producto producto)
         {

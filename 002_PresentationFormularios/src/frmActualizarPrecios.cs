@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// Updates the sale and purchase price of a product found by its code.
+    /// Updates the sale and purchase price of a product found by its code; with the sale price left
+    /// empty only the purchase price changes.
     /// </summary>
     public class frmActualizarPrecios : frmDialogo
     {
@@ -29,15 +30,23 @@ namespace Presentation.Formularios
         private void btnGuardar_Click(object sender, EventArgs e)
         {
             double precioVenta = 0, precioCompra = 0;
-            if (!double.TryParse(txtPrecioVenta.Text, out precioVenta) || !double.TryParse(txtPrecioCompra.Text, out precioCompra) || precioVenta <= 0)
+            bool soloCompra = txtPrecioVenta.Text.Trim().Length == 0;
+            if ((!soloCompra && (!double.TryParse(txtPrecioVenta.Text, out precioVenta) || precioVenta <= 0)) || !double.TryParse(txtPrecioCompra.Text, out precioCompra))
             {
                 Mensajes.alert("Favor de especificar precios válidos", Text);
                 return;
             }
             ProductoVenta producto = productoModelo.productoVenta(txtCodigo.Text.Trim().ToUpper());
             if (producto == null) { Mensajes.alert("El producto especificado no existe", Text); return; }
-            MovimientoSucursal movimientoSucursal = new MovimientoSucursal { idEntidad = producto.idProducto };
-            productoModelo.actualizarPrecioProducto(producto.idProducto, precioVenta, precioCompra, movimientoSucursal);
+            if (soloCompra)
+            {
+                productoModelo.actualizarPrecioCompraProducto(producto.idProducto, precioCompra);
+            }
+            else
+            {
+                MovimientoSucursal movimientoSucursal = new MovimientoSucursal { idEntidad = producto.idProducto };
+                productoModelo.actualizarPrecioProducto(producto.idProducto, precioVenta, precioCompra, movimientoSucursal);
+            }
             Mensajes.alert(string.Format("Se actualizó el precio de [{0}]", producto.descripcion), Text);
             txtCodigo.Clear();
             txtCodigo.Select();

@@ -12,6 +12,7 @@ namespace DataAccess.Contracts
         Producto productoPorId(long idProducto, long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
         IEnumerable<CatalogoProducto> catalogo(long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
         int actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        int actualizarPrecioCompraProducto(long idProducto, double precioCompra, TipoConexion tipoConexion = TipoConexion.LOCAL);
         long nuevoIdProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);
         long guardarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);
         long actualizarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);

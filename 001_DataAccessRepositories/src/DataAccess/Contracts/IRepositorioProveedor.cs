@@ -8,6 +8,8 @@ namespace DataAccess.Contracts
     {
         DataTable catalogo(bool esCombo, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable proveedoresProducto(long idProducto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        bool validarProveedorExistente(ProveedorProducto proveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long guardarProveedorProducto(ProveedorProducto proveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL);
         long actualizarProveedor(Proveedor proveedor, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

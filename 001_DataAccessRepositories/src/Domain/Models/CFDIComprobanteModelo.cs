@@ -36,6 +36,18 @@ namespace Domain.Models
             return repositorioCFDIComprobante.comprobanteElemento(idElemento, tipoElemento, tipoConexion);
         }
 
+        public int guardarConfiguracionContpaq(ConfiguracionContpaqi configuracion)
+        {
+            return repositorioCFDIComprobante.guardarConfiguracionContpaq(configuracion, tipoConexion);
+        }
+
+        public int guardarEmisor(CfdiEmisor cfdiEmisor)
+        {
+            if (cfdiEmisor.idEmisor == 0)
+                return repositorioCFDIComprobante.guardarCfdiEmisor(cfdiEmisor, tipoConexion);
+            return repositorioCFDIComprobante.actualizarCfdiEmisor(cfdiEmisor, tipoConexion);
+        }
+
         public long guardar(Comprobante40 comprobante)
         {
             return repositorioCFDIComprobante.entityAdd(comprobante, tipoConexion);
@@ -69,6 +81,11 @@ namespace Domain.Models
         public int obtenerFolioFiscal(string serie, int idEmisor)
         {
             return repositorioCFDIComprobante.obtenerFolioFiscal(serie, idEmisor, tipoConexion);
+        }
+
+        public ProgramacionFactura registrarProgramacionFactura(ProgramacionFactura programacionFactura)
+        {
+            return repositorioCFDIComprobante.registrarProgramacionFactura(programacionFactura, tipoConexion);
         }
 
         public ProgramacionFactura validarElementoProgramacionFactura(TipoElemento tipoElemento, long idElemento)

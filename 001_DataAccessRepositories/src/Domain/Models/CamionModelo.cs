@@ -12,6 +12,16 @@ namespace Domain.Models
 
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        public int actualizarCantidadCamionRefaccion(CamionRefaccion camionRefaccion)
+        {
+            return repositorioCamion.actualizarCantidadCamionRefaccion(camionRefaccion, tipoConexion);
+        }
+
+        public bool buscarCamionPorCodigo(string codigoInterno)
+        {
+            return repositorioCamion.buscarCamionPorCodigo(codigoInterno, tipoConexion);
+        }
+
         public Camion camionPorId(long idCamion)
         {
             return repositorioCamion.camionPorId(idCamion, tipoConexion);
@@ -22,12 +32,27 @@ namespace Domain.Models
             return repositorioCamion.catalogo(esCombo, tipoConexion);
         }
 
+        public int eliminarCamionRefaccion(CamionRefaccion camionRefaccion)
+        {
+            return repositorioCamion.eliminarCamionRefaccion(camionRefaccion, tipoConexion);
+        }
+
+        public bool existeCamionRefaccion(CamionRefaccion camionRefaccion)
+        {
+            return repositorioCamion.existeCamionRefaccion(camionRefaccion, tipoConexion);
+        }
+
         public void guardaMigradoDescargado(Camion camion, TipoMovimiento tipoMovimiento)
         {
             if (tipoMovimiento == TipoMovimiento.INSERTAR)
                 repositorioCamion.entityAdd(camion, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCamion.entityUpdate(camion, tipoConexion);
+        }
+
+        public int guardarCamionRefaccion(CamionRefaccion camionRefaccion)
+        {
+            return repositorioCamion.guardarCamionRefaccion(camionRefaccion, tipoConexion);
         }
 
         public long guardarServicioCamion(CamionServicio camionServicio)
@@ -40,6 +65,11 @@ namespace Domain.Models
         public CamionServicio obtenerServicioCamion(long idServicioCamion)
         {
             return repositorioCamion.obtenerServicioCamion(idServicioCamion, tipoConexion);
+        }
+
+        public List<CamionRefaccion> refaccionesCamion(long idCamion)
+        {
+            return repositorioCamion.refaccionesCamion(idCamion, tipoConexion);
         }
 
         public List<CamionServicio> serviciosCamion(long idCamion)

@@ -15,6 +15,11 @@ namespace Domain.Models
 
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        public int actualizarPrecioCompraProducto(long idProducto, double precioCompra)
+        {
+            return repositorioProducto.actualizarPrecioCompraProducto(idProducto, precioCompra, tipoConexion);
+        }
+
         public void actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, MovimientoSucursal movimientoSucursal)
         {
             repositorioProducto.actualizarPrecioProducto(idProducto, precioVenta, precioCompra, tipoConexion);

@@ -15,6 +15,11 @@ namespace Domain.Models
             throw new NotImplementedException();
         }
 
+        public long guardar(ProveedorProducto proveedorProducto)
+        {
+            return new RepositorioProveedor().guardarProveedorProducto(proveedorProducto, tipoConexion);
+        }
+
         public DataTable proveedoresProducto(long idProducto)
         {
             return new RepositorioProveedor().proveedoresProducto(idProducto, tipoConexion);
@@ -23,6 +28,11 @@ namespace Domain.Models
         public ProveedorProducto proveedorProductoPorId(long idProveedorProducto)
         {
             throw new NotImplementedException();
+        }
+
+        public bool validarProveedorExistente(ProveedorProducto proveedorProducto)
+        {
+            return new RepositorioProveedor().validarProveedorExistente(proveedorProducto, tipoConexion);
         }
     }
 }

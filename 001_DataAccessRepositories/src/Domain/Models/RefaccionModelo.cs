@@ -26,14 +26,31 @@ namespace Domain.Models
             return repositorioRefaccion.eliminarServicioRefaccion(refaccionServicio, tipoConexion);
         }
 
+        public long guardar(Refaccion refaccion)
+        {
+            if (refaccion.idRefaccion == 0)
+                return repositorioRefaccion.entityAdd(refaccion, tipoConexion);
+            return repositorioRefaccion.entityUpdate(refaccion, tipoConexion);
+        }
+
         public long guardarRefaccionServicio(RefaccionServicio refaccionServicio)
         {
             return repositorioRefaccion.guardarRefaccionServicio(refaccionServicio, tipoConexion);
         }
 
+        public Refaccion refaccionPorId(long idRefaccion)
+        {
+            return repositorioRefaccion.refaccionPorId(idRefaccion, tipoConexion);
+        }
+
         public List<RefaccionServicio> refaccionesServicio(long idServicioCamion)
         {
             return repositorioRefaccion.refaccionesServicio(idServicioCamion, tipoConexion);
+        }
+
+        public bool validarCodigoExistente(string codigo)
+        {
+            return repositorioRefaccion.validarCodigoExistente(codigo, tipoConexion);
         }
 
         public bool validarRefaccionServicio(RefaccionServicio refaccionServicio)

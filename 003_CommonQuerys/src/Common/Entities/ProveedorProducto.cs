@@ -12,6 +12,9 @@ namespace Common.Entities
     public class ProveedorProducto
     {
         public string CODIGO_MODELO { get; } = "36";
+        public DateTime fechaCreacion { get; set; }
+        public long idProducto { get; set; }
+        public long idProveedor { get; set; }
         public long idProveedorProducto { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
     }
