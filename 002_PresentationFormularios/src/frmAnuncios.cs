@@ -8,12 +8,11 @@ namespace Presentation.Formularios
     /// <summary>
     /// Shows one notice to the user who just signed in.
     /// </summary>
-    public class frmAnuncios : Form
+    public class frmAnuncios : frmDialogo
     {
         private TextBox txtMensaje;
-        private Button btnAceptar;
 
-        public frmAnuncios()
+        public frmAnuncios() : base("Anuncio", 500, 235)
         {
             InitializeComponent();
         }
@@ -39,45 +38,9 @@ namespace Presentation.Formularios
 
         private void InitializeComponent()
         {
-            this.txtMensaje = new TextBox();
-            this.btnAceptar = new Button();
-            this.SuspendLayout();
-            // 
-            // txtMensaje
-            // 
-            this.txtMensaje.Location = new Point(20, 20);
-            this.txtMensaje.Name = "txtMensaje";
-            this.txtMensaje.Size = new Size(460, 23);
-            this.txtMensaje.TabIndex = 0;
-            this.txtMensaje.Multiline = true;
-            this.txtMensaje.ReadOnly = true;
-            this.txtMensaje.Size = new Size(460, 160);
-            this.txtMensaje.Font = new Font("Arial", 12F);
-            // 
-            // btnAceptar
-            // 
-            this.btnAceptar.Location = new Point(200, 195);
-            this.btnAceptar.Name = "btnAceptar";
-            this.btnAceptar.Size = new Size(100, 28);
-            this.btnAceptar.TabIndex = 1;
-            this.btnAceptar.Text = "&Aceptar";
-            this.btnAceptar.UseVisualStyleBackColor = true;
-            this.btnAceptar.Click += new EventHandler(this.btnAceptar_Click);
-            // 
-            // frmAnuncios
-            // 
-            this.ClientSize = new Size(500, 235);
-            this.Controls.Add(this.btnAceptar);
-            this.Controls.Add(this.txtMensaje);
-            this.AcceptButton = this.btnAceptar;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frmAnuncios";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Anuncio";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            this.txtMensaje = agregarCampo(new TextBox { Name = "txtMensaje", Multiline = true, ReadOnly = true, Font = new Font("Arial", 12F) }, 20, 460);
+            this.txtMensaje.Height = 160;
+            this.AcceptButton = agregarBoton("btnAceptar", "&Aceptar", 200, 195, this.btnAceptar_Click);
         }
     }
 }

@@ -2,7 +2,6 @@ using Common.Cache;
 using Common.Entities;
 using Domain.Models;
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Presentation.Formularios
@@ -11,15 +10,12 @@ namespace Presentation.Formularios
     /// Picks the driver of a requisition: inicializar returns the requisition with the chosen driver in
     /// chofer (unchanged when cancelled).
     /// </summary>
-    public class frmAsignarChofer : Form
+    public class frmAsignarChofer : frmDialogo
     {
-        private Label lblChofer;
         private ComboBox cboChofer;
-        private Button btnAceptar;
-        private Button btnCancelar;
         private Requisicion requisicion;
 
-        public frmAsignarChofer()
+        public frmAsignarChofer() : base("Asignar Chofer", 380, 105)
         {
             InitializeComponent();
         }
@@ -53,66 +49,10 @@ namespace Presentation.Formularios
 
         private void InitializeComponent()
         {
-            this.lblChofer = new Label();
-            this.cboChofer = new ComboBox();
-            this.btnAceptar = new Button();
-            this.btnCancelar = new Button();
-            this.SuspendLayout();
-            // 
-            // lblChofer
-            // 
-            this.lblChofer.Location = new Point(20, 20);
-            this.lblChofer.Name = "lblChofer";
-            this.lblChofer.Size = new Size(60, 23);
-            this.lblChofer.TabIndex = 0;
-            this.lblChofer.Text = "Chofer";
-            this.lblChofer.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // cboChofer
-            // 
-            this.cboChofer.Location = new Point(85, 20);
-            this.cboChofer.Name = "cboChofer";
-            this.cboChofer.Size = new Size(260, 23);
-            this.cboChofer.TabIndex = 1;
-            this.cboChofer.DropDownStyle = ComboBoxStyle.DropDownList;
-            // 
-            // btnAceptar
-            // 
-            this.btnAceptar.Location = new Point(135, 60);
-            this.btnAceptar.Name = "btnAceptar";
-            this.btnAceptar.Size = new Size(100, 28);
-            this.btnAceptar.TabIndex = 2;
-            this.btnAceptar.Text = "&Aceptar";
-            this.btnAceptar.UseVisualStyleBackColor = true;
-            this.btnAceptar.Click += new EventHandler(this.btnAceptar_Click);
-            // 
-            // btnCancelar
-            // 
-            this.btnCancelar.Location = new Point(245, 60);
-            this.btnCancelar.Name = "btnCancelar";
-            this.btnCancelar.Size = new Size(100, 28);
-            this.btnCancelar.TabIndex = 3;
-            this.btnCancelar.Text = "&Cancelar";
-            this.btnCancelar.UseVisualStyleBackColor = true;
-            this.btnCancelar.Click += new EventHandler(this.btnCancelar_Click);
-            // 
-            // frmAsignarChofer
-            // 
-            this.ClientSize = new Size(370, 105);
-            this.Controls.Add(this.btnCancelar);
-            this.Controls.Add(this.btnAceptar);
-            this.Controls.Add(this.cboChofer);
-            this.Controls.Add(this.lblChofer);
-            this.AcceptButton = this.btnAceptar;
-            this.CancelButton = this.btnCancelar;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frmAsignarChofer";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Asignar Chofer";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            agregarEtiqueta("lblChofer", "Chofer");
+            this.cboChofer = agregarCampo(new ComboBox { Name = "cboChofer", DropDownStyle = ComboBoxStyle.DropDownList }, 125, 235);
+            this.AcceptButton = agregarBoton("btnAceptar", "&Aceptar", 150, 60, this.btnAceptar_Click);
+            this.CancelButton = agregarBoton("btnCancelar", "&Cancelar", 260, 60, this.btnCancelar_Click);
         }
     }
 }

@@ -2,7 +2,6 @@ using Common.Entities;
 using Domain.Models;
 using System;
 using System.Configuration;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Presentation.Formularios
@@ -11,13 +10,11 @@ namespace Presentation.Formularios
     /// Changes this machine's branch (app setting idSucursal); the dialog result is OK when it was
     /// changed.
     /// </summary>
-    public class frmCambiarSucursal : Form
+    public class frmCambiarSucursal : frmDialogo
     {
-        private Label lblSucursal;
         private ComboBox cboSucursal;
-        private Button btnAceptar;
 
-        public frmCambiarSucursal()
+        public frmCambiarSucursal() : base("Cambiar Sucursal", 380, 105)
         {
             InitializeComponent();
         }
@@ -43,54 +40,10 @@ namespace Presentation.Formularios
 
         private void InitializeComponent()
         {
-            this.lblSucursal = new Label();
-            this.cboSucursal = new ComboBox();
-            this.btnAceptar = new Button();
-            this.SuspendLayout();
-            // 
-            // lblSucursal
-            // 
-            this.lblSucursal.Location = new Point(20, 20);
-            this.lblSucursal.Name = "lblSucursal";
-            this.lblSucursal.Size = new Size(70, 23);
-            this.lblSucursal.TabIndex = 0;
-            this.lblSucursal.Text = "Sucursal";
-            this.lblSucursal.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // cboSucursal
-            // 
-            this.cboSucursal.Location = new Point(95, 20);
-            this.cboSucursal.Name = "cboSucursal";
-            this.cboSucursal.Size = new Size(250, 23);
-            this.cboSucursal.TabIndex = 1;
-            this.cboSucursal.DropDownStyle = ComboBoxStyle.DropDownList;
-            // 
-            // btnAceptar
-            // 
-            this.btnAceptar.Location = new Point(245, 60);
-            this.btnAceptar.Name = "btnAceptar";
-            this.btnAceptar.Size = new Size(100, 28);
-            this.btnAceptar.TabIndex = 2;
-            this.btnAceptar.Text = "&Aceptar";
-            this.btnAceptar.UseVisualStyleBackColor = true;
-            this.btnAceptar.Click += new EventHandler(this.btnAceptar_Click);
-            // 
-            // frmCambiarSucursal
-            // 
-            this.ClientSize = new Size(370, 105);
-            this.Controls.Add(this.btnAceptar);
-            this.Controls.Add(this.cboSucursal);
-            this.Controls.Add(this.lblSucursal);
+            agregarEtiqueta("lblSucursal", "Sucursal");
+            this.cboSucursal = agregarCampo(new ComboBox { Name = "cboSucursal", DropDownStyle = ComboBoxStyle.DropDownList }, 125, 235);
+            this.AcceptButton = agregarBoton("btnAceptar", "&Aceptar", 260, 60, this.btnAceptar_Click);
             this.Load += new EventHandler(this.frmCambiarSucursal_Load);
-            this.AcceptButton = this.btnAceptar;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frmCambiarSucursal";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Cambiar Sucursal";
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// Base of the report screens: two dates, then each screen's own filters and buttons in one row,
-    /// and a grid where a button's query is shown.
+    /// Base of the report screens: two dates (unless a screen has none), then each screen's own filters
+    /// and buttons in one row, and a grid where a button's query is shown.
     /// </summary>
     public class frmReporteBase : Form
     {
@@ -19,7 +19,7 @@ namespace Presentation.Formularios
         protected ReporteModelo reporteModelo = new ReporteModelo();
         private int siguienteX = 12;
 
-        protected frmReporteBase(string titulo)
+        protected frmReporteBase(string titulo, bool conFechas = true)
         {
             this.ClientSize = new Size(800, 450);
             this.Name = GetType().Name;
@@ -35,6 +35,7 @@ namespace Presentation.Formularios
             this.dgvReporte.ReadOnly = true;
             this.dgvReporte.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.Controls.Add(this.dgvReporte);
+            if (!conFechas) return;
             this.txtFechaInicio = agregar(new DateTimePicker { Name = "txtFechaInicio", Format = DateTimePickerFormat.Short }, 110);
             this.txtFechaFin = agregar(new DateTimePicker { Name = "txtFechaFin", Format = DateTimePickerFormat.Short }, 110);
         }
@@ -55,8 +56,13 @@ namespace Presentation.Formularios
 
         protected Button agregarBoton(string nombre, string texto, Func<ReporteDTO> consulta)
         {
+            return agregarBoton(nombre, texto, (sender, e) => mostrar(consulta()));
+        }
+
+        protected Button agregarBoton(string nombre, string texto, EventHandler clic)
+        {
             Button boton = agregar(new Button { Name = nombre, Text = texto, UseVisualStyleBackColor = true }, 100);
-            boton.Click += (sender, e) => mostrar(consulta());
+            boton.Click += clic;
             return boton;
         }
 
