@@ -860,15 +860,28 @@ CREATE TABLE pago (
   monto decimal(18,4) DEFAULT 0,
   referencia varchar(255) DEFAULT '',
   usuarioReportar varchar(255) DEFAULT '',
+  comision decimal(18,4) DEFAULT 0,
+  estatus int DEFAULT 0,
+  usuario varchar(255) DEFAULT '',
   PRIMARY KEY (idPago)
 );
 
 CREATE TABLE pagoconsolidado (
-  idPagoConsolidado bigint NOT NULL,
-  idElemento bigint DEFAULT 0,
+  idPagoConsolidado bigint NOT NULL AUTO_INCREMENT,
+  idElemento bigint NOT NULL DEFAULT 0,
   monto decimal(18,4) DEFAULT 0,
   usuarioReportar varchar(255) DEFAULT '',
-  PRIMARY KEY (idPagoConsolidado)
+  elemento int DEFAULT 0,
+  tipoElemento int DEFAULT 0,
+  consecutivoElemento int DEFAULT 0,
+  idSucursalElemento bigint DEFAULT 0,
+  fechaElemento datetime DEFAULT '0001-01-01 00:00:00',
+  fecha datetime DEFAULT '0001-01-01 00:00:00',
+  totalConsolidado decimal(18,4) DEFAULT 0,
+  estatus int DEFAULT 0,
+  esFrente tinyint(1) DEFAULT 0,
+  referencia text DEFAULT '',
+  PRIMARY KEY (idPagoConsolidado, idElemento)
 );
 
 CREATE TABLE pagoliquidacion (

@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,30 +10,31 @@ namespace Domain.Models
     public class PagoModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+        private RepositorioPago repositorioPago = new RepositorioPago();
 
         public DataTable buscarPagoConsolidado(long idElemento)
         {
-            throw new NotImplementedException();
+            return repositorioPago.buscarPagoConsolidado(idElemento, tipoConexion);
         }
 
         public bool elementoPagado(long idElemento, Elemento elemento, int consecutivo)
         {
-            throw new NotImplementedException();
+            return repositorioPago.elementoPagado(idElemento, elemento, tipoConexion);
         }
 
         public bool pagar(List<Pago> pagos, bool esPagoConsolidado)
         {
-            throw new NotImplementedException();
+            return repositorioPago.pagar(pagos, tipoConexion);
         }
 
         public long pagoConsolidado(List<PagoConsolidado> pagosConsolidado)
         {
-            throw new NotImplementedException();
+            return repositorioPago.pagoConsolidado(pagosConsolidado, tipoConexion);
         }
 
         public DataTable pagosElemento(long idElemento)
         {
-            throw new NotImplementedException();
+            return repositorioPago.pagosElemento(idElemento, tipoConexion);
         }
     }
 }
