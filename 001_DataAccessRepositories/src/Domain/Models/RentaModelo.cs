@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 
 namespace Domain.Models
@@ -8,15 +9,16 @@ namespace Domain.Models
     public class RentaModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+        private RepositorioRenta repositorioRenta = new RepositorioRenta();
 
         public Renta buscar(RentaDTO rentaDTO)
         {
-            throw new NotImplementedException();
+            return repositorioRenta.buscar(rentaDTO, tipoConexion);
         }
 
         public bool pagar(long idRenta, string usuario, long idSucursal, EstatusVentas estatusVentas, Elemento elemento, TipoElemento tipoElemento, bool esFrente)
         {
-            throw new NotImplementedException();
+            return repositorioRenta.pagar(idRenta, usuario, estatusVentas, tipoConexion);
         }
     }
 }

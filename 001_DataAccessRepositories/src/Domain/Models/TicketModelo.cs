@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 
 namespace Domain.Models
@@ -7,15 +8,16 @@ namespace Domain.Models
     public class TicketModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+        private RepositorioTicket repositorioTicket = new RepositorioTicket();
 
         public Ticket buscarTicket(Ticket ticket)
         {
-            throw new NotImplementedException();
+            return repositorioTicket.buscarTicket(ticket, tipoConexion);
         }
 
         public bool pagar(long idTicket, EstatusVentas estatusVentas)
         {
-            throw new NotImplementedException();
+            return repositorioTicket.pagar(idTicket, estatusVentas, tipoConexion);
         }
     }
 }
