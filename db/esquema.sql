@@ -677,7 +677,7 @@ CREATE TABLE flujotraspaso (
 );
 
 CREATE TABLE foliorojo (
-  idFolioRojo bigint NOT NULL,
+  idFolioRojo bigint NOT NULL AUTO_INCREMENT,
   abreviaturaSucursal varchar(255) DEFAULT '',
   comentarios text DEFAULT '',
   consecutivo int DEFAULT 0,

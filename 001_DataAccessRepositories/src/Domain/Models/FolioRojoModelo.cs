@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -8,30 +9,31 @@ namespace Domain.Models
     public class FolioRojoModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+        private RepositorioFolioRojo repositorioFolioRojo = new RepositorioFolioRojo();
 
         public int guardar(FolioRojo folioRojo)
         {
-            throw new NotImplementedException();
+            return repositorioFolioRojo.guardar(folioRojo, tipoConexion);
         }
 
         public IEnumerable<FolioRojo> obtenerFoliosRemision(long idElemento, Elemento elemento)
         {
-            throw new NotImplementedException();
+            return repositorioFolioRojo.obtenerFoliosRemision(idElemento, elemento, tipoConexion);
         }
 
         public int validarFolioCapturado(long idElemento, Elemento elemento)
         {
-            throw new NotImplementedException();
+            return repositorioFolioRojo.validarFolioCapturado(idElemento, elemento, tipoConexion);
         }
 
         public int validarFolioRojo(long idElemento, Elemento elemento)
         {
-            throw new NotImplementedException();
+            return repositorioFolioRojo.validarFolioRojo(idElemento, elemento, tipoConexion);
         }
 
         public int validarFolioRojoExistente(int folio)
         {
-            throw new NotImplementedException();
+            return repositorioFolioRojo.validarFolioRojoExistente(folio, tipoConexion);
         }
     }
 }

@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 
 namespace Domain.Models
@@ -7,15 +8,16 @@ namespace Domain.Models
     public class RetiroModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+        private RepositorioRetiro repositorioRetiro = new RepositorioRetiro();
 
         public RetiroDiario buscarRetiroDiario(RetiroDiario retiroDiario)
         {
-            throw new NotImplementedException();
+            return repositorioRetiro.buscarRetiroDiario(retiroDiario, tipoConexion);
         }
 
         public RetiroDiario guardarRetiroDiario(RetiroDiario retiroDiario)
         {
-            throw new NotImplementedException();
+            return repositorioRetiro.guardarRetiroDiario(retiroDiario, tipoConexion);
         }
     }
 }

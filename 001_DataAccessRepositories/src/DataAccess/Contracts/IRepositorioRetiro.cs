@@ -1,0 +1,11 @@
+using Common.Entities;
+using Common.ValueObjects;
+
+namespace DataAccess.Contracts
+{
+    public interface IRepositorioRetiro
+    {
+        RetiroDiario buscarRetiroDiario(RetiroDiario retiroDiario, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        RetiroDiario guardarRetiroDiario(RetiroDiario retiroDiario, TipoConexion tipoConexion = TipoConexion.LOCAL);
+    }
+}
