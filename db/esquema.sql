@@ -56,7 +56,7 @@ CREATE TABLE area (
 );
 
 CREATE TABLE auditoria (
-  idAuditoria bigint NOT NULL,
+  idAuditoria bigint NOT NULL AUTO_INCREMENT,
   evento varchar(255) DEFAULT '',
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   impresora varchar(255) DEFAULT '',
@@ -260,6 +260,7 @@ CREATE TABLE cfdiunidad (
 CREATE TABLE ciudad (
   idCiudad int NOT NULL,
   descripcion varchar(255) DEFAULT '',
+  idEstado int DEFAULT 0,
   PRIMARY KEY (idCiudad)
 );
 
@@ -584,6 +585,7 @@ CREATE TABLE equipo (
 CREATE TABLE estado (
   idEstado int NOT NULL,
   descripcion varchar(255) DEFAULT '',
+  idPais int DEFAULT 0,
   PRIMARY KEY (idEstado)
 );
 
@@ -695,6 +697,7 @@ CREATE TABLE foliorojo (
 CREATE TABLE formapago (
   idFormaPago bigint NOT NULL,
   descripcion varchar(255) DEFAULT '',
+  requiereReferencia tinyint(1) DEFAULT 0,
   PRIMARY KEY (idFormaPago)
 );
 

@@ -20,7 +20,7 @@ namespace Pruebas
             BaseDatos.Preparar("cliente", "persona", "segmentocliente", "empleadocliente", "incidenciacliente", "saldofavor", "datosfiscales", "pais", "estado", "municipio", "ciudad");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno, rfc, tipoPersona) values (11,'ANA','RUIZ','SOTO','RUSA800101','F'),(12,'FERRE SA','','','FSA900101','M')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into segmentocliente values (1,'PUBLICO')");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO'); insert into municipio values (3,'ZAPOPAN',2); insert into ciudad values (4,'ZAPOPAN')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO',1); insert into municipio values (3,'ZAPOPAN',2); insert into ciudad values (4,'ZAPOPAN',2)");
             UsuarioLoginCache.username = "prueba";
         }
 

@@ -15,7 +15,7 @@ namespace Pruebas
             BaseDatos.Preparar("domicilio", "pais", "estado", "municipio", "colonia", "persona", "cliente");
             foreach (string baseDatos in new[] { BaseDatos.SUCURSAL, BaseDatos.CENTRAL })
             {
-                BaseDatos.Ejecutar(baseDatos, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO'); insert into municipio values (3,'ZAPOPAN',2),(4,'TLAQUEPAQUE',2)");
+                BaseDatos.Ejecutar(baseDatos, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO',1); insert into municipio values (3,'ZAPOPAN',2),(4,'TLAQUEPAQUE',2)");
                 BaseDatos.Ejecutar(baseDatos, "insert into colonia (idColonia, codigoPostal, descripcion, flete, fleteDomingo, idMunicipio, parametro) values (5,'45100','CENTRO',80,1,3,2.5),(6,'45500','ALAMO',0,0,4,0)");
                 BaseDatos.Ejecutar(baseDatos, "insert into domicilio (idDomicilio, calle, numero, idPais, idEstado, idMunicipio, idColonia, idPersona, origenDomicilio, esPrincipal, activa, cliente, recibe) values " +
                     "(12,'JUAREZ','10',1,2,3,5,11,15,0,1,'ANA','LUIS'),(13,'HIDALGO','5',1,2,3,5,11,15,1,1,'','')");

@@ -1,4 +1,7 @@
+using Common.Cache;
+using Common.Objetos;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 
 namespace Domain.Models
@@ -7,9 +10,14 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>
+        /// Records the event by the logged user on this machine; autorizacion (a CancelacionDTO, or null)
+        /// gives the authorizing user.
+        /// </summary>
         public void guardar(object autorizacion, string evento, string nombreImpresora = "")
         {
-            throw new NotImplementedException();
+            CancelacionDTO cancelacion = autorizacion as CancelacionDTO;
+            new RepositorioAuditoria().guardar(evento, UsuarioLoginCache.username ?? "", cancelacion == null ? "" : cancelacion.usuario ?? "", nombreImpresora ?? "", Environment.MachineName, tipoConexion);
         }
     }
 }

@@ -1,6 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -11,17 +11,20 @@ namespace Domain.Models
 
         public List<Colonia> catalogo(int idMunicipio, bool esCombo)
         {
-            throw new NotImplementedException();
+            return new RepositorioGeografia().catalogoColonias(idMunicipio, esCombo, tipoConexion);
         }
 
         public Colonia coloniaPorId(long idColonia)
         {
-            throw new NotImplementedException();
+            return new RepositorioGeografia().coloniaPorId(idColonia, tipoConexion);
         }
 
         public void guardaMigradoDescargado(Colonia colonia, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                new RepositorioGeografia().guardarColonia(colonia, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                new RepositorioGeografia().actualizarColonia(colonia, tipoConexion);
         }
     }
 }

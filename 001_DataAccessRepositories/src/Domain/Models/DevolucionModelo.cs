@@ -1,5 +1,5 @@
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 
 namespace Domain.Models
 {
@@ -9,7 +9,7 @@ namespace Domain.Models
 
         public bool existeDevolucion(ElementoDevolucion elementoDevolucion, long idElemento)
         {
-            throw new NotImplementedException();
+            return new RepositorioDevolucion().existeDevolucion(elementoDevolucion, idElemento, tipoConexion);
         }
     }
 }

@@ -1,0 +1,9 @@
+using Common.ValueObjects;
+
+namespace DataAccess.Contracts
+{
+    public interface IRepositorioDevolucion
+    {
+        bool existeDevolucion(ElementoDevolucion elementoDevolucion, long idElemento, TipoConexion tipoConexion = TipoConexion.LOCAL);
+    }
+}
