@@ -337,6 +337,18 @@ CREATE TABLE configuracionimpresoras (
 );
 
 -- Values of a branch by code (Sucursal.configuracion.valoresConfiguracion: impresionTicket1...).
+CREATE TABLE configuracioncorreo (
+  codigo varchar(100) NOT NULL,
+  servidor varchar(255) DEFAULT '',
+  puerto int DEFAULT 0,
+  usuario varchar(255) DEFAULT '',
+  contrasenia varchar(255) DEFAULT '',
+  correoRemitente varchar(255) DEFAULT '',
+  nombreRemitente varchar(255) DEFAULT '',
+  habilitarSsl tinyint(1) DEFAULT 0,
+  PRIMARY KEY (codigo)
+);
+
 CREATE TABLE configuracionsucursal (
   idConfiguracionSucursal int NOT NULL AUTO_INCREMENT,
   idSucursal bigint NOT NULL,
@@ -510,6 +522,13 @@ CREATE TABLE empleado (
   idEmpleado bigint NOT NULL,
   codigo varchar(255) DEFAULT '',
   idPersona bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  idPuesto int DEFAULT 0,
+  estatus varchar(255) DEFAULT '',
+  telefono varchar(255) DEFAULT '',
+  celular varchar(255) DEFAULT '',
+  montoFalta decimal(18,4) DEFAULT 0,
+  montoFaltaJustificada decimal(18,4) DEFAULT 0,
   PRIMARY KEY (idEmpleado)
 );
 

@@ -11,7 +11,7 @@ namespace Pruebas
     {
         public RepositorioConfiguracionTests()
         {
-            BaseDatos.Preparar("equipo", "configuracionimpresoras", "impresionsucursal", "sucursal");
+            BaseDatos.Preparar("equipo", "configuracionimpresoras", "impresionsucursal", "sucursal", "configuracioncorreo", "configuracionsucursal");
         }
 
         [Fact]
@@ -49,6 +49,28 @@ namespace Pruebas
             Assert.Equal(Environment.MachineName, tipo.maquina);
             Assert.Equal(1, tipo.tipoEquipo.idTipo);
             Assert.Equal("SERVIDOR DE ACTUALIZACIONES", tipo.tipoEquipo.descripcion);
+        }
+
+        [Fact]
+        public void elCorreoSeLeePorSuCodigo()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into configuracioncorreo (codigo, servidor, puerto, usuario, contrasenia, correoRemitente, nombreRemitente, habilitarSsl) values ('001','smtp.local',587,'u','p','a@b.mx','VENTAS',1)");
+            ConfiguracionCorreo correo = new ConfiguracionModelo().configuracionCorreo("001");
+            Assert.Equal("smtp.local 587 u p a@b.mx VENTAS True", string.Join(" ", correo.servidor, correo.puerto, correo.usuario, correo.contrasenia, correo.correoRemitente, correo.nombreRemitente, correo.habilitarSsl));
+            Assert.Null(new ConfiguracionModelo().configuracionCorreo("002"));
+        }
+
+        [Fact]
+        public void laConfiguracionDeSucursalSeAgregaYLuegoSeCambiaPorCodigo()
+        {
+            ConfiguracionSucursalModelo modelo = new ConfiguracionSucursalModelo();
+            Assert.Null(modelo.obtenerConfiguracionPorId("00001", 1));
+            Assert.Equal(1, modelo.guardar(new ConfiguracionSucursal { sucursal = new Sucursal { idSucursal = 1 }, codigo = "00001", descripcion = "Monto para retiros", valor = "2500" }));
+            int id = modelo.obtenerConfiguracionPorId("00001", 1).idConfiguracionSucursal;
+            Assert.True(modelo.guardar(new ConfiguracionSucursal { sucursal = new Sucursal { idSucursal = 1 }, idConfiguracionSucursal = id, codigo = "00001", descripcion = "Monto para retiros", valor = "1500" }) > 0);
+            ConfiguracionSucursal configuracion = modelo.obtenerConfiguracionPorId("00001", 1);
+            Assert.Equal(new object[] { id, "1500", 1L }, new object[] { configuracion.idConfiguracionSucursal, configuracion.valor, configuracion.sucursal.idSucursal });
+            Assert.Null(modelo.obtenerConfiguracionPorId("00001", 2));
         }
     }
 }

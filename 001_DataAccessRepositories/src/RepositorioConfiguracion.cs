@@ -72,6 +72,26 @@ namespace DataAccess.Repositories
             return impresoras;
         }
 
+        /// <summary>The mail settings stored under the code ("001", "002"), or null.</summary>
+        public ConfiguracionCorreo configuracionCorreo(string codigo, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@codigo", codigo) };
+            DataTable dt = ExecuteReaderParameters(string.Format("select codigo,servidor,puerto,usuario,contrasenia,correoRemitente,nombreRemitente,habilitarSsl from {0} where codigo=@codigo", Tablas.CONFIGURACION_CORREO), tipoConexion);
+            if (dt.Rows.Count == 0) return null;
+            DataRow dr = dt.Rows[0];
+            return new ConfiguracionCorreo
+            {
+                codigo = dr["codigo"].ToString(),
+                servidor = dr["servidor"].ToString(),
+                puerto = Convert.ToInt32(dr["puerto"]),
+                usuario = dr["usuario"].ToString(),
+                contrasenia = dr["contrasenia"].ToString(),
+                correoRemitente = dr["correoRemitente"].ToString(),
+                nombreRemitente = dr["nombreRemitente"].ToString(),
+                habilitarSsl = Convert.ToBoolean(dr["habilitarSsl"])
+            };
+        }
+
         /// <summary>The printed header data of a branch (abreviatura from the branch), or null.</summary>
         public ImpresionSucursal datosImpresionSucursal(long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {

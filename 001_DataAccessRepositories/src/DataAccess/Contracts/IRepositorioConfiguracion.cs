@@ -10,6 +10,7 @@ namespace DataAccess.Contracts
         List<TipoEquipo.CatalogoTipoEquipo> catalogoTipoEquipo(TipoConexion tipoConexion = TipoConexion.LOCAL);
         int guardarTipoEquipo(TipoEquipo tipoEquipo, TipoConexion tipoConexion = TipoConexion.LOCAL);
         List<ConfiguracionImpresoras> impresorasEquipo(string maquina, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        ConfiguracionCorreo configuracionCorreo(string codigo, TipoConexion tipoConexion = TipoConexion.LOCAL);
         ImpresionSucursal datosImpresionSucursal(long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

@@ -10,9 +10,10 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>The mail settings under the code; null when there are none.</summary>
         public ConfiguracionCorreo configuracionCorreo(string codigo)
         {
-            throw new NotImplementedException();
+            return new RepositorioConfiguracion().configuracionCorreo(codigo, tipoConexion);
         }
 
         /// <summary>The type of this machine (Environment.MachineName); null when it is not configured.</summary>

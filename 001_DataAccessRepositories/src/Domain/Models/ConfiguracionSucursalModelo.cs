@@ -1,6 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 
 namespace Domain.Models
 {
@@ -10,12 +10,12 @@ namespace Domain.Models
 
         public int guardar(ConfiguracionSucursal configuracionSucursal)
         {
-            throw new NotImplementedException();
+            return new RepositorioConfiguracionSucursal().guardar(configuracionSucursal, tipoConexion);
         }
 
         public ConfiguracionSucursal obtenerConfiguracionPorId(string codigo, long idSucursal)
         {
-            throw new NotImplementedException();
+            return new RepositorioConfiguracionSucursal().obtenerConfiguracionPorId(codigo, idSucursal, tipoConexion);
         }
     }
 }

@@ -1,7 +1,7 @@
 using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -12,22 +12,25 @@ namespace Domain.Models
 
         public IEnumerable<Empleado> catalogo(bool esCombo)
         {
-            throw new NotImplementedException();
+            return new RepositorioEmpleado().catalogo(esCombo, tipoConexion);
         }
 
         public IEnumerable<CatalogoChofer> catalogoEmpleadosPorPuesto(Puesto puesto, bool esCombo)
         {
-            throw new NotImplementedException();
+            return new RepositorioEmpleado().catalogoEmpleadosPorPuesto(puesto.idPuesto, esCombo, tipoConexion);
         }
 
         public Empleado empleadoPorId(long idEmpleado)
         {
-            throw new NotImplementedException();
+            return new RepositorioEmpleado().empleadoPorId(idEmpleado, tipoConexion);
         }
 
         public void guardaMigradoDescargado(Empleado empleado, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                new RepositorioEmpleado().guardar(empleado, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                new RepositorioEmpleado().actualizar(empleado, tipoConexion);
         }
     }
 }

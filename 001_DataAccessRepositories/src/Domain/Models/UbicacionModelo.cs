@@ -1,6 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -11,17 +11,20 @@ namespace Domain.Models
 
         public List<Ubicacion> catalogo(bool esCombo)
         {
-            throw new NotImplementedException();
+            return new RepositorioUbicacion().catalogo(esCombo, tipoConexion);
         }
 
         public void guardaMigradoDescargado(Ubicacion ubicacion, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                new RepositorioUbicacion().guardar(ubicacion, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                new RepositorioUbicacion().actualizar(ubicacion, tipoConexion);
         }
 
         public Ubicacion ubicacionPorId(long idUbicacion)
         {
-            throw new NotImplementedException();
+            return new RepositorioUbicacion().ubicacionPorId(idUbicacion, tipoConexion);
         }
     }
 }

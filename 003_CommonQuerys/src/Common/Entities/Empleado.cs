@@ -21,6 +21,7 @@ namespace Common.Entities
         public decimal montoFaltaJustificada { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
         public Persona persona { get; set; }
+        public Puesto puesto { get; set; }
         public Sucursal sucursal { get; set; }
         public string telefono { get; set; }
     }

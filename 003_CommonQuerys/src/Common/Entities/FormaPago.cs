@@ -11,6 +11,7 @@ namespace Common.Entities
 {
     public class FormaPago
     {
+        public string descripcion { get; set; }
         public int idFormaPago { get; set; }
         public bool requiereReferencia { get; set; }
     }

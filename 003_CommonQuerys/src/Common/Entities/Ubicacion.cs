@@ -11,6 +11,7 @@ namespace Common.Entities
 {
     public class Ubicacion
     {
+        public string claveUbicacion { get; set; }
         public string CODIGO_MODELO { get; } = "17";
         public long idUbicacion { get; set; }
         public string descripcion { get; set; }

@@ -32,6 +32,7 @@ namespace Common.Objetos
         public const string COMERCIAL_CONCEPTO = "admConceptos";
         public const string COMERCIAL_DOCUMENTO = "admDocumentos";
         public const string COMERCIAL_FOLIOS_DIGITALES = "admFoliosDigitales";
+        public const string CONFIGURACION_CORREO = "configuracioncorreo";
         public const string CONFIGURACION_IMPRESORAS = "configuracionimpresoras";
         public const string CONFIGURACION_SUCURSAL = "configuracionsucursal";
         public const string CONTPAQI_CONFIGURACION = "contpaqiconfiguracion";
