@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,7 +13,7 @@ namespace Domain.Models
 
         public List<CalendarioClasificacion> listaEjecuciones()
         {
-            throw new NotImplementedException();
+            return new RepositorioCalendarioClasificacion().listaEjecuciones(tipoConexion);
         }
 
         public DataTable obtenerCalculadorCompras(CalendarioClasificacion calendarioClasificacion)

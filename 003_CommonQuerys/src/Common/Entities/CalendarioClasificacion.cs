@@ -14,5 +14,6 @@ namespace Common.Entities
         public int idCalendarioClasificacion { get; set; }
         public long idSucursal { get; set; }
         public OpcionesReporte opcion { get; set; }
+        public string textoClasificacion { get; set; }
     }
 }
