@@ -56,7 +56,7 @@ CREATE TABLE area (
 );
 
 CREATE TABLE auditoria (
-  idAuditoria bigint NOT NULL,
+  idAuditoria bigint NOT NULL AUTO_INCREMENT,
   evento varchar(255) DEFAULT '',
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   impresora varchar(255) DEFAULT '',
@@ -260,6 +260,7 @@ CREATE TABLE cfdiunidad (
 CREATE TABLE ciudad (
   idCiudad int NOT NULL,
   descripcion varchar(255) DEFAULT '',
+  idEstado int DEFAULT 0,
   PRIMARY KEY (idCiudad)
 );
 
@@ -336,6 +337,18 @@ CREATE TABLE configuracionimpresoras (
 );
 
 -- Values of a branch by code (Sucursal.configuracion.valoresConfiguracion: impresionTicket1...).
+CREATE TABLE configuracioncorreo (
+  codigo varchar(100) NOT NULL,
+  servidor varchar(255) DEFAULT '',
+  puerto int DEFAULT 0,
+  usuario varchar(255) DEFAULT '',
+  contrasenia varchar(255) DEFAULT '',
+  correoRemitente varchar(255) DEFAULT '',
+  nombreRemitente varchar(255) DEFAULT '',
+  habilitarSsl tinyint(1) DEFAULT 0,
+  PRIMARY KEY (codigo)
+);
+
 CREATE TABLE configuracionsucursal (
   idConfiguracionSucursal int NOT NULL AUTO_INCREMENT,
   idSucursal bigint NOT NULL,
@@ -509,6 +522,13 @@ CREATE TABLE empleado (
   idEmpleado bigint NOT NULL,
   codigo varchar(255) DEFAULT '',
   idPersona bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  idPuesto int DEFAULT 0,
+  estatus varchar(255) DEFAULT '',
+  telefono varchar(255) DEFAULT '',
+  celular varchar(255) DEFAULT '',
+  montoFalta decimal(18,4) DEFAULT 0,
+  montoFaltaJustificada decimal(18,4) DEFAULT 0,
   PRIMARY KEY (idEmpleado)
 );
 
@@ -584,6 +604,7 @@ CREATE TABLE equipo (
 CREATE TABLE estado (
   idEstado int NOT NULL,
   descripcion varchar(255) DEFAULT '',
+  idPais int DEFAULT 0,
   PRIMARY KEY (idEstado)
 );
 
@@ -695,6 +716,7 @@ CREATE TABLE foliorojo (
 CREATE TABLE formapago (
   idFormaPago bigint NOT NULL,
   descripcion varchar(255) DEFAULT '',
+  requiereReferencia tinyint(1) DEFAULT 0,
   PRIMARY KEY (idFormaPago)
 );
 
