@@ -250,12 +250,73 @@ CREATE TABLE cfdimensajes (
 );
 
 -- claveUnidad (SAT unit key) is a guess: the missing ConsultaRemision.obtenerConceptosRemision returns ClaveUnidad.
+-- The SAT catalogs the invoicing combos read, with the common codes.
+CREATE TABLE cfditipocomprobante (
+  tipoDeComprobante varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (tipoDeComprobante)
+);
+
+CREATE TABLE cfdiformapago (
+  formaPago varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (formaPago)
+);
+
+CREATE TABLE cfdimetodopago (
+  metodoPago varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  descripcionCorta varchar(255) DEFAULT '',
+  PRIMARY KEY (metodoPago)
+);
+
+CREATE TABLE cfdimoneda (
+  moneda varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  tipoCambioMXN decimal(18,4) DEFAULT 1,
+  PRIMARY KEY (moneda)
+);
+
+CREATE TABLE cfdiregimenfiscal (
+  regimenFiscal varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (regimenFiscal)
+);
+
+CREATE TABLE cfdiusocfdi (
+  usoCfdi varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (usoCfdi)
+);
+
+CREATE TABLE cfdiexportacion (
+  claveExportacion varchar(10) NOT NULL,
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (claveExportacion)
+);
+
+-- One row per colonia of a postal code.
+CREATE TABLE cfdicodigopostal (
+  idCodigoPostal bigint NOT NULL,
+  codigoPostal varchar(10) DEFAULT '',
+  descripcion varchar(255) DEFAULT '',
+  PRIMARY KEY (idCodigoPostal)
+);
+
 CREATE TABLE cfdiunidad (
   idUnidad bigint NOT NULL,
   claveUnidad varchar(255) DEFAULT '',
   unidad varchar(255) DEFAULT '',
   PRIMARY KEY (idUnidad)
 );
+INSERT INTO cfditipocomprobante (tipoDeComprobante, descripcion) VALUES ('I', 'I - INGRESO'), ('E', 'E - EGRESO'), ('T', 'T - TRASLADO'), ('P', 'P - PAGO');
+INSERT INTO cfdiformapago (formaPago, descripcion) VALUES ('01', '01 - EFECTIVO'), ('02', '02 - CHEQUE NOMINATIVO'), ('03', '03 - TRANSFERENCIA ELECTRONICA DE FONDOS'), ('04', '04 - TARJETA DE CREDITO'), ('28', '28 - TARJETA DE DEBITO'), ('99', '99 - POR DEFINIR');
+INSERT INTO cfdimetodopago (metodoPago, descripcion, descripcionCorta) VALUES ('PUE', 'PUE - PAGO EN UNA SOLA EXHIBICION', 'PUE'), ('PPD', 'PPD - PAGO EN PARCIALIDADES O DIFERIDO', 'PPD');
+INSERT INTO cfdimoneda (moneda, descripcion, tipoCambioMXN) VALUES ('MXN', 'PESO MEXICANO', 1), ('USD', 'DOLAR AMERICANO', 17);
+INSERT INTO cfdiregimenfiscal (regimenFiscal, descripcion) VALUES ('601', '601 - GENERAL DE LEY PERSONAS MORALES'), ('605', '605 - SUELDOS Y SALARIOS'), ('612', '612 - PERSONAS FISICAS CON ACTIVIDADES EMPRESARIALES Y PROFESIONALES'), ('616', '616 - SIN OBLIGACIONES FISCALES'), ('626', '626 - REGIMEN SIMPLIFICADO DE CONFIANZA');
+INSERT INTO cfdiusocfdi (usoCfdi, descripcion) VALUES ('G01', 'G01 - ADQUISICION DE MERCANCIAS'), ('G03', 'G03 - GASTOS EN GENERAL'), ('S01', 'S01 - SIN EFECTOS FISCALES'), ('CP01', 'CP01 - PAGOS');
+INSERT INTO cfdiexportacion (claveExportacion, descripcion) VALUES ('01', '01 - NO APLICA'), ('02', '02 - DEFINITIVA');
+INSERT INTO cfdiunidad (idUnidad, claveUnidad, unidad) VALUES (1, 'H87', 'PIEZA'), (2, 'KGM', 'KILOGRAMO'), (3, 'LTR', 'LITRO'), (4, 'MTR', 'METRO'), (5, 'E48', 'UNIDAD DE SERVICIO');
 
 CREATE TABLE ciudad (
   idCiudad int NOT NULL,

@@ -79,6 +79,15 @@ namespace Pruebas
         }
 
         [Fact]
+        public void lasIncidenciasDeUnClienteSonLasSuyasDeLaMasAntigua()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into incidenciacliente (idIncidenciaCliente, idCliente, estatus, descripcion, fechaCreacion, fechaModificacion) values " +
+                "(1,7,1,'B','2024-05-02','2024-05-02'),(2,7,0,'A','2024-05-01','2024-05-01'),(3,8,0,'C','2024-05-01','2024-05-01')");
+            Assert.Equal(new long[] { 2, 1 }, modelo.incidenciasCliente(7).Select(i => i.idIncidenciaCliente));
+            Assert.Empty(modelo.incidenciasCliente(9));
+        }
+
+        [Fact]
         public void elCatalogoListaLosActivosConCreditoYMarcaALosEmpleados()
         {
             Cliente cliente = nuevoCliente(11, "1", "2", EstatusEntidad.ACTIVO);

@@ -415,6 +415,19 @@ namespace DataAccess.Repositories
             return incidenciaCliente;
         }
 
+        /// <summary>A client's incidents, oldest first.</summary>
+        public List<IncidenciaCliente> incidenciasCliente(long idCliente, TipoConexion tipoConexion)
+        {
+            this.parameters = new List<MySqlParameter> { new MySqlParameter("@idCliente", idCliente) };
+            DataTable t = this.ExecuteReaderParameters(string.Format("select idIncidenciaCliente from {0} where idCliente = @idCliente order by fechaCreacion, idIncidenciaCliente", Tablas.INCIDENCIA_CLIENTE), tipoConexion);
+            List<IncidenciaCliente> incidencias = new List<IncidenciaCliente>();
+            foreach (DataRow dr in t.Rows)
+            {
+                incidencias.Add(incidenciaClientePorId(long.Parse(dr["idIncidenciaCliente"].ToString()), tipoConexion));
+            }
+            return incidencias;
+        }
+
         /// <summary>
         /// Returns the tax record id, or 0 when no id could be produced or no row was written. The
         /// id rules match those for customers.

@@ -15,6 +15,7 @@ namespace DataAccess.Contracts
         long guardarIncidencia(IncidenciaCliente incidenciaCliente, TipoConexion tipoConexion);
         long actualizarIncidencia(IncidenciaCliente incidenciaCliente, TipoConexion tipoConexion);
         IncidenciaCliente incidenciaClientePorId(long idIncidenciaCliente, TipoConexion tipoConexion);
+        List<IncidenciaCliente> incidenciasCliente(long idCliente, TipoConexion tipoConexion);
         long registrarDatosFiscales(DatosFiscales datosFiscales, TipoConexion tipoConexion);
         long actualizarDatosFiscales(DatosFiscales datosFiscales, TipoConexion tipoConexion);
         DatosFiscales obtenerDatosFiscales(long idCliente, long idDatosFiscales, bool porIdDatosFiscales, string rfc, bool porRfc, TipoConexion tipoConexion);

@@ -87,7 +87,7 @@ namespace Domain.Models
 
         public List<IncidenciaCliente> incidenciasCliente(long idCliente)
         {
-            throw new NotImplementedException();
+            return repositorioCliente.incidenciasCliente(idCliente, tipoConexion);
         }
 
         public DatosFiscales obtenerDatosFiscales(long idCliente, long idDatosFiscales, bool porIdDatosFiscales, string rfc, bool porRfc)

@@ -12,6 +12,9 @@ namespace Common.FacturacionCommon
     public class CfdiCodigoPostal
     {
         public string CODIGO_MODELO { get; } = "83";
+        public long idCodigoPostal { get; set; }
+        public string codigoPostal { get; set; }
+        public string descripcion { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
     }
 }
