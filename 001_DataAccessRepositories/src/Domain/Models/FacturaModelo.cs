@@ -1,10 +1,17 @@
+using Common.Contpaqi;
 using Common.Entities;
 using Common.Response;
 using Common.ValueObjects;
+using Newtonsoft.Json;
+using RestSharp;
 using System;
 
 namespace Domain.Models
 {
+    /// <summary>
+    /// Sends clients, products and documents to the invoicing system set up for this machine, system
+    /// and branch. Type "WS" posts them as JSON to its web service; the local SDK type is not here.
+    /// </summary>
     public class FacturaModelo
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
@@ -18,19 +25,41 @@ namespace Domain.Models
             this.idSucursal = idSucursal;
         }
 
+        /// <summary>The stamped document comes back in Data (as JSON) with Exito 2.</summary>
         public Respuesta GenerarDocumento(Documento documento)
         {
-            throw new NotImplementedException();
+            return enviar("facturadocumento/generar", documento);
         }
 
         public Respuesta GuardarCliente(Cliente cliente)
         {
-            throw new NotImplementedException();
+            return enviar("facturacliente/guardar", cliente);
         }
 
         public Respuesta GuardarProducto(Producto producto)
         {
-            throw new NotImplementedException();
+            return enviar("facturaproducto/guardar", producto);
+        }
+
+        /// <summary>Posts the entity to /{ruta}/{sistema}/{idSucursal}; null when no reply came.</summary>
+        private Respuesta enviar(string ruta, object entidad)
+        {
+            ConfiguracionContpaqi configuracion = new CFDIComprobanteModelo { tipoConexion = tipoConexion }.obtenerConfiguracionContpaqi(sistema, Environment.MachineName, idSucursal);
+            if (!configuracion.tipo.Equals("WS"))
+            {
+                // The local SDK of the invoicing system is not available here.
+                throw new NotImplementedException();
+            }
+            RestClient cliente = new RestClient(configuracion.url);
+            RestRequest solicitud = new RestRequest(string.Format("/{0}/{1}/{2}", ruta, configuracion.sistema, idSucursal), Method.Post);
+            solicitud.AddHeader("content-type", "application/json");
+            solicitud.AddParameter("application/json", JsonConvert.SerializeObject(entidad), ParameterType.RequestBody);
+            RestResponse respuesta = cliente.Execute(solicitud);
+            if (string.IsNullOrEmpty(respuesta.Content))
+            {
+                return null;
+            }
+            return JsonConvert.DeserializeObject<Respuesta>(respuesta.Content);
         }
     }
 }
