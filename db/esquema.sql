@@ -1643,6 +1643,29 @@ CREATE TABLE validacionremisionsucursal (
   PRIMARY KEY (idRemision, idSucursal)
 );
 
+-- Vacations and sick leaves of the employees (frmVacacionesIncapacidades).
+CREATE TABLE vacacionesincapacidad (
+  idVacacionesIncapacidad int NOT NULL AUTO_INCREMENT,
+  idEmpleado bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  codigoConcepto varchar(255) DEFAULT '',
+  fechaSolicitud datetime DEFAULT '0001-01-01 00:00:00',
+  fechaPago datetime DEFAULT '0001-01-01 00:00:00',
+  fechaInicio datetime DEFAULT '0001-01-01 00:00:00',
+  fechaFin datetime DEFAULT '0001-01-01 00:00:00',
+  fechaReincorporacion datetime DEFAULT '0001-01-01 00:00:00',
+  monto decimal(18,4) DEFAULT 0,
+  modo int DEFAULT 0,
+  autoriza varchar(255) DEFAULT '',
+  comentarios text DEFAULT '',
+  estatus int DEFAULT 0,
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idVacacionesIncapacidad)
+);
+
 CREATE TABLE ventaatipica (
   idVentaAtipica bigint NOT NULL,
   comentarios text DEFAULT '',
