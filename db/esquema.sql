@@ -528,7 +528,7 @@ CREATE TABLE empleadocliente (
 
 -- Column order is used by the positional insert into envio select ... (ConsultaEnvios.replicarFlujo).
 CREATE TABLE envio (
-  idEnvio bigint NOT NULL,
+  idEnvio bigint NOT NULL AUTO_INCREMENT,
   idRemision bigint DEFAULT 0,
   consecutivo int DEFAULT 0,
   fechaEntrega datetime DEFAULT '0001-01-01 00:00:00',
@@ -1009,7 +1009,7 @@ CREATE TABLE productodevolucion (
 );
 
 CREATE TABLE productoenvio (
-  idProductoenvio bigint NOT NULL,
+  idProductoenvio bigint NOT NULL AUTO_INCREMENT,
   atipica tinyint(1) DEFAULT 0,
   cantidad double DEFAULT 0,
   cantidadEnviar double DEFAULT 0,

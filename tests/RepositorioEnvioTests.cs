@@ -107,5 +107,92 @@ namespace Pruebas
                 cobro.Rows.Cast<DataRow>().Select(r => $"{r["idEnvio"]} {r["estatus"]} {r["cliente"]} {Convert.ToDouble(r["monto"])}").OrderBy(t => t));
             Assert.Equal(0, modelo.buscarEnviosCobro(3, DateTime.Today, DateTime.Today).Rows.Count);
         }
+
+        private static Envio nuevo(TipoEnvio tipo, FlujoPedido estatus)
+        {
+            return new Envio
+            {
+                remision = new Remision { idRemision = 420240101000000001, consecutivo = 7 },
+                sucursalOrigen = new Sucursal { idSucursal = 1 },
+                sucursalDestino = new Sucursal { idSucursal = 2 },
+                modoEnvio = new CatalogoModoEnvio { idModoEnvio = 1 },
+                tipo = tipo,
+                estatus = estatus,
+                total = 100,
+                restante = 100,
+                fechaCreacion = DateTime.Now,
+                productosEnvio = new List<ProductoRemision> { new ProductoRemision { idProducto = 5, cantidad = 3, total = 30 } }
+            };
+        }
+
+        [Fact]
+        public void guardarYEnviarParaCobroDevuelvenElIdDelEnvioNuevoConSusProductos()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, descripcion) values (5,'CEMENTO')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into cliente (idCliente, idPersona) values (1,1)");
+            long idEnvio = modelo.guardar(nuevo(TipoEnvio.Local, FlujoPedido.Capturado));
+            Assert.True(idEnvio > 0);
+            Envio guardado = modelo.obtenerInformacionEnvio(idEnvio);
+            Assert.Equal(new object[] { FlujoPedido.Capturado, 1, 2L, "CEMENTO" }, new object[] { guardado.estatus, guardado.numeroViaje, guardado.sucursalDestino.idSucursal, guardado.productosEnvio.Single().descripcion });
+
+            long idCobro = modelo.enviarParaCobro(nuevo(TipoEnvio.ENVIO_COBRO, FlujoPedido.PENDIENTE_PAGO));
+            Assert.NotEqual(idEnvio, idCobro);
+            DataRow cobro = modelo.buscarEnviosCobro(1, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { idCobro, "Por Cobrar" }, new object[] { Convert.ToInt64(cobro["idEnvio"]), cobro["estatus"] });
+        }
+
+        [Fact]
+        public void elEnvioPasaAImpresoSoloImpresoYLasEtapasSiguientesSonDelViajeYCancelarDeTodos()
+        {
+            envio(1, 7, 1, 2, 1, DateTime.Now, DateTime.Today, 0);
+            modelo.replicarEnvioViaje(1, 420240101000000001, 2);
+            Assert.Equal(0, modelo.cambiarEstatusImpreso(1));
+            Assert.Equal(0, modelo.actualizarNumeroImpresionEnvioRemision(1, 420240101000000002));
+            Assert.Equal(2, modelo.actualizarNumeroImpresionEnvioRemision(1, 420240101000000001));
+            Assert.Equal(2, modelo.cambiarEstatusImpreso(1));
+
+            modelo.cambiarEstatusEnRuta(new Envio { idEnvio = 1, numeroViaje = 2, estatus = FlujoPedido.EnRuta, fechaEnRuta = DateTime.Now, observacionesSalida = "SALE", chofer = new Empleado { idEmpleado = 3 }, checador = new Empleado { idEmpleado = 4 }, camion = new Camion { idCamion = 5, costoViaje = 50 } });
+            Assert.Equal("1 4", string.Join(" ", modelo.buscarEnvioExistente(new EnvioDTO { idRemision = 420240101000000001, consecutivo = 7, idSucursalOrigen = 1 }).OrderBy(v => v.numeroViaje).Select(v => (int)v.estatus)));
+            Assert.Equal(3L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select chofer from envio where numeroViaje=2")));
+
+            Assert.Equal(2, modelo.cancelarEnvio(new Envio { idEnvio = 1, estatus = FlujoPedido.Cancelado, motivoCancelacion = "ERROR", usuarioCancelacion = "ANA", fechaCancelacion = DateTime.Now }));
+            Assert.Equal(FlujoPedido.CANCELADO, modelo.obtenerInformacionEnvio(1).estatus);
+        }
+
+        [Fact]
+        public void elCobroSePagaYLaSucursalDestinoLoMarcaPorEliminarYLaDeOrigenLoElimina()
+        {
+            envio(1, 7, 1, 2, 2, DateTime.Now, DateTime.Today, 10);
+            Assert.True(modelo.cambiarEstatusPago(new Envio { idEnvio = 1, estatus = FlujoPedido.Pagado, usuarioPago = "ANA", fechaPago = DateTime.Now }));
+            Assert.Equal("ANA", modelo.obtenerInformacionEnvio(1).usuarioPago);
+
+            Envio cobro = modelo.obtenerInformacionEnvio(1);
+            cobro.estatus = FlujoPedido.ELIMINADO;
+            Assert.True(modelo.cambiarEstatusPorEliminarEnvioCobro(cobro, 2, 1));
+            Assert.Equal(12, Convert.ToInt32(BaseDatos.Valor(BaseDatos.CENTRAL, "select estatus from envio where idEnvio=1")));
+            Assert.True(modelo.cambiarEstatusPorEliminarEnvioCobro(cobro, 1, 1));
+            Assert.Null(modelo.obtenerInformacionEnvio(1));
+            Assert.False(modelo.cambiarEstatusPago(new Envio { idEnvio = 1, estatus = FlujoPedido.Pagado }));
+        }
+
+        [Fact]
+        public void elFrentePorConsecutivoSusViajesYRegresarSuFlujoLimpiaLasEtapasSiguientes()
+        {
+            Assert.Null(modelo.obtenerEnvioPorConsecutivo(new EnvioDTO { consecutivo = 7, idSucursalOrigen = 1, idSucursalDestino = 2 }));
+            Assert.Equal(1, modelo.numeroViajesActual(420240101000000001));
+            envio(1, 7, 1, 2, 1, DateTime.Now, DateTime.Today, 5);
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "update envio set fechaProceso=now(), fechaCargado=now(), fechaEnRuta=now(), chofer=3");
+            modelo.replicarEnvioViaje(1, 420240101000000001, 2);
+
+            Envio frente = modelo.obtenerEnvioPorConsecutivo(new EnvioDTO { consecutivo = 7, idSucursalOrigen = 1, idSucursalDestino = 2 });
+            Assert.Equal(new object[] { 1L, 7 }, new object[] { frente.idEnvio, frente.remision.consecutivo });
+            Assert.Equal(2, modelo.numeroViajesActual(420240101000000001));
+
+            Assert.Equal(2, modelo.regresarFlujoRemisiones(1, FlujoPedido.EnProceso));
+            Envio regresado = modelo.obtenerInformacionEnvio(1);
+            Assert.Equal(new object[] { FlujoPedido.PROCESO, DateTime.MinValue, -1L }, new object[] { regresado.estatus, regresado.fechaCargado, regresado.chofer.idEmpleado });
+            Assert.NotEqual(DateTime.MinValue, regresado.fechaProceso);
+        }
     }
 }

@@ -254,6 +254,202 @@ namespace DataAccess.Repositories
             return new FlujoRemision { idRemision = idRemision, numeroViaje = numeroViaje };
         }
 
+        /// <summary>
+        /// Inserts the shipment as its trip 1 with its products; returns the new idEnvio.
+        /// </summary>
+        public long guardar(Envio envio, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idRemision", envio.remision.idRemision),
+                new MySqlParameter("@consecutivo", envio.remision.consecutivo),
+                new MySqlParameter("@fechaEntrega", envio.fechaEntrega),
+                new MySqlParameter("@idSucursalOrigen", envio.sucursalOrigen.idSucursal),
+                new MySqlParameter("@tipo", (int)envio.tipo),
+                new MySqlParameter("@modoEnvio", envio.modoEnvio.idModoEnvio),
+                new MySqlParameter("@total", envio.total),
+                new MySqlParameter("@abono", envio.abono),
+                new MySqlParameter("@restante", envio.restante),
+                new MySqlParameter("@montosCeros", envio.montosCeros),
+                new MySqlParameter("@idSucursalDestino", envio.sucursalDestino.idSucursal),
+                new MySqlParameter("@envia", envio.envia),
+                new MySqlParameter("@comentarios", envio.comentarios),
+                new MySqlParameter("@estatus", (int)envio.estatus),
+                new MySqlParameter("@numeroImpresion", envio.numeroImpresion),
+                new MySqlParameter("@usuarioCreacion", envio.usuarioCreacion),
+                new MySqlParameter("@fechaCreacion", envio.fechaCreacion),
+                new MySqlParameter("@usuarioModificacion", envio.usuarioModificacion),
+                new MySqlParameter("@fechaModificacion", envio.fechaModificacion)
+            };
+            long idEnvio = Convert.ToInt64(ExecuteReaderParameters($"insert into {Tablas.ENVIO} (idRemision,consecutivo,fechaEntrega,idSucursalOrigen,tipo,modoEnvio,total,abono,restante,montosCeros,idSucursalDestino,envia,comentarios,estatus,numeroImpresion,usuarioCreacion,fechaCreacion,usuarioModificacion,fechaModificacion,numeroViaje) " +
+                "values (@idRemision,@consecutivo,@fechaEntrega,@idSucursalOrigen,@tipo,@modoEnvio,@total,@abono,@restante,@montosCeros,@idSucursalDestino,@envia,@comentarios,@estatus,@numeroImpresion,@usuarioCreacion,@fechaCreacion,@usuarioModificacion,@fechaModificacion,1); select last_insert_id() as idEnvio", tipoConexion).Rows[0]["idEnvio"]);
+            foreach (ProductoRemision producto in envio.productosEnvio ?? Enumerable.Empty<ProductoRemision>())
+            {
+                parameters = new List<MySqlParameter>
+                {
+                    new MySqlParameter("@idEnvio", idEnvio),
+                    new MySqlParameter("@idProducto", producto.idProducto),
+                    new MySqlParameter("@cantidad", producto.cantidad),
+                    new MySqlParameter("@cantidadEnviar", producto.cantidadEnviar),
+                    new MySqlParameter("@precio", producto.precio),
+                    new MySqlParameter("@importe", producto.importe),
+                    new MySqlParameter("@iva", producto.iva),
+                    new MySqlParameter("@subtotal", producto.subtotal),
+                    new MySqlParameter("@descuento", producto.descuento),
+                    new MySqlParameter("@total", producto.total),
+                    new MySqlParameter("@atipica", producto.atipica),
+                    new MySqlParameter("@consecutivoPromocion", producto.consecutivoPromocion),
+                    new MySqlParameter("@idIncidenciaCliente", producto.idIncidenciaCliente),
+                    new MySqlParameter("@precioCompra", producto.precioCompra)
+                };
+                ExecuteNonQuery($"insert into {Tablas.PRODUCTO_ENVIO} (idEnvio,idProducto,cantidad,cantidadEnviar,precio,importe,iva,subtotal,descuento,total,atipica,consecutivoPromocion,idIncidenciaCliente,precioCompra) " +
+                    "values (@idEnvio,@idProducto,@cantidad,@cantidadEnviar,@precio,@importe,@iva,@subtotal,@descuento,@total,@atipica,@consecutivoPromocion,@idIncidenciaCliente,@precioCompra)", tipoConexion);
+            }
+            return idEnvio;
+        }
+
+        /// <summary>
+        /// Moves the shipment to envio.estatus, writing that stage's columns. As the transfer flow
+        /// does, Proceso through Entregado act on envio.numeroViaje; the other stages on every trip.
+        /// </summary>
+        public int cambiarEstatus(Envio envio, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idEnvio", envio.idEnvio),
+                new MySqlParameter("@numeroViaje", envio.numeroViaje),
+                new MySqlParameter("@estatus", (int)envio.estatus)
+            };
+            string columnas = "";
+            bool porViaje = true;
+            switch (envio.estatus)
+            {
+                case FlujoPedido.PROCESO:
+                    columnas = ",fechaProceso=@fecha";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaProceso));
+                    break;
+                case FlujoPedido.CARGANDO:
+                    columnas = ",fechaCargado=@fecha";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaCargado));
+                    break;
+                case FlujoPedido.EN_RUTA:
+                    columnas = ",fechaEnRuta=@fecha,observacionesSalida=@observacionesSalida,chofer=@chofer,checador=@checador,idCamion=@idCamion,costoViaje=@costoViaje";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaEnRuta));
+                    parameters.Add(new MySqlParameter("@observacionesSalida", envio.observacionesSalida));
+                    parameters.Add(new MySqlParameter("@chofer", envio.chofer.idEmpleado));
+                    parameters.Add(new MySqlParameter("@checador", envio.checador.idEmpleado));
+                    parameters.Add(new MySqlParameter("@idCamion", envio.camion.idCamion));
+                    parameters.Add(new MySqlParameter("@costoViaje", envio.camion.costoViaje));
+                    break;
+                case FlujoPedido.ENTREGADO:
+                    columnas = ",fechaEntregado=@fecha,observacionesEntrega=@observacionesEntrega";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaEntregado));
+                    parameters.Add(new MySqlParameter("@observacionesEntrega", envio.observacionesEntrega));
+                    break;
+                case FlujoPedido.CANCELADO:
+                    porViaje = false;
+                    columnas = ",fechaCancelacion=@fecha,usuarioCancelacion=@usuario,motivoCancelacion=@motivoCancelacion";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaCancelacion));
+                    parameters.Add(new MySqlParameter("@usuario", envio.usuarioCancelacion));
+                    parameters.Add(new MySqlParameter("@motivoCancelacion", envio.motivoCancelacion));
+                    break;
+                case FlujoPedido.BLOQUEADO:
+                    porViaje = false;
+                    columnas = ",fechaBloqueo=@fecha";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaBloqueo));
+                    break;
+                case FlujoPedido.CLIENTE:
+                    porViaje = false;
+                    columnas = ",fechaClienteLleva=@fecha,usuarioClienteLleva=@usuario";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaClienteLleva));
+                    parameters.Add(new MySqlParameter("@usuario", envio.usuarioClienteLleva));
+                    break;
+                case FlujoPedido.COBRO:
+                    porViaje = false;
+                    columnas = ",fechaPago=@fecha,usuarioPago=@usuario";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaPago));
+                    parameters.Add(new MySqlParameter("@usuario", envio.usuarioPago));
+                    break;
+                default:
+                    porViaje = false;
+                    columnas = ",fechaModificacion=@fecha,usuarioModificacion=@usuario";
+                    parameters.Add(new MySqlParameter("@fecha", envio.fechaModificacion));
+                    parameters.Add(new MySqlParameter("@usuario", envio.usuarioModificacion));
+                    break;
+            }
+            return ExecuteNonQuery($"update {Tablas.ENVIO} set estatus=@estatus{columnas} where idEnvio=@idEnvio" + (porViaje ? " and numeroViaje=@numeroViaje" : ""), tipoConexion);
+        }
+
+        /// <summary>A captured shipment becomes Impreso only once it has been printed.</summary>
+        public int cambiarEstatusImpreso(long idEnvio, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idEnvio", idEnvio), new MySqlParameter("@estatus", (int)FlujoPedido.IMPRESO) };
+            return ExecuteNonQuery($"update {Tablas.ENVIO} set estatus=@estatus where idEnvio=@idEnvio and numeroImpresion>0", tipoConexion);
+        }
+
+        public int actualizarNumeroImpresion(long idEnvio, long idRemision, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idEnvio", idEnvio), new MySqlParameter("@idRemision", idRemision) };
+            return ExecuteNonQuery($"update {Tablas.ENVIO} set numeroImpresion=numeroImpresion+1 where idEnvio=@idEnvio and idRemision=@idRemision", tipoConexion);
+        }
+
+        /// <summary>Deletes the shipment, every trip, and its products.</summary>
+        public int eliminar(long idEnvio, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idEnvio", idEnvio) };
+            ExecuteNonQuery($"delete from {Tablas.PRODUCTO_ENVIO} where idEnvio=@idEnvio", tipoConexion);
+            return ExecuteNonQuery($"delete from {Tablas.ENVIO} where idEnvio=@idEnvio", tipoConexion);
+        }
+
+        /// <summary>The shipment (a frente) with that consecutivo from the origin to the destination branch; null when none.</summary>
+        public Envio obtenerEnvioPorConsecutivo(EnvioDTO envioDTO, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@consecutivo", envioDTO.consecutivo),
+                new MySqlParameter("@idSucursalOrigen", envioDTO.idSucursalOrigen),
+                new MySqlParameter("@idSucursalDestino", envioDTO.idSucursalDestino)
+            };
+            DataTable dt = ExecuteReaderParameters($"select idEnvio from {Tablas.ENVIO} where consecutivo=@consecutivo and idSucursalOrigen=@idSucursalOrigen and idSucursalDestino=@idSucursalDestino order by fechaCreacion desc", tipoConexion);
+            return dt.Rows.Count == 0 ? null : obtenerInformacionEnvio(Convert.ToInt64(dt.Rows[0]["idEnvio"]), tipoConexion);
+        }
+
+        /// <summary>The highest trip of the remission's shipments, 1 when it has none.</summary>
+        public int numeroViajesActual(long idRemision, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idRemision", idRemision) };
+            return Convert.ToInt32(ExecuteReaderParameters($"select ifnull(max(numeroViaje),1) as numeroViaje from {Tablas.ENVIO} where idRemision=@idRemision", tipoConexion).Rows[0]["numeroViaje"]);
+        }
+
+        /// <summary>
+        /// Moves every trip of the shipment back to estatus, clearing the stages after it as
+        /// RepositorioRemision.regresarFlujoRemisiones does.
+        /// </summary>
+        public int regresarFlujo(long idEnvio, FlujoPedido estatus, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idEnvio", idEnvio), new MySqlParameter("@estatus", (int)estatus) };
+            string entregado = ",fechaEntregado='0001-01-01 00:00:00',observacionesEntrega=''";
+            string ruta = ",fechaEnRuta='0001-01-01 00:00:00',chofer=-1,checador=-1,observacionesSalida='',idCamion=-1,costoViaje=0";
+            string columnas = "";
+            if (estatus == FlujoPedido.Entregado)
+            {
+                columnas = ",fechaEntregado=ADDDATE(now(), INTERVAL -1 DAY),observacionesEntrega='OK'";
+            }
+            else if (estatus == FlujoPedido.EnCargando)
+            {
+                columnas = ruta + entregado;
+            }
+            else if (estatus == FlujoPedido.EnProceso)
+            {
+                columnas = ",fechaCargado='0001-01-01 00:00:00'" + ruta + entregado;
+            }
+            else if (estatus == FlujoPedido.Impreso)
+            {
+                columnas = ",fechaProceso='0001-01-01 00:00:00',fechaCargado='0001-01-01 00:00:00'" + ruta + entregado;
+            }
+            return ExecuteNonQuery($"update {Tablas.ENVIO} set estatus=@estatus{columnas} where idEnvio=@idEnvio", tipoConexion);
+        }
+
         private static DateTime fecha(object valor)
         {
             return valor == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(valor);

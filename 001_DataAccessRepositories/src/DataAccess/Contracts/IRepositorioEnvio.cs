@@ -16,5 +16,13 @@ namespace DataAccess.Contracts
         List<InformacionEnvioDTO> buscarEnvioExistente(EnvioDTO envioDTO, TipoConexion tipoConexion);
         DataTable buscarEnviosCobro(long idSucursal, DateTime fechaInicio, DateTime fechaFin, TipoConexion tipoConexion);
         FlujoRemision replicarFlujo(long idEnvio, long idRemision, int numeroViaje, TipoConexion tipoConexion);
+        long guardar(Envio envio, TipoConexion tipoConexion);
+        int cambiarEstatus(Envio envio, TipoConexion tipoConexion);
+        int cambiarEstatusImpreso(long idEnvio, TipoConexion tipoConexion);
+        int actualizarNumeroImpresion(long idEnvio, long idRemision, TipoConexion tipoConexion);
+        int eliminar(long idEnvio, TipoConexion tipoConexion);
+        Envio obtenerEnvioPorConsecutivo(EnvioDTO envioDTO, TipoConexion tipoConexion);
+        int numeroViajesActual(long idRemision, TipoConexion tipoConexion);
+        int regresarFlujo(long idEnvio, FlujoPedido estatus, TipoConexion tipoConexion);
     }
 }

@@ -26,7 +26,7 @@ namespace Domain.Models
 
         public int actualizarNumeroImpresionEnvioRemision(long idEnvio, long idRemision)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.actualizarNumeroImpresion(idEnvio, idRemision, tipoConexion);
         }
 
         public List<InformacionEnvioDTO> buscarEnvioExistente(EnvioDTO envioDTO)
@@ -41,72 +41,77 @@ namespace Domain.Models
 
         public void cambiarEstatusBloqueo(Envio envio)
         {
-            throw new NotImplementedException();
+            repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public void cambiarEstatusCargado(Envio envio)
         {
-            throw new NotImplementedException();
+            repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public void cambiarEstatusCliente(Envio envio)
         {
-            throw new NotImplementedException();
+            repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public void cambiarEstatusEnRuta(Envio envio)
         {
-            throw new NotImplementedException();
+            repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public void cambiarEstatusEntregado(Envio envio)
         {
-            throw new NotImplementedException();
+            repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public int cambiarEstatusImpreso(long idEnvio)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.cambiarEstatusImpreso(idEnvio, tipoConexion);
         }
 
         public bool cambiarEstatusPago(Envio envio)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.cambiarEstatus(envio, tipoConexion) > 0;
         }
 
         public bool cambiarEstatusPorEliminarEnvioCobro(Envio envio, long idSucursal, int frenteExistente)
         {
-            throw new NotImplementedException();
+            // The destination branch marks the send Por Eliminar; the origin branch then drops it.
+            if (envio.sucursalDestino.idSucursal == idSucursal)
+            {
+                return repositorioEnvio.cambiarEstatus(envio, tipoConexion) > 0;
+            }
+            return repositorioEnvio.eliminar(envio.idEnvio, tipoConexion) > 0;
         }
 
         public void cambiarEstatusProceso(Envio envio)
         {
-            throw new NotImplementedException();
+            repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public int cancelarEnvio(Envio envio)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
         public long enviarParaCobro(Envio envio)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.guardar(envio, tipoConexion);
         }
 
         public long guardar(Envio envio)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.guardar(envio, tipoConexion);
         }
 
         public int numeroViajesActual(long idRemision)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.numeroViajesActual(idRemision, tipoConexion);
         }
 
         public Envio obtenerEnvioPorConsecutivo(EnvioDTO envioDTO)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.obtenerEnvioPorConsecutivo(envioDTO, tipoConexion);
         }
 
         public Envio obtenerInformacionEnvio(long idEnvio)
@@ -126,7 +131,7 @@ namespace Domain.Models
 
         public int regresarFlujoRemisiones(long idEnvio, FlujoPedido flujoPedido)
         {
-            throw new NotImplementedException();
+            return repositorioEnvio.regresarFlujo(idEnvio, flujoPedido, tipoConexion);
         }
 
         public FlujoRemision replicarEnvioViaje(long idEnvio, long idRemision, int numeroViaje)
