@@ -112,5 +112,107 @@ namespace DataAccess.Repositories
                 ExecuteNonQuery(consultaTraspaso.updateFlujoTraspaso(FlujoPedido.IMPRESO).ToString(), tipoConexion);
             }
         }
+
+        /// <summary>The flow rows of the transfer's trips in trip order, without their products.</summary>
+        public List<FlujoTraspaso> obtenerFlujosTraspaso(long idTraspaso, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idTraspaso", idTraspaso) };
+            List<FlujoTraspaso> flujos = new List<FlujoTraspaso>();
+            foreach (DataRow dr in ExecuteReaderParameters($"select idTraspaso,estatus,numeroViaje,viajeCompleto from {Tablas.FLUJO_TRASPASO} where idTraspaso=@idTraspaso order by numeroViaje", tipoConexion).Rows)
+            {
+                flujos.Add(new FlujoTraspaso
+                {
+                    idTraspaso = Convert.ToInt64(dr["idTraspaso"]),
+                    estatus = (FlujoPedido)Convert.ToInt32(dr["estatus"]),
+                    numeroViaje = Convert.ToInt32(dr["numeroViaje"]),
+                    // As the remission trips: only 1 is a complete one.
+                    viajeCompleto = dr["viajeCompleto"].ToString().Equals("1") ? "COMPLETA" : "INCOMPLETA"
+                });
+            }
+            return flujos;
+        }
+
+        /// <summary>
+        /// One trip's flow row with the products sent on it (productoviajeremision, shared with the
+        /// remission trips); null when the trip has no row.
+        /// </summary>
+        public FlujoTraspaso obtenerFlujoTraspaso(long idTraspaso, int numeroViaje, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            FlujoTraspaso flujo = obtenerFlujosTraspaso(idTraspaso, tipoConexion).Find(f => f.numeroViaje == numeroViaje);
+            if (flujo == null)
+            {
+                return null;
+            }
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idTraspaso", idTraspaso), new MySqlParameter("@numeroViaje", numeroViaje) };
+            flujo.productosViaje = new List<ProductoEnvio>();
+            foreach (DataRow dr in ExecuteReaderParameters($"select A.idProductoViaje,A.idRemisionTraspaso,A.idProducto,A.cantidad,A.cantidadEnviar,A.precio,A.importe,A.iva,A.subtotal,A.descuento,A.total,A.precioCompra,A.numeroViaje,A.idProductoRemision,B.descripcion,B.codigoInterno from {Tablas.PRODUCTO_VIAJE_REMISION} A inner join {Tablas.PRODUCTO} B on (A.idProducto=B.idProducto) where A.idRemisionTraspaso=@idTraspaso and A.numeroViaje=@numeroViaje", tipoConexion).Rows)
+            {
+                flujo.productosViaje.Add(new ProductoEnvio
+                {
+                    idProductoEnvio = Convert.ToInt32(dr["idProductoViaje"]),
+                    idRemisionEnvio = Convert.ToInt64(dr["idRemisionTraspaso"]),
+                    idProducto = Convert.ToInt64(dr["idProducto"]),
+                    cantidad = Convert.ToDouble(dr["cantidad"]),
+                    cantidadEnviar = Convert.ToDouble(dr["cantidadEnviar"]),
+                    precio = Convert.ToDouble(dr["precio"]),
+                    importe = Convert.ToDouble(dr["importe"]),
+                    iva = Convert.ToDouble(dr["iva"]),
+                    subtotal = Convert.ToDouble(dr["subtotal"]),
+                    descuento = Convert.ToDouble(dr["descuento"]),
+                    total = Convert.ToDouble(dr["total"]),
+                    precioCompra = Convert.ToDouble(dr["precioCompra"]),
+                    numeroViaje = Convert.ToInt32(dr["numeroViaje"]),
+                    idProductoRemision = Convert.ToInt32(dr["idProductoRemision"]),
+                    descripcion = dr["descripcion"].ToString(),
+                    codigoInterno = dr["codigoInterno"].ToString()
+                });
+            }
+            return flujo;
+        }
+
+        /// <summary>The transfer's highest trip, 1 when it has no flow rows.</summary>
+        public int numeroViajesActual(long idTraspaso, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idTraspaso", idTraspaso) };
+            return Convert.ToInt32(ExecuteReaderParameters($"select ifnull(max(numeroViaje),1) as numeroViaje from {Tablas.FLUJO_TRASPASO} where idTraspaso=@idTraspaso", tipoConexion).Rows[0]["numeroViaje"]);
+        }
+
+        /// <summary>
+        /// Moves one trip back to estatus, clearing the later stages as
+        /// RepositorioRemision.regresarFlujoRemisiones does for a remission trip.
+        /// </summary>
+        public int regresarFlujoTraspasos(long idTraspaso, FlujoPedido estatus, int numeroViaje, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idTraspaso", idTraspaso),
+                new MySqlParameter("@estatus", (int)estatus),
+                new MySqlParameter("@numeroViaje", numeroViaje)
+            };
+            string ruta = ",fechaRuta='0001-01-01 00:00:00',usuarioRuta=null,chofer=-1,checador=-1,observacionSalida=null,idCamion=-1,costoViaje=0";
+            string entregado = ",fechaEntregado='0001-01-01 00:00:00',usuarioEntregado=null,observacionEntrega=null,fechaNoEntregado='0001-01-01 00:00:00',usuarioNoEntregado=null,observacionNoEntregado=null";
+            string columnas = "";
+            if (estatus == FlujoPedido.Entregado)
+            {
+                columnas = ",usuarioEntregado='SISTEMA',observacionEntrega='OK',fechaEntregado=ADDDATE(now(), INTERVAL -1 DAY)" + ruta + ",fechaNoEntregado='0001-01-01 00:00:00',usuarioNoEntregado=null,observacionNoEntregado=null";
+            }
+            else if (estatus == FlujoPedido.NoEntregado)
+            {
+                columnas = ",fechaNoEntregado=now(),usuarioNoEntregado='SISTEMA',observacionNoEntregado='POR LIMPIEZA DE TABLERO'" + ruta;
+            }
+            else if (estatus == FlujoPedido.Impreso)
+            {
+                columnas = ",fechaProceso='0001-01-01 00:00:00',usuarioProceso=null,fechaCargando='0001-01-01 00:00:00',usuarioCargando=null" + ruta + entregado;
+            }
+            else if (estatus == FlujoPedido.EnProceso)
+            {
+                columnas = ",fechaCargando='0001-01-01 00:00:00',usuarioCargando=null" + ruta + entregado;
+            }
+            else if (estatus == FlujoPedido.EnCargando)
+            {
+                columnas = ruta + entregado;
+            }
+            return ExecuteNonQuery($"update {Tablas.FLUJO_TRASPASO} set estatus=@estatus{columnas} where idTraspaso=@idTraspaso and numeroViaje=@numeroViaje", tipoConexion);
+        }
     }
 }

@@ -2,7 +2,6 @@ using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
 using DataAccess.Repositories;
-using System;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -25,22 +24,22 @@ namespace Domain.Models
 
         public int numeroViajesActual(long idTraspaso)
         {
-            throw new NotImplementedException();
+            return repositorioTraspaso.numeroViajesActual(idTraspaso, tipoConexion);
         }
 
         public List<FlujoTraspaso> obtenerFlujosTraspaso(long idTraspaso)
         {
-            throw new NotImplementedException();
+            return repositorioTraspaso.obtenerFlujosTraspaso(idTraspaso, tipoConexion);
         }
 
         public FlujoTraspaso obtenerFlujoTraspaso(long idTraspaso, int numeroViaje)
         {
-            throw new NotImplementedException();
+            return repositorioTraspaso.obtenerFlujoTraspaso(idTraspaso, numeroViaje, tipoConexion);
         }
 
         public int regresarFlujoTraspasos(long idTraspaso, FlujoPedido flujoPedido, int numeroViaje)
         {
-            throw new NotImplementedException();
+            return repositorioTraspaso.regresarFlujoTraspasos(idTraspaso, flujoPedido, numeroViaje, tipoConexion);
         }
 
         public FlujoTraspaso replicarFlujo(FlujoTraspaso flujo)
