@@ -513,7 +513,7 @@ CREATE TABLE empleado (
 );
 
 CREATE TABLE empleadoarea (
-  idEmpleadoArea bigint NOT NULL,
+  idEmpleadoArea bigint NOT NULL AUTO_INCREMENT,
   idArea bigint DEFAULT 0,
   idEmpleado bigint DEFAULT 0,
   PRIMARY KEY (idEmpleadoArea)

@@ -31,5 +31,14 @@ namespace Pruebas
             Assert.Equal(new long[] { 1 }, modelo.empleadoAreas(10, false, false).Where(a => a.seleccionado).Select(a => a.idArea));
             Assert.Equal(new long[] { -1, 1 }, modelo.empleadoAreas(10, true, true).Select(a => a.idArea));
         }
+
+        [Fact]
+        public void agregarYQuitarCambianLasAreasAsignadasDelEmpleado()
+        {
+            modelo.agregarQuitarArea(false, 10, 2, false);
+            Assert.Equal(new long[] { 1, 2 }, modelo.empleadoAreas(10, false, true).Select(a => a.idArea).OrderBy(x => x));
+            modelo.agregarQuitarArea(true, 10, 1, false);
+            Assert.Equal(new long[] { 2 }, modelo.empleadoAreas(10, false, true).Select(a => a.idArea));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using Common.Catalogs;
+using Common.Objetos;
 using Common.Querys;
 using Common.ValueObjects;
 using DataAccess.Contracts;
@@ -55,6 +56,15 @@ namespace DataAccess.Repositories
         private static List<CatalogoArea> combo()
         {
             return new List<CatalogoArea> { new CatalogoArea { idArea = -1, descripcion = "SELECCIONE..." } };
+        }
+
+        /// <summary>Removes the employee's area, or adds it.</summary>
+        public int agregarQuitarArea(bool quitar, long idEmpleado, long idArea, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idEmpleado", idEmpleado), new MySqlParameter("@idArea", idArea) };
+            return ExecuteNonQuery(quitar
+                ? $"delete from {Tablas.EMPLEADO_AREA} where idEmpleado=@idEmpleado and idArea=@idArea"
+                : $"insert into {Tablas.EMPLEADO_AREA} (idArea,idEmpleado) values (@idArea,@idEmpleado)", tipoConexion);
         }
     }
 }

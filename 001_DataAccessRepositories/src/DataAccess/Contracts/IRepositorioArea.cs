@@ -8,5 +8,6 @@ namespace DataAccess.Contracts
     {
         IEnumerable<CatalogoArea> catalogo(bool esCombo, TipoConexion tipoConexion = TipoConexion.LOCAL);
         IEnumerable<CatalogoArea> empleadoAreas(long idEmpleado, bool esCombo, bool soloAsignadas, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        int agregarQuitarArea(bool quitar, long idEmpleado, long idArea, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

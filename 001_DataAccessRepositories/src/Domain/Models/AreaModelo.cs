@@ -14,7 +14,7 @@ namespace Domain.Models
 
         public void agregarQuitarArea(bool quitar, long idEmpleado, long idArea, bool esMigracion)
         {
-            throw new NotImplementedException();
+            repositorioArea.agregarQuitarArea(quitar, idEmpleado, idArea, tipoConexion);
         }
 
         public IEnumerable<CatalogoArea> catalogo(bool esCombo)
