@@ -594,7 +594,7 @@ CREATE TABLE empleado (
 );
 
 CREATE TABLE empleadoarea (
-  idEmpleadoArea bigint NOT NULL,
+  idEmpleadoArea bigint NOT NULL AUTO_INCREMENT,
   idArea bigint DEFAULT 0,
   idEmpleado bigint DEFAULT 0,
   PRIMARY KEY (idEmpleadoArea)
@@ -609,7 +609,7 @@ CREATE TABLE empleadocliente (
 
 -- Column order is used by the positional insert into envio select ... (ConsultaEnvios.replicarFlujo).
 CREATE TABLE envio (
-  idEnvio bigint NOT NULL,
+  idEnvio bigint NOT NULL AUTO_INCREMENT,
   idRemision bigint DEFAULT 0,
   consecutivo int DEFAULT 0,
   fechaEntrega datetime DEFAULT '0001-01-01 00:00:00',
@@ -1105,7 +1105,7 @@ CREATE TABLE productodevolucion (
 );
 
 CREATE TABLE productoenvio (
-  idProductoenvio bigint NOT NULL,
+  idProductoenvio bigint NOT NULL AUTO_INCREMENT,
   atipica tinyint(1) DEFAULT 0,
   cantidad double DEFAULT 0,
   cantidadEnviar double DEFAULT 0,
