@@ -56,8 +56,8 @@ namespace Common.ValueObjects
         Bloqueado = BLOQUEADO,
         catalogoSistema = BLOQUEADO,
         PENDIENTE_PAGO = BLOQUEADO,
-        BRINCOALISTO = 11,
-        COBRO = BRINCOALISTO,
+        // 10, 11 and 12 of a shipment sent for collection: Por Cobrar, Pagado, Por Eliminar (ConsultaEnvios).
+        COBRO = 11,
         COBRADO = COBRO,
         Pagado = COBRO,
         ELIMINADO = 12,
@@ -66,6 +66,7 @@ namespace Common.ValueObjects
         NC_SOLICITADA = 15,
         SOLICITADO = NC_SOLICITADA,
         NC_ASIGNADA = 16,
+        BRINCOALISTO = 17,
         NINGUNO = -1,
         Ninguno = NINGUNO,
         INDEFINIDO = NINGUNO,
