@@ -1712,3 +1712,99 @@ CREATE TABLE ventaatipica (
   usuarioCreacion varchar(255) DEFAULT '',
   PRIMARY KEY (idVentaAtipica)
 );
+
+-- Employees' loans and consumptions deducted from payroll; each has its weekly schedule of movements.
+CREATE TABLE prestamo (
+  idPrestamo bigint NOT NULL AUTO_INCREMENT,
+  idEmpleado bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  fechaPrestamo datetime DEFAULT '0001-01-01 00:00:00',
+  fechaInicio datetime DEFAULT '0001-01-01 00:00:00',
+  fechaFin datetime DEFAULT '0001-01-01 00:00:00',
+  monto decimal(18,4) DEFAULT 0,
+  montoDescuento decimal(18,4) DEFAULT 0,
+  tipoDescuento int DEFAULT 0,
+  periodoSemanas int DEFAULT 0,
+  autoriza varchar(255) DEFAULT '',
+  comentarios text DEFAULT '',
+  estatus int DEFAULT 0,
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idPrestamo)
+);
+
+CREATE TABLE movimientoprestamo (
+  idMovimientoPrestamo bigint NOT NULL AUTO_INCREMENT,
+  idPrestamo bigint DEFAULT 0,
+  descripcion varchar(255) DEFAULT '',
+  fechaInicial datetime DEFAULT '0001-01-01 00:00:00',
+  fechaFinal datetime DEFAULT '0001-01-01 00:00:00',
+  montoInicial decimal(18,4) DEFAULT 0,
+  montoCobrar decimal(18,4) DEFAULT 0,
+  montoFinal decimal(18,4) DEFAULT 0,
+  periodoInicial int DEFAULT 0,
+  periodoFinal int DEFAULT 0,
+  estatus int DEFAULT 0,
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idMovimientoPrestamo)
+);
+
+CREATE TABLE consumo (
+  idConsumo bigint NOT NULL AUTO_INCREMENT,
+  consecutivo int DEFAULT 0,
+  idEmpleado bigint DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  codigoConcepto varchar(255) DEFAULT '',
+  idEntidad bigint DEFAULT 0,
+  usuarioCorte varchar(255) DEFAULT '',
+  fechaConsumo datetime DEFAULT '0001-01-01 00:00:00',
+  fechaInicio datetime DEFAULT '0001-01-01 00:00:00',
+  fechaFin datetime DEFAULT '0001-01-01 00:00:00',
+  monto decimal(18,4) DEFAULT 0,
+  montoDescuento decimal(18,4) DEFAULT 0,
+  tipoDescuento int DEFAULT 0,
+  periodoSemanas int DEFAULT 0,
+  autoriza varchar(255) DEFAULT '',
+  comentarios text DEFAULT '',
+  estatus int DEFAULT 0,
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idConsumo)
+);
+
+CREATE TABLE movimientoconsumo (
+  idMovimientoConsumo bigint NOT NULL AUTO_INCREMENT,
+  idConsumo bigint DEFAULT 0,
+  descripcion varchar(255) DEFAULT '',
+  fechaInicial datetime DEFAULT '0001-01-01 00:00:00',
+  fechaFinal datetime DEFAULT '0001-01-01 00:00:00',
+  montoInicial decimal(18,4) DEFAULT 0,
+  montoCobrar decimal(18,4) DEFAULT 0,
+  montoFinal decimal(18,4) DEFAULT 0,
+  periodoInicial int DEFAULT 0,
+  periodoFinal int DEFAULT 0,
+  estatus int DEFAULT 0,
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idMovimientoConsumo)
+);
+
+CREATE TABLE productoconsumo (
+  idProductoConsumo bigint NOT NULL AUTO_INCREMENT,
+  idConsumo bigint DEFAULT 0,
+  codigoInterno varchar(255) DEFAULT '',
+  descripcion varchar(255) DEFAULT '',
+  cantidad double DEFAULT 0,
+  precio decimal(18,4) DEFAULT 0,
+  importe decimal(18,4) DEFAULT 0,
+  PRIMARY KEY (idProductoConsumo)
+);

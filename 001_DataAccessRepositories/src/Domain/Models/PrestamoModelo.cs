@@ -1,5 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
+using DataAccess.Contracts;
+using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 
@@ -9,24 +11,30 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        private readonly IRepositorioPrestamo repositorioPrestamo = new RepositorioPrestamo();
+
+        /// <summary>A new loan (id 0) is added, else updated; its schedule is replaced by the one it carries. Returns its id.</summary>
         public long guardar(Prestamo prestamo)
         {
-            throw new NotImplementedException();
+            long id = prestamo.idPrestamo == 0 ? repositorioPrestamo.entityAdd(prestamo, tipoConexion) : repositorioPrestamo.entityUpdate(prestamo, tipoConexion);
+            repositorioPrestamo.guardarMovimientos(id, prestamo.movimientos, true, tipoConexion);
+            return id;
         }
 
+        /// <summary>Saves the movements an omitted week changed (id 0 a new one).</summary>
         public bool guardarMovimientos(Prestamo prestamo)
         {
-            throw new NotImplementedException();
+            return repositorioPrestamo.guardarMovimientos(prestamo.idPrestamo, prestamo.movimientos, !prestamo.omitirMovimientos, tipoConexion);
         }
 
         public List<Prestamo> listadoPrestamos(long idEmpleado, long idSucursal, DateTime? fecha, bool soloActivos)
         {
-            throw new NotImplementedException();
+            return repositorioPrestamo.listado(idEmpleado, idSucursal, fecha, soloActivos, tipoConexion);
         }
 
         public Prestamo prestamoPorId(long idPrestamo)
         {
-            throw new NotImplementedException();
+            return repositorioPrestamo.prestamoPorId(idPrestamo, tipoConexion);
         }
     }
 }

@@ -28,8 +28,10 @@ namespace Common.Entities
         public long idEntidad { get; set; }
         public double monto { get; set; }
         public double montoDescuento { get; set; }
+        public double montoRestante { get; set; }
         public List<MovimientoConsumo> movimientos { get; set; }
         public bool omitirMovimientos { get; set; }
+        public int periodoActual { get; set; }
         public PeriodoSemanas periodoSemanas { get; set; }
         public List<ProductoConsumo> productos { get; set; }
         public Sucursal sucursal { get; set; }

@@ -18,6 +18,7 @@ namespace Common.Entities
         public DateTime fechaInicial { get; set; }
         public DateTime fechaModificacion { get; set; }
         public long idConsumo { get; set; }
+        public long idMovimiento { get { return idMovimientoConsumo; } }
         public long idMovimientoConsumo { get; set; }
         public int modificar { get; set; }
         public double montoCobrar { get; set; }

@@ -17,6 +17,7 @@ namespace Common.Entities
         public DateTime fechaFinal { get; set; }
         public DateTime fechaInicial { get; set; }
         public DateTime fechaModificacion { get; set; }
+        public long idMovimiento { get { return idMovimientoPrestamo; } }
         public long idMovimientoPrestamo { get; set; }
         public long idPrestamo { get; set; }
         public int modificar { get; set; }

@@ -14,6 +14,7 @@ namespace Common.Entities
         public string autoriza { get; set; }
         public string comentarios { get; set; }
         public Empleado empleado { get; set; }
+        public string empleadoStr { get; set; }
         public EstatusPrestamo estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaFin { get; set; }
@@ -23,8 +24,10 @@ namespace Common.Entities
         public long idPrestamo { get; set; }
         public double monto { get; set; }
         public double montoDescuento { get; set; }
+        public double montoRestante { get; set; }
         public List<MovimientoPrestamo> movimientos { get; set; }
         public bool omitirMovimientos { get; set; }
+        public int periodoActual { get; set; }
         public PeriodoSemanas periodoSemanas { get; set; }
         public Sucursal sucursal { get; set; }
         public TipoDescuentoPrestamo tipoDescuento { get; set; }
