@@ -873,7 +873,7 @@ CREATE TABLE municipio (
 );
 
 CREATE TABLE nomina (
-  idNomina bigint NOT NULL,
+  idNomina bigint NOT NULL AUTO_INCREMENT,
   estatus int DEFAULT 0,
   fechaBase datetime DEFAULT '0001-01-01 00:00:00',
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
@@ -882,7 +882,7 @@ CREATE TABLE nomina (
   fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
   identificador int DEFAULT 0,
   idSucursal bigint DEFAULT 0,
-  semana int DEFAULT 0,
+  semana varchar(255) DEFAULT '',
   usuarioCreacion varchar(255) DEFAULT '',
   usuarioModificacion varchar(255) DEFAULT '',
   PRIMARY KEY (idNomina)
@@ -1438,7 +1438,7 @@ CREATE TABLE renta (
 );
 
 CREATE TABLE requisicion (
-  idRequisicion bigint NOT NULL,
+  idRequisicion bigint NOT NULL AUTO_INCREMENT,
   comentarios text DEFAULT '',
   consecutivo int DEFAULT 0,
   estatus int DEFAULT 0,
@@ -1446,7 +1446,32 @@ CREATE TABLE requisicion (
   idAreaDestino bigint DEFAULT 0,
   idAreaOrigen bigint DEFAULT 0,
   idSucursal bigint DEFAULT 0,
+  comentariosEstatus text DEFAULT '',
+  idOrigen bigint DEFAULT 0,
+  origen int DEFAULT 0,
+  consecutivoOrigen int DEFAULT 0,
+  fechaOrigen datetime DEFAULT '0001-01-01 00:00:00',
+  idSucursalOrigen bigint DEFAULT 0,
+  idSucursalDestino bigint DEFAULT 0,
+  solicita varchar(255) DEFAULT '',
+  chofer bigint DEFAULT 0,
+  numeroImpresion int DEFAULT 0,
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
   PRIMARY KEY (idRequisicion)
+);
+
+CREATE TABLE productorequisicion (
+  idProductoRequisicion bigint NOT NULL AUTO_INCREMENT,
+  idRequisicion bigint DEFAULT 0,
+  idProducto bigint DEFAULT 0,
+  renglon int DEFAULT 0,
+  cantidadOrigen double DEFAULT 0,
+  cantidadRequisicion double DEFAULT 0,
+  precio decimal(18,4) DEFAULT 0,
+  PRIMARY KEY (idProductoRequisicion)
 );
 
 CREATE TABLE retiro (

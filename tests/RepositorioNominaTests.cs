@@ -114,5 +114,52 @@ namespace Pruebas
                 tabla.Rows.Cast<DataRow>().Select(r => string.Format("{0}|{1}|{2:0}", r["empleado"], r["Codigo Concepto"], Convert.ToDouble(r["Monto Concepto"]))));
             Assert.Single(modelo.tablaMovimientosNomina(10, 2).Rows);
         }
+
+        [Fact]
+        public void unPeriodoNuevoGuardaLaSemanaComoTextoYDespuesSoloCambiaSuEstatus()
+        {
+            NominaModelo servidor = new NominaModelo { tipoConexion = TipoConexion.SERVIDOR };
+            Nomina nomina = new Nomina
+            {
+                semana = "Semana 13", identificador = 202413, sucursal = new Sucursal { idSucursal = 1 }, fechaInicio = new DateTime(2024, 3, 21),
+                fechaFin = new DateTime(2024, 3, 27), fechaBase = new DateTime(2024, 3, 23), fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now, usuarioCreacion = "LUIS", usuarioModificacion = "LUIS"
+            };
+            long idNomina = servidor.guardar(nomina);
+            Assert.True(idNomina > 0);
+            nomina.estatus = EstatusNomina.PROCESADO;
+            Assert.Equal(idNomina, servidor.guardar(nomina));
+            Nomina guardada = servidor.nominaPorId(idNomina);
+            Assert.Equal("Semana 13", guardada.semana);
+            Assert.Equal(EstatusNomina.PROCESADO, guardada.estatus);
+            Assert.Null(modelo.nominaPorId(idNomina));
+        }
+
+        [Fact]
+        public void unMovimientoSoloSeEliminaConSuEmpleado()
+        {
+            long id = modelo.altaMovimientoNomina(movimiento(0, 1, "023", 50));
+            Assert.False(modelo.eliminarMovimiento(id, 2));
+            Assert.True(modelo.eliminarMovimiento(id, 1));
+            Assert.Null(modelo.movimientosNominaPorId(id));
+        }
+
+        [Fact]
+        public void migrarSubeLosMovimientosDelPeriodoYDescargarBajaLosPeriodosDeLaSemanaDeOtrasSucursales()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'CENTRO'),(2,'NORTE')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into nomina (idNomina, semana, idSucursal, estatus, identificador) values (10,'12',1,3,202412),(20,'12',2,3,202412),(21,'11',2,3,202411)");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into movimientonomina (idMovimientoNomina, idNomina, idEmpleado, monto) values (1,10,1,5),(2,20,2,70)");
+            long id = modelo.altaMovimientoNomina(movimiento(0, 1, "023", 50));
+            Assert.True(modelo.migrarDescargarMovimientosNomina(new Nomina { idNomina = 10 }, 1, ModoMovimiento.MIGRAR, -1));
+            NominaModelo servidor = new NominaModelo { tipoConexion = TipoConexion.SERVIDOR };
+            Assert.Equal(50, servidor.movimientosNominaPorId(id).monto);
+            Assert.Null(servidor.movimientosNominaPorId(1));
+
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "delete from nomina where idNomina=20");
+            Assert.True(modelo.migrarDescargarMovimientosNomina(null, 1, ModoMovimiento.DESCARGA_CENTRAL, 202412));
+            Assert.Equal(EstatusNomina.CERRADO, modelo.nominaPorId(20).estatus);
+            Assert.Null(modelo.nominaPorId(21));
+            Assert.Equal(70, modelo.movimientosNominaPorId(2).monto);
+        }
     }
 }

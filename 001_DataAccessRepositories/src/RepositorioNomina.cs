@@ -1,5 +1,6 @@
 using Common.Catalogs;
 using Common.Entities;
+using Common.Objetos;
 using Common.Querys;
 using Common.ValueObjects;
 using DataAccess.Contracts;
@@ -174,6 +175,74 @@ namespace DataAccess.Repositories
             parameters.Add(new MySqlParameter("@idNomina", movimientoNomina.nomina.idNomina));
             parameters.Add(new MySqlParameter("@idEmpleado", movimientoNomina.empleado.idEmpleado));
             return ExecuteNonQuery(consultaNomina.modificarMovimientoNomina().ToString(), tipoConexion) > 0 ? movimientoNomina.idMovimientoNomina : 0;
+        }
+
+        /// <summary>
+        /// A new period (idNomina 0) is inserted and gets its id; a saved one only changes status.
+        /// Returns the id, or 0 when nothing was stored.
+        /// </summary>
+        public long guardar(Nomina nomina, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idNomina", nomina.idNomina));
+            parameters.Add(new MySqlParameter("@estatus", (int)nomina.estatus));
+            parameters.Add(new MySqlParameter("@fechaModificacion", nomina.fechaModificacion));
+            parameters.Add(new MySqlParameter("@usuarioModificacion", nomina.usuarioModificacion));
+            if (nomina.idNomina > 0)
+            {
+                return ExecuteNonQuery(consultaNomina.actualizarEstatusNomina().ToString(), tipoConexion) > 0 ? nomina.idNomina : 0;
+            }
+            parameters.Add(new MySqlParameter("@semana", nomina.semana));
+            parameters.Add(new MySqlParameter("@fechaInicio", nomina.fechaInicio));
+            parameters.Add(new MySqlParameter("@fechaFin", nomina.fechaFin));
+            parameters.Add(new MySqlParameter("@idSucursal", nomina.sucursal.idSucursal));
+            parameters.Add(new MySqlParameter("@usuarioCreacion", nomina.usuarioCreacion));
+            parameters.Add(new MySqlParameter("@fechaCreacion", nomina.fechaCreacion));
+            parameters.Add(new MySqlParameter("@fechaBase", nomina.fechaBase));
+            parameters.Add(new MySqlParameter("@identificador", nomina.identificador));
+            DataTable dt = ExecuteReaderParameters(consultaNomina.guardarNomina().ToString(), tipoConexion);
+            nomina.idNomina = dt.Rows.Count > 0 ? long.Parse(dt.Rows[0]["idNomina"].ToString()) : 0;
+            return nomina.idNomina;
+        }
+
+        public bool eliminarMovimiento(long idMovimientoNomina, long idEmpleado, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idMovimientoNomina", idMovimientoNomina));
+            parameters.Add(new MySqlParameter("@idEmpleado", idEmpleado));
+            return ExecuteNonQuery(consultaNomina.eliminarMovimiento().ToString(), tipoConexion) > 0;
+        }
+
+        /// <summary>
+        /// Copies a period's movements (and with conNomina the period row) from one database to the
+        /// other: the target's rows of that period are replaced by the source's.
+        /// </summary>
+        public bool copiarNomina(long idNomina, bool conNomina, TipoConexion origen, TipoConexion destino)
+        {
+            foreach (string tabla in conNomina ? new[] { Tablas.NOMINA, Tablas.NOMINA_MOVIMIENTO } : new[] { Tablas.NOMINA_MOVIMIENTO })
+            {
+                parameters = new List<MySqlParameter>();
+                parameters.Add(new MySqlParameter("@idNomina", idNomina));
+                DataTable dt = ExecuteReaderParameters(consultaNomina.filasNomina(tabla).ToString(), origen);
+                parameters = new List<MySqlParameter>();
+                parameters.Add(new MySqlParameter("@idNomina", idNomina));
+                ExecuteNonQuery(consultaNomina.eliminarFilasNomina(tabla).ToString(), destino);
+                foreach (DataRow dr in dt.Rows)
+                {
+                    parameters = new List<MySqlParameter>();
+                    List<string> columnas = new List<string>();
+                    foreach (DataColumn columna in dt.Columns)
+                    {
+                        columnas.Add(columna.ColumnName);
+                        parameters.Add(new MySqlParameter("@" + columna.ColumnName, dr[columna]));
+                    }
+                    if (ExecuteNonQuery(consultaNomina.insertarFila(tabla, columnas).ToString(), destino) == 0)
+                    {
+                        return false;
+                    }
+                }
+            }
+            return true;
         }
 
         private List<ConceptoNomina> conceptos(DataTable dt)

@@ -1,7 +1,8 @@
 namespace Common.Querys
 {
     using Common.Objetos;
-    using System.Text;
+    using System.Collections.Generic;
+using System.Text;
 
     /// <summary>
     /// Builds the SQL for weekly payroll periods, concepts and movements.
@@ -238,6 +239,60 @@ namespace Common.Querys
             return filtro;
 
         }//fin modificarMovimientoNomina
+
+        /// <summary>
+        /// Alta del periodo (idNomina AUTO_INCREMENT); regresa el id generado.
+        /// </summary>
+        public StringBuilder guardarNomina()
+        {
+            StringBuilder filtro = new StringBuilder();
+
+            filtro.Append(string.Format("insert into {0} (semana,fechaInicio,fechaFin,idSucursal,estatus,usuarioCreacion,fechaCreacion,fechaModificacion,usuarioModificacion,fechaBase,identificador) ", Tablas.NOMINA));
+            filtro.Append("values (@semana,@fechaInicio,@fechaFin,@idSucursal,@estatus,@usuarioCreacion,@fechaCreacion,@fechaModificacion,@usuarioModificacion,@fechaBase,@identificador); ");
+            filtro.Append("select last_insert_id() as idNomina");
+
+            return filtro;
+
+        }//fin guardarNomina
+
+        public StringBuilder actualizarEstatusNomina()
+        {
+            StringBuilder filtro = new StringBuilder();
+
+            filtro.Append(string.Format("update {0} set estatus=@estatus,fechaModificacion=@fechaModificacion,usuarioModificacion=@usuarioModificacion ", Tablas.NOMINA));
+            filtro.Append("where idNomina=@idNomina ");
+
+            return filtro;
+
+        }//fin actualizarEstatusNomina
+
+        public StringBuilder eliminarMovimiento()
+        {
+            StringBuilder filtro = new StringBuilder();
+
+            filtro.Append(string.Format("delete from {0} where idMovimientoNomina=@idMovimientoNomina and idEmpleado=@idEmpleado ", Tablas.NOMINA_MOVIMIENTO));
+
+            return filtro;
+
+        }//fin eliminarMovimiento
+
+        /// <summary>
+        /// Filas completas de un periodo o de sus movimientos, para copiarlas a la otra base.
+        /// </summary>
+        public StringBuilder filasNomina(string tabla)
+        {
+            return new StringBuilder(string.Format("select * from {0} where idNomina=@idNomina ", tabla));
+        }//fin filasNomina
+
+        public StringBuilder eliminarFilasNomina(string tabla)
+        {
+            return new StringBuilder(string.Format("delete from {0} where idNomina=@idNomina ", tabla));
+        }//fin eliminarFilasNomina
+
+        public StringBuilder insertarFila(string tabla, List<string> columnas)
+        {
+            return new StringBuilder(string.Format("insert into {0} ({1}) values (@{2}) ", tabla, string.Join(",", columnas), string.Join(",@", columnas)));
+        }//fin insertarFila
         #endregion
     }//fin ConsultaNomina
 }

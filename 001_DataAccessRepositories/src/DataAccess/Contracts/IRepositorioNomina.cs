@@ -20,5 +20,8 @@ namespace DataAccess.Contracts
         Nomina nominaPorId(long idNomina, TipoConexion tipoConexion);
         List<CatalogoGenerico> semanasNomina(long idSucursal, TipoConexion tipoConexion);
         DataTable tablaMovimientosNomina(long idNomina, long idEmpleado, TipoConexion tipoConexion);
+        long guardar(Nomina nomina, TipoConexion tipoConexion);
+        bool eliminarMovimiento(long idMovimientoNomina, long idEmpleado, TipoConexion tipoConexion);
+        bool copiarNomina(long idNomina, bool conNomina, TipoConexion origen, TipoConexion destino);
     }
 }

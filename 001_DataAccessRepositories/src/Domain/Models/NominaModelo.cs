@@ -21,12 +21,12 @@ namespace Domain.Models
 
         public bool eliminarMovimiento(long idMovimientoNomina, long idEmpleado)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.eliminarMovimiento(idMovimientoNomina, idEmpleado, tipoConexion);
         }
 
         public long guardar(Nomina nomina)
         {
-            throw new NotImplementedException();
+            return repositorioNomina.guardar(nomina, tipoConexion);
         }
 
         public List<ConceptoNomina> listaConceptosNomina(bool verActivos, bool ocultarPercepciones)
@@ -44,9 +44,24 @@ namespace Domain.Models
             return repositorioNomina.listaNomina(idSucursal, esDescargar, identificador, tipoConexion);
         }
 
+        /// <summary>
+        /// MIGRAR sends the period's movements from the branch to the server; DESCARGA_CENTRAL brings
+        /// the periods of week identificador of every other branch, with their movements, from the server.
+        /// </summary>
         public bool migrarDescargarMovimientosNomina(Nomina nomina, long idSucursal, ModoMovimiento modoMovimiento, int identificador)
         {
-            throw new NotImplementedException();
+            if (modoMovimiento == ModoMovimiento.MIGRAR)
+            {
+                return repositorioNomina.copiarNomina(nomina.idNomina, false, TipoConexion.LOCAL, TipoConexion.SERVIDOR);
+            }
+            foreach (Nomina descargar in repositorioNomina.listaNomina(idSucursal, true, identificador, TipoConexion.SERVIDOR))
+            {
+                if (!repositorioNomina.copiarNomina(descargar.idNomina, true, TipoConexion.SERVIDOR, TipoConexion.LOCAL))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         public long modificarMovimientoNomina(MovimientoNomina movimientoNomina)

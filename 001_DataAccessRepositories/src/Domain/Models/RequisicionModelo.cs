@@ -15,32 +15,32 @@ namespace Domain.Models
 
         public void actualizarNumeroImpresion(Requisicion requisicion)
         {
-            throw new NotImplementedException();
+            repositorioRequisicion.actualizarNumeroImpresion(requisicion, tipoConexion);
         }
 
         public int asignarChofer(Requisicion requisicion)
         {
-            throw new NotImplementedException();
+            return repositorioRequisicion.asignarChofer(requisicion, tipoConexion);
         }
 
         public Requisicion buscarOrigen(Requisicion requisicion)
         {
-            throw new NotImplementedException();
+            return repositorioRequisicion.buscarOrigen(requisicion, tipoConexion);
         }
 
         public Requisicion buscarPorIdOrigen(long idOrigen)
         {
-            throw new NotImplementedException();
+            return repositorioRequisicion.buscarPorIdOrigen(idOrigen, tipoConexion);
         }
 
         public Requisicion buscarRequisicion(Requisicion requisicion)
         {
-            throw new NotImplementedException();
+            return repositorioRequisicion.buscarRequisicion(requisicion.consecutivo, requisicion.sucursal.idSucursal, tipoConexion);
         }
 
         public int guardar(Requisicion requisicion)
         {
-            throw new NotImplementedException();
+            return repositorioRequisicion.guardar(requisicion, tipoConexion);
         }
 
         public IEnumerable<CatalogoRequisicion> obtenerRequisiciones(DateTime fechaInicio, DateTime fechaFin)

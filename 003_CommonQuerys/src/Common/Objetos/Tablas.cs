@@ -98,6 +98,7 @@ namespace Common.Objetos
         public const string REMISION_SUCURSAL = "remisionsucursal";
         public const string RENTA = "renta";
         public const string REQUISICION = "requisicion";
+        public const string PRODUCTO_REQUISICION = "productorequisicion";
         public const string RETIRO = "retiro";
         public const string RETIRO_DIARIO = "retirodiario";
         public const string SALDO_FAVOR = "saldofavor";
