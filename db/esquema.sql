@@ -491,6 +491,8 @@ CREATE TABLE credito (
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   idCliente bigint DEFAULT 0,
   usuarioCreacion varchar(255) DEFAULT '',
+  fechaModificacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioModificacion varchar(255) DEFAULT '',
   PRIMARY KEY (idCredito)
 );
 
@@ -1711,4 +1713,42 @@ CREATE TABLE ventaatipica (
   fechaElemento datetime DEFAULT '0001-01-01 00:00:00',
   usuarioCreacion varchar(255) DEFAULT '',
   PRIMARY KEY (idVentaAtipica)
+);
+
+CREATE TABLE movimientocredito (
+  idMovimientoCredito bigint NOT NULL,
+  idCredito bigint DEFAULT 0,
+  tipo int DEFAULT 0,
+  origen int DEFAULT 0,
+  fechaOrigen datetime DEFAULT '0001-01-01 00:00:00',
+  folio int DEFAULT 0,
+  idRemision bigint DEFAULT 0,
+  comentarios text DEFAULT '',
+  montoInicial decimal(18,4) DEFAULT 0,
+  monto decimal(18,4) DEFAULT 0,
+  montoFinal decimal(18,4) DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  idSucursalProceso bigint DEFAULT 0,
+  idFormaPago int DEFAULT 0,
+  referencia varchar(255) DEFAULT '',
+  procesado tinyint(1) DEFAULT 0,
+  fechaProceso datetime DEFAULT '0001-01-01 00:00:00',
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idMovimientoCredito)
+);
+
+CREATE TABLE movimientosaldofavor (
+  idMovimientoSaldoFavor bigint NOT NULL,
+  idSaldoFavor bigint DEFAULT 0,
+  tipo int DEFAULT 0,
+  origen int DEFAULT 0,
+  folio int DEFAULT 0,
+  comentarios text DEFAULT '',
+  montoInicial decimal(18,4) DEFAULT 0,
+  monto decimal(18,4) DEFAULT 0,
+  montoFinal decimal(18,4) DEFAULT 0,
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  usuarioCreacion varchar(255) DEFAULT '',
+  PRIMARY KEY (idMovimientoSaldoFavor)
 );

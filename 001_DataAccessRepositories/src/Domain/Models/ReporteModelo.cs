@@ -11,9 +11,11 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>The credit's movements since fechaInicio, for the export.</summary>
         public ReporteDTO buscarSaldoClienteCredito(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioCredito().reporteMovimientos(reporteDTO.idCredito, reporteDTO.fechaInicio, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteAdquisiciones(ReporteDTO reporteDTO)

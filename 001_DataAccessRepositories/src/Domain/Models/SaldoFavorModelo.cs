@@ -1,6 +1,7 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Contracts;
+using DataAccess.Repositories;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -9,29 +10,37 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        private readonly IRepositorioSaldoFavor repositorioSaldoFavor = new RepositorioSaldoFavor();
+
         public void guardaMigradoDescargadoMovimientoSaldo(MovimientosSaldoFavor movimientosSaldoFavor, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                repositorioSaldoFavor.guardarMovimiento(movimientosSaldoFavor, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioSaldoFavor.actualizarMovimiento(movimientosSaldoFavor, tipoConexion);
         }
 
         public void guardaMigradoDescargadoSaldoFavor(SaldoFavor saldoFavor, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                repositorioSaldoFavor.entityAdd(saldoFavor, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                repositorioSaldoFavor.entityUpdate(saldoFavor, tipoConexion);
         }
 
         public MovimientosSaldoFavor movimientoSaldoFavorPorId(long idMovimientoSaldoFavor)
         {
-            throw new NotImplementedException();
+            return repositorioSaldoFavor.movimientoSaldoFavorPorId(idMovimientoSaldoFavor, tipoConexion);
         }
 
         public List<MovimientosSaldoFavor> movimientosSaldoFavor(long idCliente)
         {
-            throw new NotImplementedException();
+            return repositorioSaldoFavor.movimientosSaldoFavor(idCliente, tipoConexion);
         }
 
         public SaldoFavor saldoFavorPorId(long idSaldoFavor)
         {
-            throw new NotImplementedException();
+            return repositorioSaldoFavor.saldoFavorPorId(idSaldoFavor, tipoConexion);
         }
     }
 }

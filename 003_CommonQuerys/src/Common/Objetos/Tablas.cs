@@ -58,6 +58,8 @@ namespace Common.Objetos
         public const string INCIDENCIA_CLIENTE = "incidenciacliente";
         public const string LINEA = "linea";
         public const string MATERIAL_DANIADO = "materialdaniado";
+        public const string MOVIMIENTO_CREDITO = "movimientocredito";
+        public const string MOVIMIENTO_SALDO_FAVOR = "movimientosaldofavor";
         public const string MOVIMIENTO_SUCURSAL = "movimientosucursal";
         public const string MUNICIPIO = "municipio";
         public const string NOMINA = "nomina";
