@@ -75,5 +75,20 @@ namespace Pruebas
             modelo.guardaMigradoDescargado(local, TipoMovimiento.ACTUALIZACION);
             Assert.Equal("MORELOS", modelo.domicilioPorId(12).calle);
         }
+
+        [Fact]
+        public void unDomicilioNuevoSeInsertaConIdDelModeloYMigradoConservaSuId()
+        {
+            DomicilioModelo modelo = new DomicilioModelo();
+            Domicilio nuevo = cambiado(modelo.domicilioPorId(12));
+            nuevo.idDomicilio = 0;
+            long idDomicilio = modelo.guardar(nuevo);
+            Assert.Matches("^12[0-9]{16}$", idDomicilio.ToString());
+            Assert.Equal("MORELOS ALAMO PEDRO 11", string.Join(" ", modelo.domicilioPorId(idDomicilio).calle, modelo.domicilioPorId(idDomicilio).colonia.descripcion, modelo.domicilioPorId(idDomicilio).recibe, modelo.domicilioPorId(idDomicilio).persona.idPersona));
+
+            modelo.tipoConexion = TipoConexion.INTERNET;
+            modelo.guardaMigradoDescargado(nuevo, TipoMovimiento.INSERTAR);
+            Assert.Equal("MORELOS", modelo.domicilioPorId(idDomicilio).calle);
+        }
     }
 }

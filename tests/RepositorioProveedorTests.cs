@@ -14,7 +14,7 @@ namespace Pruebas
     {
         public RepositorioProveedorTests()
         {
-            BaseDatos.Preparar("proveedor", "persona", "proveedorproducto", "domicilio");
+            BaseDatos.Preparar("proveedor", "persona", "proveedorproducto", "domicilio", "pais", "estado", "municipio", "colonia");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, tipoPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'F','JUAN','PEREZ','LOPEZ'),(2,'M','CEMENTOS SA','X','Y'),(3,'M','BAJA SA','','')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into proveedor (idProveedor, idPersona, estatus, telefono) values (10,1,1,'555'),(20,2,1,'777'),(30,3,0,'999')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into proveedorproducto (idProveedorProducto, idProveedor, idProducto) values (1,10,7),(2,30,7),(3,20,8)");
@@ -59,13 +59,13 @@ namespace Pruebas
         }
 
         [Fact]
-        public void guardarActualizaElProveedorSuPersonaYSuDomicilio()
+        public void guardarActualizaElProveedorSuPersonaYSusDomiciliosEInsertaLosNuevos()
         {
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into domicilio (idDomicilio, idPersona, calle, esPrincipal, activa) values (50,1,'JUAREZ',1,1)");
             ProveedorModelo modelo = new ProveedorModelo();
             Assert.Equal(10, modelo.guardar(proveedor(10, EstatusEntidad.ACTIVO)));
             Assert.Contains("10 JUANA PEREZ LOPEZ 111", filas(modelo.catalogo(false)));
-            Assert.Equal("MORELOS", BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(calle) from domicilio"));
+            Assert.Equal("MORELOS 1,NUEVO 1", BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(concat(calle,' ',idPersona) order by idDomicilio) from domicilio"));
         }
 
         [Fact]
@@ -74,6 +74,44 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into proveedor (idProveedor, idPersona, estatus, telefono) values (10,1,1,'555')");
             new ProveedorModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(proveedor(10, EstatusEntidad.INACTIVO), TipoMovimiento.ACTUALIZACION);
             Assert.Equal("0 111", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat(estatus,' ',telefono) from proveedor where idProveedor=10"));
+        }
+
+        [Fact]
+        public void unProveedorNuevoSeGuardaConSuPersonaYDomicilioYSeLeePorId()
+        {
+            Proveedor nuevo = proveedor(0, EstatusEntidad.ACTIVO);
+            nuevo.persona.idPersona = 0;
+            nuevo.persona.domicilios.RemoveAt(0);
+            ProveedorModelo modelo = new ProveedorModelo();
+            long idProveedor = modelo.guardar(nuevo);
+            Assert.Matches("^18[0-9]{16}$", idProveedor.ToString());
+            Assert.Matches("^11[0-9]{16}$", nuevo.persona.idPersona.ToString());
+
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (0,'MEXICO'); insert into estado values (0,'',0); insert into municipio values (0,'',0); insert into colonia (idColonia, descripcion, idMunicipio) values (0,'',0)");
+            Proveedor leido = modelo.proveedorPorId(idProveedor);
+            Assert.Equal("111 JUANA F NUEVO", string.Join(" ", leido.telefono, leido.persona.nombre, leido.persona.tipoPersona.tipoPersona, leido.persona.domicilios.Single(d => d.esPrincipal == 1).calle));
+            Assert.Null(modelo.proveedorPorId(99));
+
+            modelo.tipoConexion = TipoConexion.INTERNET;
+            modelo.guardaMigradoDescargado(leido, TipoMovimiento.INSERTAR);
+            Assert.Equal("111", modelo.proveedorPorId(idProveedor).telefono);
+        }
+
+        [Fact]
+        public void unaLigaProveedorProductoMigradaSeInsertaActualizaYDaDeBaja()
+        {
+            ProveedorProductoModelo modelo = new ProveedorProductoModelo();
+            ProveedorProducto liga = modelo.proveedorProductoPorId(3);
+            Assert.Equal("20 8", liga.idProveedor + " " + liga.idProducto);
+            Assert.Null(modelo.proveedorProductoPorId(99));
+
+            modelo.tipoConexion = TipoConexion.INTERNET;
+            modelo.guardaMigradoDescargado(liga, TipoMovimiento.INSERTAR);
+            liga.idProducto = 9;
+            modelo.guardaMigradoDescargado(liga, TipoMovimiento.ACTUALIZACION);
+            Assert.Equal(9, modelo.proveedorProductoPorId(3).idProducto);
+            modelo.guardaMigradoDescargado(new ProveedorProducto { idProveedorProducto = 3 }, TipoMovimiento.BAJA);
+            Assert.Null(modelo.proveedorProductoPorId(3));
         }
     }
 }

@@ -1,4 +1,5 @@
 using Common.Entities;
+using Common.Objetos;
 using Common.Querys;
 using Common.ValueObjects;
 using DataAccess.Contracts;
@@ -102,6 +103,61 @@ namespace DataAccess.Repositories
         public DataTable clienteDomicilio(TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             return ExecuteReader(consultaDomicilio.clienteDomicilio().ToString(), tipoConexion);
+        }
+
+        /// <summary>All the addresses of one person, read as domicilioPorId reads them.</summary>
+        public List<Domicilio> domiciliosPorPersona(long idPersona, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idPersona", idPersona) };
+            DataTable dt = ExecuteReaderParameters(string.Format("select idDomicilio from {0} where idPersona=@idPersona order by idDomicilio", Tablas.DOMICILIO), tipoConexion);
+            List<Domicilio> domicilios = new List<Domicilio>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                Domicilio domicilio = domicilioPorId(Convert.ToInt64(dr["idDomicilio"]), tipoConexion);
+                if (domicilio != null) domicilios.Add(domicilio);
+            }
+            return domicilios;
+        }
+
+        /// <summary>Inserts an address under its id, or under a new one (model code and time) when it
+        /// has none; returns the id, or 0.</summary>
+        public long guardarDomicilio(Domicilio domicilio, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            if (domicilio.idDomicilio == 0)
+            {
+                parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", domicilio.CODIGO_MODELO) };
+                domicilio.idDomicilio = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idDomicilio", tipoConexion).Rows[0]["idDomicilio"]);
+            }
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idDomicilio", domicilio.idDomicilio),
+                new MySqlParameter("@calle", domicilio.calle),
+                new MySqlParameter("@numero", domicilio.numero),
+                new MySqlParameter("@idPais", domicilio.pais?.idPais ?? 0),
+                new MySqlParameter("@idEstado", domicilio.estado?.idEstado ?? 0),
+                new MySqlParameter("@idMunicipio", domicilio.municipio?.idMunicipio ?? 0),
+                new MySqlParameter("@idColonia", domicilio.colonia?.idColonia ?? 0),
+                new MySqlParameter("@entrecalles", domicilio.entrecalles),
+                new MySqlParameter("@referencias", domicilio.referencias),
+                new MySqlParameter("@tipoDomicilio", domicilio.tipoDomicilio),
+                new MySqlParameter("@idPersona", domicilio.persona?.idPersona ?? 0),
+                new MySqlParameter("@origenDomicilio", domicilio.origenDomicilio),
+                new MySqlParameter("@usuarioCreacion", domicilio.usuarioCreacion),
+                new MySqlParameter("@fechaCreacion", domicilio.fechaCreacion),
+                new MySqlParameter("@usuarioModificacion", domicilio.usuarioModificacion),
+                new MySqlParameter("@fechaModificacion", domicilio.fechaModificacion),
+                new MySqlParameter("@esPrincipal", domicilio.esPrincipal),
+                new MySqlParameter("@activa", domicilio.activa),
+                new MySqlParameter("@esEmpresa", domicilio.esEmpresa),
+                new MySqlParameter("@cliente", domicilio.cliente),
+                new MySqlParameter("@telefono", domicilio.telefono),
+                new MySqlParameter("@celular", domicilio.celular),
+                new MySqlParameter("@recibe", domicilio.recibe)
+            };
+            return ExecuteNonQuery(string.Format("insert into {0} (idDomicilio, calle, numero, idPais, idEstado, idMunicipio, idColonia, entrecalles, referencias, tipoDomicilio, idPersona, origenDomicilio, " +
+                "usuarioCreacion, fechaCreacion, usuarioModificacion, fechaModificacion, esPrincipal, activa, esEmpresa, cliente, telefono, celular, recibe) " +
+                "values (@idDomicilio, @calle, @numero, @idPais, @idEstado, @idMunicipio, @idColonia, @entrecalles, @referencias, @tipoDomicilio, @idPersona, @origenDomicilio, " +
+                "@usuarioCreacion, @fechaCreacion, @usuarioModificacion, @fechaModificacion, @esPrincipal, @activa, @esEmpresa, @cliente, @telefono, @celular, @recibe)", Tablas.DOMICILIO), tipoConexion) > 0 ? domicilio.idDomicilio : 0;
         }
     }
 }

@@ -51,12 +51,13 @@ namespace DataAccess.Repositories
             return ExecuteReaderParameters(new ConsultaVarias().validarProveedorExistente(proveedorProducto.idProveedorProducto).ToString(), tipoConexion).Rows.Count > 0;
         }
 
-        /// <summary>Links a supplier to a product under a new id (model code and time); returns the id,
-        /// or 0.</summary>
+        /// <summary>Links a supplier to a product under its id, or a new one (model code and time) when it
+        /// has none; returns the id, or 0.</summary>
         public long guardarProveedorProducto(ProveedorProducto proveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", proveedorProducto.CODIGO_MODELO) };
-            proveedorProducto.idProveedorProducto = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProveedorProducto", tipoConexion).Rows[0]["idProveedorProducto"]);
+            if (proveedorProducto.idProveedorProducto == 0)
+                proveedorProducto.idProveedorProducto = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProveedorProducto", tipoConexion).Rows[0]["idProveedorProducto"]);
             parameters = new List<MySqlParameter>
             {
                 new MySqlParameter("@idProveedorProducto", proveedorProducto.idProveedorProducto),
@@ -88,6 +89,99 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@usuarioModificacion", proveedor.usuarioModificacion)
             };
             return ExecuteNonQuery(consultaProveedor.actualizarProveedor().ToString(), tipoConexion) > 0 ? proveedor.idProveedor : 0;
+        }
+
+        /// <summary>A supplier-product link; null when there is none.</summary>
+        public ProveedorProducto proveedorProductoPorId(long idProveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idProveedorProducto", idProveedorProducto) };
+            DataTable dt = ExecuteReaderParameters(string.Format("select idProveedorProducto, idProducto, idProveedor, fechaCreacion from {0} where idProveedorProducto=@idProveedorProducto", Tablas.PROVEEDOR_PRODUCTO), tipoConexion);
+            if (dt.Rows.Count == 0) return null;
+            DataRow dr = dt.Rows[0];
+            return new ProveedorProducto
+            {
+                idProveedorProducto = Convert.ToInt64(dr["idProveedorProducto"]),
+                idProducto = Convert.ToInt64(dr["idProducto"]),
+                idProveedor = Convert.ToInt64(dr["idProveedor"]),
+                fechaCreacion = Convert.ToDateTime(dr["fechaCreacion"])
+            };
+        }
+
+        /// <summary>Updates a link's supplier and product; returns its id, or 0 when no row has it.</summary>
+        public long actualizarProveedorProducto(ProveedorProducto proveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProveedorProducto", proveedorProducto.idProveedorProducto),
+                new MySqlParameter("@idProducto", proveedorProducto.idProducto),
+                new MySqlParameter("@idProveedor", proveedorProducto.idProveedor)
+            };
+            return ExecuteNonQuery(string.Format("update {0} set idProducto=@idProducto, idProveedor=@idProveedor where idProveedorProducto=@idProveedorProducto", Tablas.PROVEEDOR_PRODUCTO), tipoConexion) > 0 ? proveedorProducto.idProveedorProducto : 0;
+        }
+
+        /// <summary>Deletes a link; returns the rows deleted.</summary>
+        public int eliminarProveedorProducto(long idProveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idProveedorProducto", idProveedorProducto) };
+            return ExecuteNonQuery(string.Format("delete from {0} where idProveedorProducto=@idProveedorProducto", Tablas.PROVEEDOR_PRODUCTO), tipoConexion);
+        }
+
+        /// <summary>A supplier's own columns (persona holds only its id); null when there is none.</summary>
+        public Proveedor proveedorPorId(long idProveedor, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idProveedor", idProveedor) };
+            DataTable dt = ExecuteReaderParameters(string.Format("select idProveedor, idPersona, telefono, telefono2, observaciones, contacto, fax, condicion, correo, contactoCompra, contactoPago, metodoEnvio, estatus, fechaModificacion, usuarioModificacion from {0} where idProveedor=@idProveedor", Tablas.PROVEEDOR), tipoConexion);
+            if (dt.Rows.Count == 0) return null;
+            DataRow dr = dt.Rows[0];
+            return new Proveedor
+            {
+                idProveedor = Convert.ToInt64(dr["idProveedor"]),
+                persona = new Persona { idPersona = Convert.ToInt64(dr["idPersona"]) },
+                telefono = dr["telefono"].ToString(),
+                telefono2 = dr["telefono2"].ToString(),
+                observaciones = dr["observaciones"].ToString(),
+                contacto = dr["contacto"].ToString(),
+                fax = dr["fax"].ToString(),
+                condicion = dr["condicion"].ToString(),
+                correo = dr["correo"].ToString(),
+                contactoCompra = dr["contactoCompra"].ToString(),
+                contactoPago = dr["contactoPago"].ToString(),
+                metodoEnvio = dr["metodoEnvio"].ToString(),
+                estatus = (EstatusEntidad)Convert.ToInt32(dr["estatus"]),
+                fechaModificacion = Convert.ToDateTime(dr["fechaModificacion"]),
+                usuarioModificacion = dr["usuarioModificacion"].ToString()
+            };
+        }
+
+        /// <summary>Inserts a supplier (its person already saved) under its id, or a new one (model code
+        /// and time) when it has none; returns the id, or 0.</summary>
+        public long guardarProveedor(Proveedor proveedor, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            if (proveedor.idProveedor == 0)
+            {
+                parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", proveedor.CODIGO_MODELO) };
+                proveedor.idProveedor = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProveedor", tipoConexion).Rows[0]["idProveedor"]);
+            }
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idProveedor", proveedor.idProveedor),
+                new MySqlParameter("@idPersona", proveedor.persona?.idPersona ?? 0),
+                new MySqlParameter("@telefono", proveedor.telefono),
+                new MySqlParameter("@telefono2", proveedor.telefono2),
+                new MySqlParameter("@observaciones", proveedor.observaciones),
+                new MySqlParameter("@contacto", proveedor.contacto),
+                new MySqlParameter("@fax", proveedor.fax),
+                new MySqlParameter("@condicion", proveedor.condicion),
+                new MySqlParameter("@correo", proveedor.correo),
+                new MySqlParameter("@contactoCompra", proveedor.contactoCompra),
+                new MySqlParameter("@contactoPago", proveedor.contactoPago),
+                new MySqlParameter("@metodoEnvio", proveedor.metodoEnvio),
+                new MySqlParameter("@estatus", (int)proveedor.estatus),
+                new MySqlParameter("@fechaModificacion", proveedor.fechaModificacion),
+                new MySqlParameter("@usuarioModificacion", proveedor.usuarioModificacion)
+            };
+            return ExecuteNonQuery(string.Format("insert into {0} (idProveedor, idPersona, telefono, telefono2, observaciones, contacto, fax, condicion, correo, contactoCompra, contactoPago, metodoEnvio, estatus, fechaModificacion, usuarioModificacion) " +
+                "values (@idProveedor, @idPersona, @telefono, @telefono2, @observaciones, @contacto, @fax, @condicion, @correo, @contactoCompra, @contactoPago, @metodoEnvio, @estatus, @fechaModificacion, @usuarioModificacion)", Tablas.PROVEEDOR), tipoConexion) > 0 ? proveedor.idProveedor : 0;
         }
     }
 }

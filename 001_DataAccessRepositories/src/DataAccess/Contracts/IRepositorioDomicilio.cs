@@ -1,5 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
+using System.Collections.Generic;
 using System.Data;
 
 namespace DataAccess.Contracts
@@ -10,5 +11,7 @@ namespace DataAccess.Contracts
         long actualizarDomicilio(Domicilio domicilio, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable domiciliosPersona(long idPersona, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable clienteDomicilio(TipoConexion tipoConexion = TipoConexion.LOCAL);
+        List<Domicilio> domiciliosPorPersona(long idPersona, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long guardarDomicilio(Domicilio domicilio, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

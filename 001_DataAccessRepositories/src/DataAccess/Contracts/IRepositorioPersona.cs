@@ -6,5 +6,7 @@ namespace DataAccess.Contracts
     public interface IRepositorioPersona
     {
         long actualizarPersona(Persona persona, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        Persona personaPorId(long idPersona, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        long guardarPersona(Persona persona, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

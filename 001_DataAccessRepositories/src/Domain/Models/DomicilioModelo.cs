@@ -1,4 +1,3 @@
-using System;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
@@ -27,25 +26,19 @@ namespace Domain.Models
             return repositorioDomicilio.clienteDomicilio(tipoConexion);
         }
 
-        /// <summary>
-        /// An update is written; the source has no address insert, so another movement writes nothing.
-        /// </summary>
         public void guardaMigradoDescargado(Domicilio domicilio, TipoMovimiento tipoMovimiento)
         {
             if (tipoMovimiento == TipoMovimiento.INSERTAR)
-                throw new NotImplementedException();
+                repositorioDomicilio.guardarDomicilio(domicilio, tipoConexion);
             if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
         }
 
-        /// <summary>
-        /// Updates an existing address and returns its id; a new one (idDomicilio 0) has no insert in
-        /// the source yet.
-        /// </summary>
+        /// <summary>Inserts a new address (idDomicilio 0) or updates an existing one; returns its id.</summary>
         public long guardar(Domicilio domicilio)
         {
             if (domicilio.idDomicilio == 0)
-                throw new NotImplementedException();
+                return repositorioDomicilio.guardarDomicilio(domicilio, tipoConexion);
             return repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
         }
     }

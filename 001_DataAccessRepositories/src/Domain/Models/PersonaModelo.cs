@@ -1,7 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
-using System;
 
 namespace Domain.Models
 {
@@ -9,20 +8,21 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
-        /// <summary>
-        /// An update is written; the source has no person insert, so another movement writes nothing.
-        /// </summary>
         public void guardaMigradoDescargado(Persona persona, TipoMovimiento tipoMovimiento)
         {
             if (tipoMovimiento == TipoMovimiento.INSERTAR)
-                throw new NotImplementedException();
+                new RepositorioPersona().guardarPersona(persona, tipoConexion);
             if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioPersona().actualizarPersona(persona, tipoConexion);
         }
 
+        /// <summary>A person with all its addresses; null when there is none.</summary>
         public Persona personaPorId(long idPersona)
         {
-            throw new NotImplementedException();
+            Persona persona = new RepositorioPersona().personaPorId(idPersona, tipoConexion);
+            if (persona != null)
+                persona.domicilios = new RepositorioDomicilio().domiciliosPorPersona(idPersona, tipoConexion);
+            return persona;
         }
     }
 }

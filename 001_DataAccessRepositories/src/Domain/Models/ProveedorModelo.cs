@@ -1,7 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
-using System;
 using System.Collections.Generic;
 using System.Data;
 
@@ -16,42 +15,57 @@ namespace Domain.Models
             return new RepositorioProveedor().catalogo(esCombo, tipoConexion);
         }
 
-        /// <summary>
-        /// An update is written; the source has no supplier insert, so another movement writes nothing.
-        /// </summary>
         public void guardaMigradoDescargado(Proveedor proveedor, TipoMovimiento tipoMovimiento)
         {
             if (tipoMovimiento == TipoMovimiento.INSERTAR)
-                throw new NotImplementedException();
+                new RepositorioProveedor().guardarProveedor(proveedor, tipoConexion);
             if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
         }
 
         /// <summary>
-        /// Updates an existing supplier with its person and its saved addresses and returns its id. The
-        /// source has no supplier or address insert yet: a new supplier (idProveedor 0) is not written,
-        /// nor is a new address.
+        /// Saves a supplier with its person and addresses and returns its id: a new supplier
+        /// (idProveedor 0) is inserted after its new person, an existing one updated; new addresses
+        /// are inserted for the person, saved ones updated.
         /// </summary>
         public long guardar(Proveedor proveedor)
         {
+            long idProveedor;
             if (proveedor.idProveedor == 0)
-                throw new NotImplementedException();
-            long idProveedor = new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
+            {
+                if (proveedor.persona != null && proveedor.persona.idPersona == 0)
+                    new RepositorioPersona().guardarPersona(proveedor.persona, tipoConexion);
+                idProveedor = new RepositorioProveedor().guardarProveedor(proveedor, tipoConexion);
+            }
+            else
+            {
+                idProveedor = new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
+                if (idProveedor > 0 && proveedor.persona != null)
+                    new RepositorioPersona().actualizarPersona(proveedor.persona, tipoConexion);
+            }
             if (idProveedor > 0 && proveedor.persona != null)
             {
-                new RepositorioPersona().actualizarPersona(proveedor.persona, tipoConexion);
                 foreach (Domicilio domicilio in proveedor.persona.domicilios ?? new List<Domicilio>())
                 {
                     if (domicilio.idDomicilio > 0)
                         new RepositorioDomicilio().actualizarDomicilio(domicilio, tipoConexion);
+                    else
+                    {
+                        domicilio.persona = proveedor.persona;
+                        new RepositorioDomicilio().guardarDomicilio(domicilio, tipoConexion);
+                    }
                 }
             }
             return idProveedor;
         }
 
+        /// <summary>A supplier with its person and the person's addresses; null when there is none.</summary>
         public Proveedor proveedorPorId(long idProveedor)
         {
-            throw new NotImplementedException();
+            Proveedor proveedor = new RepositorioProveedor().proveedorPorId(idProveedor, tipoConexion);
+            if (proveedor != null)
+                proveedor.persona = new PersonaModelo { tipoConexion = tipoConexion }.personaPorId(proveedor.persona.idPersona) ?? proveedor.persona;
+            return proveedor;
         }
     }
 }

@@ -1,7 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
-using System;
 using System.Data;
 
 namespace Domain.Models
@@ -10,9 +9,15 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>Writes a migrated link: inserted under its id, updated, or deleted (BAJA).</summary>
         public void guardaMigradoDescargado(ProveedorProducto proveedorProducto, TipoMovimiento tipoMovimiento)
         {
-            throw new NotImplementedException();
+            if (tipoMovimiento == TipoMovimiento.INSERTAR)
+                new RepositorioProveedor().guardarProveedorProducto(proveedorProducto, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
+                new RepositorioProveedor().actualizarProveedorProducto(proveedorProducto, tipoConexion);
+            else if (tipoMovimiento == TipoMovimiento.BAJA)
+                new RepositorioProveedor().eliminarProveedorProducto(proveedorProducto.idProveedorProducto, tipoConexion);
         }
 
         public long guardar(ProveedorProducto proveedorProducto)
@@ -27,7 +32,7 @@ namespace Domain.Models
 
         public ProveedorProducto proveedorProductoPorId(long idProveedorProducto)
         {
-            throw new NotImplementedException();
+            return new RepositorioProveedor().proveedorProductoPorId(idProveedorProducto, tipoConexion);
         }
 
         public bool validarProveedorExistente(ProveedorProducto proveedorProducto)
