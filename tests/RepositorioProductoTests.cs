@@ -114,5 +114,11 @@ namespace Pruebas
             Assert.Equal(7, modelo.guardar(producto));
             Assert.Equal(130, modelo.productoVenta("CEM").precioVenta);
         }
+
+        [Fact]
+        public void laValidacionDePreciosTraeElPrecioDeCatalogoDeCadaProducto()
+        {
+            Assert.Equal(new[] { "7 116", "8 50" }, new ProductoModelo().validacionPrecios(new System.Collections.Generic.List<string> { "7", "8" }).Select(p => p.idProducto + " " + p.precioVenta).OrderBy(x => x));
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace Pruebas
         public RepositorioReporteTests()
         {
             BaseDatos.Preparar("ticket", "productoticket", "producto", "linea", "remision", "productoremision", "flujoremision", "cliente", "persona", "devolucion",
-                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso");
+                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso", "diaextra");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ'),(2,'ANA','RUIZ','DIAZ')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona) values (1,1)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into linea (idLinea, descripcion) values (1,'OBRA')");
@@ -197,6 +197,34 @@ namespace Pruebas
                 }
             }
             Assert.Empty(fallas);
+        }
+
+        [Fact]
+        public void laGraficaCuentaEnviosOPedidosDeLaSucursalPorPeriodoHastaLaFechaFinal()
+        {
+            DateTime hoy = DateTime.Today;
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into envio (idEnvio, idSucursalOrigen, fechaCreacion) values (1,1,@p0),(2,1,@p0),(3,1,@p1),(4,2,@p0),(5,1,@p2)", hoy, hoy.AddDays(-1), hoy.AddDays(-7));
+            remision(1, 1, hoy, 0);
+            remision(2, 2, hoy, 0);
+            remision(3, 1, hoy.AddMonths(-2), 0);
+            ReporteDTO envios = filtros();
+            envios.operacion = 0;
+            Assert.Equal(new[] { hoy.AddDays(-1).ToString("dd/MM") + " 1", hoy.ToString("dd/MM") + " 2" }, modelo.reporteGraficas(envios).reporte.Rows.Cast<DataRow>().Select(r => r["periodo"] + " " + r["total"]));
+            ReporteDTO pedidos = filtros();
+            pedidos.operacion = 5;
+            Assert.Equal(new[] { hoy.AddMonths(-2).ToString("MM/yyyy") + " 1", hoy.ToString("MM/yyyy") + " 1" }, modelo.reporteGraficas(pedidos).reporte.Rows.Cast<DataRow>().Select(r => r["periodo"] + " " + r["total"]));
+        }
+
+        [Fact]
+        public void elReporteDeDiasExtraTraeLosDeLaPantallaConSuEstatus()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into empleado (idEmpleado, idPersona) values (5,2)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into diaextra (idDiaExtra, idEmpleado, fechaDiaExtra, monto, idSucursal, estatus) values (1,5,@p0,300,1,0),(2,5,'2020-01-01',200,1,0)", DateTime.Today);
+            ReporteDTO filtro = filtros();
+            filtro.filtroFechaCreacion = true;
+            Assert.Equal(new[] { "ANA RUIZ DIAZ 300 SOLICITUD" }, modelo.reporteDiasExtra(filtro).reporte.Rows.Cast<DataRow>().Select(r => r["empleadoStr"] + " " + r["monto"] + " " + r["estatusStr"]));
+            filtro.filtroFechaCreacion = false;
+            Assert.Equal(2, modelo.reporteDiasExtra(filtro).reporte.Rows.Count);
         }
     }
 }

@@ -10,6 +10,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataAccess.Repositories
 {
@@ -277,6 +278,16 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@fechaModificacion", productoSucursal.fechaModificacion),
                 new MySqlParameter("@promedioVentaDiario", productoSucursal.promedioVentaDiario)
             };
+        }
+
+        /// <summary>The catalogue sale price of each product id given (idProducto, precioVenta).</summary>
+        public List<ProductoVenta> validacionPrecios(List<string> idProductos, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>();
+            for (int i = 0; i < idProductos.Count; i++)
+                parameters.Add(new MySqlParameter("@idProducto" + i, idProductos[i]));
+            DataTable dt = ExecuteReaderParameters(string.Format("select idProducto, precioVenta from {0} where idProducto in ({1})", Tablas.PRODUCTO, string.Join(",", parameters.Select(p => p.ParameterName))), tipoConexion);
+            return dt.Rows.Cast<DataRow>().Select(dr => new ProductoVenta { idProducto = Convert.ToInt64(dr["idProducto"]), precioVenta = Convert.ToDouble(dr["precioVenta"]) }).ToList();
         }
     }
 }

@@ -308,5 +308,14 @@ namespace DataAccess.Repositories
         {
             return leer(consultaReporte.reporteProductosActualizarPrecios(), tipoConexion);
         }
+
+        /// <summary>The shipments or orders chart of the last seven days, four weeks or six months up to
+        /// fechaFin (ConsultaReporte.reporteGraficas).</summary>
+        public DataTable reporteGraficas(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            DateTime fin = reporteDTO.fechaFin.Date;
+            DateTime inicio = reporteDTO.operacion % 3 == 0 ? fin.AddDays(-6) : reporteDTO.operacion % 3 == 1 ? fin.AddDays(-27) : new DateTime(fin.Year, fin.Month, 1).AddMonths(-5);
+            return leer(consultaReporte.reporteGraficas(reporteDTO.operacion), tipoConexion, new MySqlParameter("@fechaInicio", inicio.ToString("yyyy-MM-dd")), fechaFin(reporteDTO), idSucursal(reporteDTO));
+        }
     }
 }

@@ -1712,5 +1712,24 @@ namespace Common.Querys
             resultado.Append("order by A.descripcion ");
             return resultado;
         }
+
+        /// <summary>
+        /// Counts the branch's shipments (operacion 0-2) or orders, remisiones of type 1 (3-5), by day,
+        /// ISO week or month (operacion % 3) between @fechaInicio and @fechaFin: periodo, total.
+        /// </summary>
+        public StringBuilder reporteGraficas(int operacion)
+        {
+            string[] grupos = { "date(A.fechaCreacion)", "yearweek(A.fechaCreacion,1)", "date_format(A.fechaCreacion,'%Y-%m')" };
+            string[] etiquetas = { "date_format(min(A.fechaCreacion),'%d/%m')", "concat('Sem. ',week(min(A.fechaCreacion),1))", "date_format(min(A.fechaCreacion),'%m/%Y')" };
+            StringBuilder resultado = new StringBuilder();
+            resultado.Append(string.Format("select {0} as periodo, count(*) as total ", etiquetas[operacion % 3]));
+            if (operacion < 3)
+                resultado.Append(string.Format("from {0} A where A.idSucursalOrigen=@idSucursal ", Objetos.Tablas.ENVIO));
+            else
+                resultado.Append(string.Format("from {0} A where A.idSucursal=@idSucursal and A.tipo=1 ", Objetos.Tablas.REMISION));
+            resultado.Append("and DATE_FORMAT(A.fechaCreacion,'%Y-%m-%d') between @fechaInicio and @fechaFin ");
+            resultado.Append(string.Format("group by {0} order by min(A.fechaCreacion)", grupos[operacion % 3]));
+            return resultado;
+        }
     }
 }

@@ -18,5 +18,6 @@ namespace DataAccess.Contracts
         long actualizarProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL);
         int guardarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
         int actualizarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        List<ProductoVenta> validacionPrecios(List<string> idProductos, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

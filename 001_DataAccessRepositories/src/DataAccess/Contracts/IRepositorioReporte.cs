@@ -57,5 +57,6 @@ namespace DataAccess.Contracts
         DataTable reporteCatalogoContpaq(TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteMovimientosNomina(ReporteDTO reporteDTO, string codigoConcepto, long idEmpleado, bool verPercepciones, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteProductosActualizarPrecios(TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable reporteGraficas(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

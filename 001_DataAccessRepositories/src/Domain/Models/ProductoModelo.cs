@@ -108,7 +108,7 @@ namespace Domain.Models
 
         public List<ProductoVenta> validacionPrecios(List<string> idProductos)
         {
-            throw new NotImplementedException();
+            return repositorioProducto.validacionPrecios(idProductos, tipoConexion);
         }
     }
 }

@@ -4,6 +4,7 @@ using Common.ValueObjects;
 using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
+using System.Data;
 
 namespace Domain.Models
 {
@@ -57,9 +58,19 @@ namespace Domain.Models
             return reporteDTO;
         }
 
+        /// <summary>The extra days the screen lists (by the day's date when filtroFechaCreacion), as a
+        /// table with their status text.</summary>
         public ReporteDTO reporteDiasExtra(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            DataTable tabla = new DataTable();
+            foreach (string columna in new[] { "idDiaExtra", "idEmpleado", "empleadoStr", "fechaDiaExtra", "monto", "idSucursal", "comentarios", "estatus", "estatusStr", "fechaNomina", "usuarioCreacion", "fechaCreacion", "usuarioCorte" })
+                tabla.Columns.Add(columna, columna == "monto" ? typeof(double) : columna == "fechaDiaExtra" || columna == "fechaCreacion" ? typeof(DateTime) : typeof(string));
+            List<DiaExtra> diasExtra = new RepositorioDiaExtra().listadoDiasExtra(reporteDTO.fechaInicio, reporteDTO.fechaFin, EstatusDiaExtra.RECHAZADO, false, reporteDTO.filtroFechaCreacion, false, tipoConexion);
+            foreach (DiaExtra diaExtra in diasExtra ?? new List<DiaExtra>())
+                tabla.Rows.Add(diaExtra.idDiaExtra, diaExtra.empleado.idEmpleado, diaExtra.empleadoStr, diaExtra.fechaDiaExtra, diaExtra.monto, diaExtra.sucursal.idSucursal, diaExtra.comentarios,
+                    (int)diaExtra.estatus, diaExtra.estatus.ToString(), diaExtra.fechaNominaStr, diaExtra.usuarioCreacion, diaExtra.fechaCreacion, diaExtra.usuarioCorte);
+            reporteDTO.reporte = tabla;
+            return reporteDTO;
         }
 
         public ReporteDTO reporteFolioRojo(ReporteDTO reporteDTO)
@@ -76,7 +87,8 @@ namespace Domain.Models
 
         public ReporteDTO reporteGraficas(ReporteDTO reporteDTO)
         {
-            throw new NotImplementedException();
+            reporteDTO.reporte = new RepositorioReporte().reporteGraficas(reporteDTO, tipoConexion);
+            return reporteDTO;
         }
 
         public ReporteDTO reporteImpresionVentaDiaria(ReporteDTO reporteDTO)
