@@ -29,5 +29,28 @@ namespace DataAccess.Repositories
             }
             return ejecuciones;
         }
+
+        /// <summary>
+        /// The purchase calculator of a run for a branch: each active classified product with its sales,
+        /// daily average over the run's days, supplier, safety and review days, stock, and the quantity
+        /// to buy (daily average times those days, less the stock, never below 0).
+        /// </summary>
+        public DataTable obtenerCalculadorCompras(CalendarioClasificacion calendarioClasificacion, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@idCalendarioClasificacion", calendarioClasificacion.idCalendarioClasificacion),
+                new MySqlParameter("@idSucursal", calendarioClasificacion.idSucursal)
+            };
+            string promedio = "A.cantidadVendida/nullif(datediff(C.fechaFinal,C.fechaInicial),0)";
+            return ExecuteReaderParameters(string.Format("select B.codigoInterno as 'CODIGO', B.descripcion as 'DESCRIPCION DEL PRODUCTO', D.descripcion as 'U.C', A.clasificacion as 'CLASIFICACION', " +
+                "A.cantidadVendida as 'VENTAS EN UNIDADES', truncate({0},2) as 'PROM VENTA DIARIA (U.C.)', B.diasEntregaProveedor as 'DIAS DE ENTREGA DEL PROVEEDOR', " +
+                "B.diasSeguridad as 'DIAS DE SEGURIDAD', B.cicloRevision as 'CICLO DE REVISION', ifnull(E.existencia,0) as 'EXISTENCIA', " +
+                "greatest(ifnull(ceiling({0}*(B.diasEntregaProveedor+B.diasSeguridad+B.cicloRevision)-ifnull(E.existencia,0)),0),0) as 'CANTIDAD A COMPRAR' " +
+                "from {1} A inner join {2} B on (A.idProducto=B.idProducto) inner join {3} C on (A.idCalendarioClasificacion=C.idCalendarioClasificacion) " +
+                "left join {4} D on (B.idUnidadCompra=D.idUnidadCompra) left join {5} E on (A.idProducto=E.idProducto and A.idSucursal=E.idSucursal) " +
+                "where A.idCalendarioClasificacion=@idCalendarioClasificacion and A.idSucursal=@idSucursal and B.estatus=1 order by A.clasificacion, B.descripcion",
+                promedio, Tablas.PRODUCTO_CLASIFICACION, Tablas.PRODUCTO, Tablas.CALENDARIO_CLASIFICACION, Tablas.UNIDAD_COMPRA, Tablas.PRODUCTO_SUCURSAL), tipoConexion);
+        }
     }
 }

@@ -1,7 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
-using System;
 using System.Collections.Generic;
 using System.Data;
 
@@ -18,7 +17,7 @@ namespace Domain.Models
 
         public DataTable obtenerCalculadorCompras(CalendarioClasificacion calendarioClasificacion)
         {
-            throw new NotImplementedException();
+            return new RepositorioCalendarioClasificacion().obtenerCalculadorCompras(calendarioClasificacion, tipoConexion);
         }
     }
 }
