@@ -55,6 +55,26 @@ CREATE TABLE area (
   PRIMARY KEY (idArea)
 );
 
+-- Stock movements (ENTRADA 1 / SALIDA 2) of the movements report; a contrary movement reverses one.
+CREATE TABLE ajustealmacen (
+  idAjusteAlmacen int NOT NULL AUTO_INCREMENT,
+  identificador int DEFAULT 0,
+  consecutivo int DEFAULT 0,
+  idSucursal bigint DEFAULT 0,
+  idProducto bigint DEFAULT 0,
+  productoReferenciado bigint DEFAULT 0,
+  cantidad double DEFAULT 0,
+  cantidadVenta double DEFAULT 0,
+  descripcion varchar(255) DEFAULT '',
+  idCatalogoMovimiento int DEFAULT 0,
+  tipo int DEFAULT 0,
+  origen int DEFAULT 0,
+  idOrigen bigint DEFAULT 0,
+  usuarioCreacion varchar(255) DEFAULT '',
+  fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
+  PRIMARY KEY (idAjusteAlmacen)
+);
+
 CREATE TABLE auditoria (
   idAuditoria bigint NOT NULL AUTO_INCREMENT,
   evento varchar(255) DEFAULT '',
@@ -71,6 +91,13 @@ CREATE TABLE calendarioclasificacion (
   fechaFinal datetime DEFAULT '0001-01-01 00:00:00',
   fechaInicial datetime DEFAULT '0001-01-01 00:00:00',
   PRIMARY KEY (idCalendarioClasificacion)
+);
+
+CREATE TABLE catalogomovimientos (
+  idCatalogoMovimiento int NOT NULL AUTO_INCREMENT,
+  descripcion varchar(255) DEFAULT '',
+  tipo int DEFAULT 0,
+  PRIMARY KEY (idCatalogoMovimiento)
 );
 
 CREATE TABLE camion (

@@ -1,6 +1,6 @@
 using Common.Objetos;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -11,7 +11,11 @@ namespace Domain.Models
 
         public int guardarMovimientosContrarios(List<MovimientoContrarioDTO> movimientos)
         {
-            throw new NotImplementedException();
+            RepositorioAjusteAlmacen repositorio = new RepositorioAjusteAlmacen();
+            int guardados = 0;
+            foreach (MovimientoContrarioDTO movimiento in movimientos)
+                guardados += repositorio.guardarMovimientoContrario(movimiento, tipoConexion);
+            return guardados;
         }
     }
 }

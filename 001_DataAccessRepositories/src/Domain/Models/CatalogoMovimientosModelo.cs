@@ -1,6 +1,6 @@
 using Common.Entities;
 using Common.ValueObjects;
-using System;
+using DataAccess.Repositories;
 using System.Collections.Generic;
 
 namespace Domain.Models
@@ -11,7 +11,7 @@ namespace Domain.Models
 
         public IEnumerable<CatalogoMovimientos> catalogo(TipoAjuste tipo)
         {
-            throw new NotImplementedException();
+            return new RepositorioAjusteAlmacen().catalogoMovimientos(tipo, tipoConexion);
         }
     }
 }

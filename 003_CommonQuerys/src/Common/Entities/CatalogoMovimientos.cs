@@ -11,6 +11,8 @@ namespace Common.Entities
 {
     public class CatalogoMovimientos
     {
+        public string descripcion { get; set; }
         public int idCatalogoMovimiento { get; set; }
+        public TipoAjuste tipo { get; set; }
     }
 }

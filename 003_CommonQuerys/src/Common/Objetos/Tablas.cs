@@ -7,8 +7,10 @@ namespace Common.Objetos
     {
         public const string ADQUISICION_EMPLEADO = "adquisicionempleado";
         public const string AREA = "area";
+        public const string AJUSTE_ALMACEN = "ajustealmacen";
         public const string AUDITORIA = "auditoria";
         public const string CALENDARIO_CLASIFICACION = "calendarioclasificacion";
+        public const string CATALOGO_MOVIMIENTOS = "catalogomovimientos";
         public const string CAMION = "camion";
         public const string CAMION_REFACCION = "camionrefaccion";
         public const string CATALOGO_ADQUISICION = "catalogoadquisicion";

@@ -2,6 +2,8 @@ namespace Common.ValueObjects
 {
     public enum TipoAjuste
     {
-        ninguno = 0
+        ninguno = 0,
+        ENTRADA = 1,
+        SALIDA = 2
     }
 }
