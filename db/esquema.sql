@@ -1,6 +1,13 @@
 -- Schema of a branch database and of the central ("internet") database: both have the same tables.
 -- Loaded by db/preparar.sh and by the tests. Plainest working form of what the program's SQL uses.
 
+-- A product's image, copied between the branch and the central base by the IMAGEN movements.
+CREATE TABLE imagenproducto (
+  idProducto bigint NOT NULL,
+  imagen longblob,
+  PRIMARY KEY (idProducto)
+);
+
 CREATE TABLE parametrogeneral (
   id int NOT NULL AUTO_INCREMENT,
   codigo varchar(20) NOT NULL,

@@ -13,7 +13,7 @@ namespace Pruebas
     {
         public RepositorioProductoTests()
         {
-            BaseDatos.Preparar("producto", "productosucursal", "promocion", "paquete", "productopaquete", "ubicacion");
+            BaseDatos.Preparar("producto", "productosucursal", "promocion", "paquete", "productopaquete", "ubicacion", "imagenproducto");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, precioCompra, productoReferencia, aplicaIva, estatus) values (7,'CEM','750100','CEMENTO',116,90,7,1,1),(8,'CAL','','CAL',50,40,8,0,1),(9,'VIE','','VIEJO',10,5,9,0,0)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productosucursal (idProducto, idSucursal, existencia, estatus, idUbicacion) values (7,1,25,1,3),(8,2,4,1,3),(9,1,1,1,3)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ubicacion values (3,'A1','PASILLO')");
@@ -119,6 +119,20 @@ namespace Pruebas
         public void laValidacionDePreciosTraeElPrecioDeCatalogoDeCadaProducto()
         {
             Assert.Equal(new[] { "7 116", "8 50" }, new ProductoModelo().validacionPrecios(new System.Collections.Generic.List<string> { "7", "8" }).Select(p => p.idProducto + " " + p.precioVenta).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void laImagenDeUnProductoSeSubeALaCentralYSeLeeDeAhi()
+        {
+            System.IO.MemoryStream png = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(3, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into imagenproducto values (7,@p0)", png.ToArray());
+            ProductoModelo modelo = new ProductoModelo();
+            modelo.subirImagen(7);
+            modelo.subirImagen(8);
+            modelo.tipoConexion = TipoConexion.INTERNET;
+            Assert.Equal(3, modelo.imagenProducto(7).Width);
+            Assert.Null(modelo.imagenProducto(8));
         }
     }
 }

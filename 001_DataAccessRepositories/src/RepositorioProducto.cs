@@ -289,5 +289,20 @@ namespace DataAccess.Repositories
             DataTable dt = ExecuteReaderParameters(string.Format("select idProducto, precioVenta from {0} where idProducto in ({1})", Tablas.PRODUCTO, string.Join(",", parameters.Select(p => p.ParameterName))), tipoConexion);
             return dt.Rows.Cast<DataRow>().Select(dr => new ProductoVenta { idProducto = Convert.ToInt64(dr["idProducto"]), precioVenta = Convert.ToDouble(dr["precioVenta"]) }).ToList();
         }
+
+        /// <summary>A product's image bytes; null when it has none.</summary>
+        public byte[] imagenProducto(long idProducto, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idProducto", idProducto) };
+            DataTable dt = ExecuteReaderParameters(string.Format("select imagen from {0} where idProducto=@idProducto", Tablas.IMAGEN_PRODUCTO), tipoConexion);
+            return dt.Rows.Count == 0 || dt.Rows[0]["imagen"] == DBNull.Value ? null : (byte[])dt.Rows[0]["imagen"];
+        }
+
+        /// <summary>Writes (or replaces) a product's image; returns the rows changed.</summary>
+        public int guardarImagenProducto(long idProducto, byte[] imagen, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idProducto", idProducto), new MySqlParameter("@imagen", imagen) };
+            return ExecuteNonQuery(string.Format("replace into {0} (idProducto, imagen) values (@idProducto, @imagen)", Tablas.IMAGEN_PRODUCTO), tipoConexion);
+        }
     }
 }

@@ -19,5 +19,7 @@ namespace DataAccess.Contracts
         int guardarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
         int actualizarProductoSucursal(ProductoSucursal productoSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL);
         List<ProductoVenta> validacionPrecios(List<string> idProductos, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        byte[] imagenProducto(long idProducto, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        int guardarImagenProducto(long idProducto, byte[] imagen, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

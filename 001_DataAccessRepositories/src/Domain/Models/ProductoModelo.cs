@@ -6,6 +6,7 @@ using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 
 namespace Domain.Models
 {
@@ -25,9 +26,12 @@ namespace Domain.Models
             repositorioProducto.actualizarPrecioProducto(idProducto, precioVenta, precioCompra, tipoConexion);
         }
 
+        /// <summary>Copies a product's image from this connection to the branch base.</summary>
         public void bajarImagen(long idProducto)
         {
-            throw new NotImplementedException();
+            byte[] imagen = repositorioProducto.imagenProducto(idProducto, tipoConexion);
+            if (imagen != null)
+                repositorioProducto.guardarImagenProducto(idProducto, imagen, TipoConexion.LOCAL);
         }
 
         /// <summary>The products and packages of the signed-in branch.</summary>
@@ -72,9 +76,14 @@ namespace Domain.Models
             return repositorioProducto.actualizarProducto(producto, tipoConexion);
         }
 
+        /// <summary>A product's image; null when it has none.</summary>
         public Image imagenProducto(long idProducto)
         {
-            throw new NotImplementedException();
+            byte[] imagen = repositorioProducto.imagenProducto(idProducto, tipoConexion);
+            if (imagen == null) return null;
+            using (MemoryStream flujo = new MemoryStream(imagen))
+            using (Image leida = Image.FromStream(flujo))
+                return new Bitmap(leida);
         }
 
         public Producto productoPorId(long idProducto, long idSucursal)
@@ -101,9 +110,12 @@ namespace Domain.Models
             return idProducto == 0 ? null : repositorioProducto.productoVenta(idProducto, cantidad, tipoConexion);
         }
 
+        /// <summary>Copies a product's image from this connection to the central base.</summary>
         public void subirImagen(long idProducto)
         {
-            throw new NotImplementedException();
+            byte[] imagen = repositorioProducto.imagenProducto(idProducto, tipoConexion);
+            if (imagen != null)
+                repositorioProducto.guardarImagenProducto(idProducto, imagen, TipoConexion.INTERNET);
         }
 
         public List<ProductoVenta> validacionPrecios(List<string> idProductos)

@@ -56,6 +56,7 @@ namespace Common.Objetos
         public const string FLUJO_TRASPASO = "flujotraspaso";
         public const string FOLIO_ROJO = "foliorojo";
         public const string FORMA_PAGO = "formapago";
+        public const string IMAGEN_PRODUCTO = "imagenproducto";
         public const string IMPRESION_SUCURSAL = "impresionsucursal";
         public const string INCIDENCIA_CLIENTE = "incidenciacliente";
         public const string LINEA = "linea";
