@@ -47,8 +47,9 @@ namespace Domain.Models
             ConfiguracionContpaqi configuracion = new CFDIComprobanteModelo { tipoConexion = tipoConexion }.obtenerConfiguracionContpaqi(sistema, Environment.MachineName, idSucursal);
             if (!configuracion.tipo.Equals("WS"))
             {
-                // The local SDK of the invoicing system is not available here.
-                throw new NotImplementedException();
+                // Stand-in for the accounting program's local SDK, which does not run on this
+                // machine: it answers as a refusal, so the callers show the message and stop.
+                return new Respuesta { Exito = 0, Mensage = "El SDK local del sistema de facturación no está disponible en este equipo; configure el servicio web (tipo WS)." };
             }
             RestClient cliente = new RestClient(configuracion.url);
             RestRequest solicitud = new RestRequest(string.Format("/{0}/{1}/{2}", ruta, configuracion.sistema, idSucursal), Method.Post);
