@@ -65,9 +65,9 @@ namespace Domain.Models
 
         public long guardarDatosFiscales(DatosFiscales datosFiscales)
         {
-            if (datosFiscales.idDatosFiscales == 0)
-                return repositorioCliente.registrarDatosFiscales(datosFiscales, tipoConexion);
-            return repositorioCliente.actualizarDatosFiscales(datosFiscales, tipoConexion);
+            long id = datosFiscales.idDatosFiscales == 0 ? repositorioCliente.registrarDatosFiscales(datosFiscales, tipoConexion) : repositorioCliente.actualizarDatosFiscales(datosFiscales, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(datosFiscales.movimientoSucursal, id);
+            return id;
         }
 
         /// <summary>
@@ -77,7 +77,9 @@ namespace Domain.Models
         {
             cliente.altaEmpleadoCliente = true;
             cliente.idEmpleado = idEmpleado;
-            return repositorioCliente.entityAdd(cliente, tipoConexion);
+            long id = repositorioCliente.entityAdd(cliente, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(cliente.movimientoSucursal, id);
+            return id;
         }
 
         public IncidenciaCliente incidenciaClientePorId(long idIncidenciaCliente)

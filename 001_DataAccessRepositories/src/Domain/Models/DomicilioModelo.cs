@@ -37,9 +37,9 @@ namespace Domain.Models
         /// <summary>Inserts a new address (idDomicilio 0) or updates an existing one; returns its id.</summary>
         public long guardar(Domicilio domicilio)
         {
-            if (domicilio.idDomicilio == 0)
-                return repositorioDomicilio.guardarDomicilio(domicilio, tipoConexion);
-            return repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
+            long id = domicilio.idDomicilio == 0 ? repositorioDomicilio.guardarDomicilio(domicilio, tipoConexion) : repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(domicilio.movimientoSucursal, id);
+            return id;
         }
     }
 }

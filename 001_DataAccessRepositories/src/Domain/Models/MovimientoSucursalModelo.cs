@@ -18,6 +18,18 @@ namespace Domain.Models
             repositorioMovimientoSucursal.entityUpdate(movimientoSucursal, tipoConexion);
         }
 
+        /// <summary>
+        /// Records the journal entry a form prepared for an entity once the entity is saved
+        /// (idEntidad above 0), under the saved id; nothing when there is no entry.
+        /// </summary>
+        public void registrar(MovimientoSucursal movimientoSucursal, long idEntidad)
+        {
+            if (movimientoSucursal == null || idEntidad <= 0)
+                return;
+            movimientoSucursal.idEntidad = idEntidad;
+            repositorioMovimientoSucursal.entityAdd(movimientoSucursal, tipoConexion);
+        }
+
         public IEnumerable<MovimientoSucursal> listaMovimientos(ModoMovimiento modoMovimiento, int identificador)
         {
             return repositorioMovimientoSucursal.listaMovimientos(modoMovimiento, identificador, tipoConexion);

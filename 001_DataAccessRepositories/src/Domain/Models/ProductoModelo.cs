@@ -23,7 +23,8 @@ namespace Domain.Models
 
         public void actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, MovimientoSucursal movimientoSucursal)
         {
-            repositorioProducto.actualizarPrecioProducto(idProducto, precioVenta, precioCompra, tipoConexion);
+            if (repositorioProducto.actualizarPrecioProducto(idProducto, precioVenta, precioCompra, tipoConexion) > 0)
+                new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(movimientoSucursal, idProducto);
         }
 
         /// <summary>Copies a product's image from this connection to the branch base.</summary>

@@ -34,11 +34,15 @@ namespace Domain.Models
         /// </summary>
         public long guardar(Promocion promocion)
         {
+            long id;
             if (promocion.idPromocion != 0)
-                return repositorioPromocion.entityUpdate(promocion, tipoConexion);
-            if (promocion.productoBase != null && repositorioPromocion.promocionExistente(promocion.productoBase.idProducto, tipoConexion) > 0)
+                id = repositorioPromocion.entityUpdate(promocion, tipoConexion);
+            else if (promocion.productoBase != null && repositorioPromocion.promocionExistente(promocion.productoBase.idProducto, tipoConexion) > 0)
                 return 0;
-            return repositorioPromocion.entityAdd(promocion, tipoConexion);
+            else
+                id = repositorioPromocion.entityAdd(promocion, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal, id);
+            return id;
         }
 
         public Promocion promocionPorId(long idPromocion)

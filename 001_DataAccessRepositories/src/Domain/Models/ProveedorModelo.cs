@@ -30,30 +30,35 @@ namespace Domain.Models
         /// </summary>
         public long guardar(Proveedor proveedor)
         {
-            long idProveedor;
+            long idProveedor, idPersona = 0;
+            MovimientoSucursalModelo movimientoSucursalModelo = new MovimientoSucursalModelo { tipoConexion = tipoConexion };
             if (proveedor.idProveedor == 0)
             {
                 if (proveedor.persona != null && proveedor.persona.idPersona == 0)
-                    new RepositorioPersona().guardarPersona(proveedor.persona, tipoConexion);
+                    idPersona = new RepositorioPersona().guardarPersona(proveedor.persona, tipoConexion);
                 idProveedor = new RepositorioProveedor().guardarProveedor(proveedor, tipoConexion);
             }
             else
             {
                 idProveedor = new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
                 if (idProveedor > 0 && proveedor.persona != null)
-                    new RepositorioPersona().actualizarPersona(proveedor.persona, tipoConexion);
+                    idPersona = new RepositorioPersona().actualizarPersona(proveedor.persona, tipoConexion);
             }
+            movimientoSucursalModelo.registrar(proveedor.movimientoSucursal, idProveedor);
             if (idProveedor > 0 && proveedor.persona != null)
             {
+                movimientoSucursalModelo.registrar(proveedor.persona.movimientoSucursal, idPersona);
                 foreach (Domicilio domicilio in proveedor.persona.domicilios ?? new List<Domicilio>())
                 {
+                    long idDomicilio;
                     if (domicilio.idDomicilio > 0)
-                        new RepositorioDomicilio().actualizarDomicilio(domicilio, tipoConexion);
+                        idDomicilio = new RepositorioDomicilio().actualizarDomicilio(domicilio, tipoConexion);
                     else
                     {
                         domicilio.persona = proveedor.persona;
-                        new RepositorioDomicilio().guardarDomicilio(domicilio, tipoConexion);
+                        idDomicilio = new RepositorioDomicilio().guardarDomicilio(domicilio, tipoConexion);
                     }
+                    movimientoSucursalModelo.registrar(domicilio.movimientoSucursal, idDomicilio);
                 }
             }
             return idProveedor;

@@ -33,9 +33,9 @@ namespace Domain.Models
         /// </summary>
         public long guardar(Vale vale)
         {
-            if (vale.idVale == 0)
-                return repositorioVale.entityAdd(vale, tipoConexion);
-            return repositorioVale.entityUpdate(vale, tipoConexion);
+            long id = vale.idVale == 0 ? repositorioVale.entityAdd(vale, tipoConexion) : repositorioVale.entityUpdate(vale, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(vale.movimientoSucursal, id);
+            return id;
         }
 
         public Vale valePorId(long idVale)

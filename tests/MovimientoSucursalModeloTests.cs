@@ -1,0 +1,53 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Pruebas
+{
+    public class MovimientoSucursalModeloTests
+    {
+        public MovimientoSucursalModeloTests()
+        {
+            BaseDatos.Preparar("movimientosucursal", "domicilio");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
+        }
+
+        // As the forms prepare it: the entity's id before saving (0 for a new one), status left at 0.
+        private static Domicilio domicilioConMovimiento()
+        {
+            Domicilio domicilio = new Domicilio { calle = "JUAREZ", numero = "10", persona = new Persona { idPersona = 11 }, fechaModificacion = DateTime.Now };
+            domicilio.movimientoSucursal = new MovimientoSucursal
+            {
+                idEntidad = domicilio.idDomicilio, descripcion = "Registro de Domicilio", modoMovimiento = ModoMovimiento.MIGRAR, codigoModelo = int.Parse(domicilio.CODIGO_MODELO),
+                idSucursalOrigen = 1, usuarioCreacion = "prueba", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now
+            };
+            return domicilio;
+        }
+
+        [Fact]
+        public void guardarUnaEntidadDejaSuMovimientoPendienteConElIdNuevoYCopiarlaNo()
+        {
+            Domicilio domicilio = domicilioConMovimiento();
+            long id = new DomicilioModelo().guardar(domicilio);
+            Assert.True(id > 0);
+            Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and estatus=0 and idMovimientoSucursal=@p1", id, domicilio.movimientoSucursal.idMovimientoSucursal)));
+
+            new DomicilioModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(domicilioConMovimiento(), TipoMovimiento.INSERTAR);
+            Assert.Equal(0L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from movimientosucursal")));
+            Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal")));
+        }
+
+        [Fact]
+        public void elBatchListaElMovimientoDeLaEntidadGuardada()
+        {
+            long id = new DomicilioModelo().guardar(domicilioConMovimiento());
+            MovimientoSucursal pendiente = Assert.Single(new MovimientoSucursalModelo().listaMovimientos(ModoMovimiento.MIGRAR, int.Parse(DateTime.Now.ToString("yyMMdd"))));
+            Assert.Equal(new object[] { id, 12, "Registro de Domicilio" }, new object[] { pendiente.idEntidad, pendiente.codigoModelo, pendiente.descripcion });
+        }
+    }
+}
