@@ -14,7 +14,7 @@ namespace Pruebas
 
         public RepositorioNominaTests()
         {
-            BaseDatos.Preparar("nomina", "movimientonomina", "conceptonomina", "sucursal", "empleado", "persona");
+            BaseDatos.Preparar("nomina", "movimientonomina", "conceptonomina", "sucursal", "empleado", "persona", "prestamo", "movimientoprestamo", "consumo", "movimientoconsumo", "diaextra");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, descripcion) values (1,'CENTRO'),(2,'NORTE')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion, modo) values " +
                 "(1,'000','SELECCIONE',0),(2,'001','VENTA',1),(3,'005','FALTA AUTORIZADA',0),(4,'015','VACACIONES',1),(5,'016','INCAPACIDAD',1),(6,'023','BONO',1)");
@@ -160,6 +160,27 @@ namespace Pruebas
             Assert.Equal(EstatusNomina.CERRADO, modelo.nominaPorId(20).estatus);
             Assert.Null(modelo.nominaPorId(21));
             Assert.Equal(70, modelo.movimientosNominaPorId(2).monto);
+        }
+
+        [Fact]
+        public void procesarCobraLasSemanasAprobadasDeLaSucursalQueInicianEnElPeriodoYPasaLosDiasExtraANomina()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into prestamo (idPrestamo, idSucursal, estatus) values (1,1,1),(2,1,3),(3,2,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into movimientoprestamo (idMovimientoPrestamo, idPrestamo, fechaInicial, estatus) values " +
+                "(1,1,'2024-03-07',2),(2,1,'2024-03-14',0),(3,1,'2024-03-21',0),(4,2,'2024-03-14',0),(5,3,'2024-03-14',0)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into consumo (idConsumo, idSucursal, estatus) values (1,1,2),(2,1,0)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into movimientoconsumo (idMovimientoConsumo, idConsumo, fechaInicial, estatus) values (1,1,'2024-03-14',3),(2,1,'2024-03-20 10:00',1),(3,2,'2024-03-14',0)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into diaextra (idDiaExtra, idSucursal, estatus, fechaNomina) values (1,1,1,'2024-03-16'),(2,1,0,'2024-03-16'),(3,1,1,'2024-03-23'),(4,2,1,'2024-03-16')");
+
+            Nomina nomina = modelo.nominaPorId(10);
+            nomina.usuarioModificacion = "LUIS";
+            nomina.fechaModificacion = DateTime.Now;
+            modelo.procesarNomina(nomina);
+
+            Assert.Equal("2,2,0,0,0", BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(estatus order by idMovimientoPrestamo) from movimientoprestamo"));
+            Assert.Equal("3,2,0", BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(estatus order by idMovimientoConsumo) from movimientoconsumo"));
+            Assert.Equal("3,0,1,1", BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(estatus order by idDiaExtra) from diaextra"));
+            Assert.Equal("LUIS", BaseDatos.Valor(BaseDatos.SUCURSAL, "select usuarioModificacion from diaextra where idDiaExtra=1"));
         }
     }
 }

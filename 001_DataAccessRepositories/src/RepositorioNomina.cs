@@ -245,6 +245,38 @@ namespace DataAccess.Repositories
             return true;
         }
 
+        /// <summary>
+        /// Processing a period collects it: the branch's PENDIENTE/ACTIVO loan and consumption weeks
+        /// starting in its dates become PROCESADO, and its AUTORIZADO extra days move to NOMINA.
+        /// </summary>
+        public void procesarNomina(Nomina nomina, TipoConexion tipoConexion)
+        {
+            foreach (string[] tablas in new[] { new[] { "prestamo", "movimientoprestamo", "idPrestamo" }, new[] { "consumo", "movimientoconsumo", "idConsumo" } })
+            {
+                parametrosProcesar(nomina);
+                parameters.Add(new MySqlParameter("@procesado", EstatusMovimientoPrestamo.PROCESADO));
+                parameters.Add(new MySqlParameter("@pendiente", EstatusMovimientoPrestamo.PENDIENTE));
+                parameters.Add(new MySqlParameter("@activo", EstatusMovimientoPrestamo.ACTIVO));
+                parameters.Add(new MySqlParameter("@aprobado", EstatusPrestamo.APROBADO));
+                parameters.Add(new MySqlParameter("@autorizado", EstatusPrestamo.AUTORIZADO));
+                ExecuteNonQuery(consultaNomina.procesarMovimientos(tablas[0], tablas[1], tablas[2]).ToString(), tipoConexion);
+            }
+            parametrosProcesar(nomina);
+            parameters.Add(new MySqlParameter("@nomina", EstatusDiaExtra.NOMINA));
+            parameters.Add(new MySqlParameter("@autorizado", EstatusDiaExtra.AUTORIZADO));
+            ExecuteNonQuery(consultaNomina.procesarDiasExtra().ToString(), tipoConexion);
+        }
+
+        private void parametrosProcesar(Nomina nomina)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@idSucursal", nomina.sucursal.idSucursal));
+            parameters.Add(new MySqlParameter("@fechaInicio", nomina.fechaInicio));
+            parameters.Add(new MySqlParameter("@fechaFin", nomina.fechaFin));
+            parameters.Add(new MySqlParameter("@fechaModificacion", nomina.fechaModificacion));
+            parameters.Add(new MySqlParameter("@usuarioModificacion", nomina.usuarioModificacion));
+        }
+
         private List<ConceptoNomina> conceptos(DataTable dt)
         {
             List<ConceptoNomina> lista = new List<ConceptoNomina>();

@@ -293,6 +293,30 @@ using System.Text;
         {
             return new StringBuilder(string.Format("insert into {0} ({1}) values (@{2}) ", tabla, string.Join(",", columnas), string.Join(",@", columnas)));
         }//fin insertarFila
+
+        /// <summary>
+        /// Marca como cobradas las semanas por cobrar de los prestamos o consumos aprobados de la sucursal que inician en el periodo.
+        /// </summary>
+        public StringBuilder procesarMovimientos(string tabla, string tablaMovimientos, string id)
+        {
+            StringBuilder sql = new StringBuilder();
+            sql.Append(string.Format("update {0} m inner join {1} p on (p.{2}=m.{2}) ", tablaMovimientos, tabla, id));
+            sql.Append("set m.estatus=@procesado,m.fechaModificacion=@fechaModificacion,m.usuarioModificacion=@usuarioModificacion ");
+            sql.Append("where p.idSucursal=@idSucursal and p.estatus in (@aprobado,@autorizado) and m.estatus in (@pendiente,@activo) ");
+            sql.Append("and date(m.fechaInicial) between date(@fechaInicio) and date(@fechaFin) ");
+            return sql;
+        }//fin procesarMovimientos
+
+        /// <summary>
+        /// Pasa a NOMINA los dias extra autorizados de la sucursal cuya fecha de nomina cae en el periodo.
+        /// </summary>
+        public StringBuilder procesarDiasExtra()
+        {
+            StringBuilder sql = new StringBuilder();
+            sql.Append(string.Format("update {0} set estatus=@nomina,fechaModificacion=@fechaModificacion,usuarioModificacion=@usuarioModificacion ", Tablas.DIA_EXTRA));
+            sql.Append("where idSucursal=@idSucursal and estatus=@autorizado and date(fechaNomina) between date(@fechaInicio) and date(@fechaFin) ");
+            return sql;
+        }//fin procesarDiasExtra
         #endregion
     }//fin ConsultaNomina
 }

@@ -23,5 +23,6 @@ namespace DataAccess.Contracts
         long guardar(Nomina nomina, TipoConexion tipoConexion);
         bool eliminarMovimiento(long idMovimientoNomina, long idEmpleado, TipoConexion tipoConexion);
         bool copiarNomina(long idNomina, bool conNomina, TipoConexion origen, TipoConexion destino);
+        void procesarNomina(Nomina nomina, TipoConexion tipoConexion);
     }
 }

@@ -91,7 +91,7 @@ namespace Domain.Models
 
         public void procesarNomina(Nomina nomina)
         {
-            throw new NotImplementedException();
+            repositorioNomina.procesarNomina(nomina, tipoConexion);
         }
 
         public List<CatalogoGenerico> semanasNomina(long idSucursal)
