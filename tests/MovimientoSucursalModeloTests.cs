@@ -23,7 +23,7 @@ namespace Pruebas
             Domicilio domicilio = new Domicilio { calle = "JUAREZ", numero = "10", persona = new Persona { idPersona = 11 }, fechaModificacion = DateTime.Now };
             domicilio.movimientoSucursal = new MovimientoSucursal
             {
-                idEntidad = domicilio.idDomicilio, descripcion = "Registro de Domicilio", modoMovimiento = ModoMovimiento.MIGRAR, codigoModelo = int.Parse(domicilio.CODIGO_MODELO),
+                idEntidad = domicilio.idDomicilio, descripcion = "Registro de Domicilio", modoMovimiento = ModoMovimiento.Local, codigoModelo = int.Parse(domicilio.CODIGO_MODELO),
                 idSucursalOrigen = 1, usuarioCreacion = "prueba", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now
             };
             return domicilio;
@@ -46,7 +46,7 @@ namespace Pruebas
         public void elBatchListaElMovimientoDeLaEntidadGuardada()
         {
             long id = new DomicilioModelo().guardar(domicilioConMovimiento());
-            MovimientoSucursal pendiente = Assert.Single(new MovimientoSucursalModelo().listaMovimientos(ModoMovimiento.MIGRAR, int.Parse(DateTime.Now.ToString("yyMMdd"))));
+            MovimientoSucursal pendiente = Assert.Single(new MovimientoSucursalModelo().listaMovimientos(ModoMovimiento.SUCURSAL, int.Parse(DateTime.Now.ToString("yyMMdd"))));
             Assert.Equal(new object[] { id, 12, "Registro de Domicilio" }, new object[] { pendiente.idEntidad, pendiente.codigoModelo, pendiente.descripcion });
         }
     }

@@ -1,5 +1,10 @@
 namespace Common.ValueObjects
 {
+    /// <summary>
+    /// A branch movement is recorded by the screens in the branch's mode (every name equal to LOCAL),
+    /// which frmBatch.migrar lists as SUCURSAL and the query builder as MIGRAR (pending, own branch);
+    /// once uploaded it is INTERNET, which frmBatch.descargar lists in the central database.
+    /// </summary>
     public enum ModoMovimiento
     {
         LOCAL = 0,
@@ -10,9 +15,9 @@ namespace Common.ValueObjects
         LOCAL_REMOTO = LOCAL,
         AUTOMATICO = LOCAL,
         Automatico = LOCAL,
+        MIGRAR = LOCAL,
+        SUCURSAL = LOCAL,
         INTERNET = 1,
-        MIGRAR = 2,
-        SUCURSAL = 3,
-        DESCARGA_CENTRAL = SUCURSAL
+        DESCARGA_CENTRAL = 3
     }
 }
