@@ -12,7 +12,6 @@ namespace DataAccess.Repositories
 {
     public class RepositorioCredito : RepositorioMaestro, IRepositorioCredito
     {
-        private readonly StringBuilder selectObtenerId = new StringBuilder("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as id");
         private readonly StringBuilder insertCredito = new StringBuilder(string.Format("insert into {0} (idCredito,creditoActual,fechaCreacion,idCliente,usuarioCreacion,fechaModificacion,usuarioModificacion) " +
             "values (@idCredito,@creditoActual,@fechaCreacion,@idCliente,@usuarioCreacion,@fechaModificacion,@usuarioModificacion)", Tablas.CREDITO));
         private readonly StringBuilder updateCredito = new StringBuilder(string.Format("update {0} set creditoActual=@creditoActual,fechaModificacion=@fechaModificacion,usuarioModificacion=@usuarioModificacion where idCredito=@idCredito", Tablas.CREDITO));
@@ -35,12 +34,6 @@ namespace DataAccess.Repositories
             "(case A.procesado when 1 then DATE_FORMAT(A.fechaProceso,'%d/%m/%Y %H:%i:%s') else '' end) as fechaPago " +
             "from {0} A left join {1} B on (A.idSucursal=B.idSucursal) left join {1} C on (A.idSucursalProceso=C.idSucursal) " +
             "where A.idCredito=@idCredito and date(A.fechaCreacion)>=date(@fechaInicio) order by A.fechaCreacion,A.idMovimientoCredito", Tablas.MOVIMIENTO_CREDITO, Tablas.SUCURSAL));
-
-        private long nuevoId(string codigoModelo, TipoConexion tipoConexion)
-        {
-            parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", codigoModelo) };
-            return long.Parse(ExecuteReaderParameters(selectObtenerId.ToString(), tipoConexion).Rows[0]["id"].ToString());
-        }
 
         /// <summary>Inserts the credit row (a new id when it has none); returns its id or 0.</summary>
         public long entityAdd(Credito credito, TipoConexion tipoConexion)

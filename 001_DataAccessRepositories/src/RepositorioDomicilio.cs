@@ -124,10 +124,7 @@ namespace DataAccess.Repositories
         public long guardarDomicilio(Domicilio domicilio, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             if (domicilio.idDomicilio == 0)
-            {
-                parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", domicilio.CODIGO_MODELO) };
-                domicilio.idDomicilio = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idDomicilio", tipoConexion).Rows[0]["idDomicilio"]);
-            }
+                domicilio.idDomicilio = nuevoId(domicilio.CODIGO_MODELO, tipoConexion);
             parameters = new List<MySqlParameter>
             {
                 new MySqlParameter("@idDomicilio", domicilio.idDomicilio),

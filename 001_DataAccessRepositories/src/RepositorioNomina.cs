@@ -18,8 +18,6 @@ namespace DataAccess.Repositories
     public class RepositorioNomina : RepositorioMaestro, IRepositorioNomina
     {
         private readonly ConsultaNomina consultaNomina = new ConsultaNomina();
-        // Same id scheme as the other repositories: model code followed by 16 timestamp characters.
-        private readonly StringBuilder selectObtenerId = new StringBuilder("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idMovimientoNomina");
 
         public List<ConceptoNomina> listaConceptosNomina(bool quitarPercepciones, TipoConexion tipoConexion)
         {
@@ -132,16 +130,7 @@ namespace DataAccess.Repositories
         public long altaMovimientoNomina(MovimientoNomina movimientoNomina, TipoConexion tipoConexion)
         {
             if (movimientoNomina.idMovimientoNomina == 0)
-            {
-                parameters = new List<MySqlParameter>();
-                parameters.Add(new MySqlParameter("@CODIGO_MODELO", movimientoNomina.CODIGO_MODELO));
-                DataTable dt = ExecuteReaderParameters(selectObtenerId.ToString(), tipoConexion);
-                if (dt.Rows.Count == 0)
-                {
-                    return 0;
-                }
-                movimientoNomina.idMovimientoNomina = long.Parse(dt.Rows[0]["idMovimientoNomina"].ToString());
-            }
+                movimientoNomina.idMovimientoNomina = nuevoId(movimientoNomina.CODIGO_MODELO, tipoConexion);
 
             parameters = new List<MySqlParameter>();
             parameters.Add(new MySqlParameter("@idMovimientoNomina", movimientoNomina.idMovimientoNomina));

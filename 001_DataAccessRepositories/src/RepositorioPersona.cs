@@ -18,19 +18,7 @@ namespace DataAccess.Repositories
         /// <summary>Updates a person's identity fields; returns its id, or 0 when no row has it.</summary>
         public long actualizarPersona(Persona persona, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
-            parameters = new List<MySqlParameter>
-            {
-                new MySqlParameter("@idPersona", persona.idPersona),
-                new MySqlParameter("@nombre", persona.nombre),
-                new MySqlParameter("@apellidoPaterno", persona.apellidoPaterno),
-                new MySqlParameter("@apellidoMaterno", persona.apellidoMaterno),
-                new MySqlParameter("@fechaNacimiento", persona.fechaNacimiento),
-                new MySqlParameter("@curp", persona.curp),
-                new MySqlParameter("@rfc", persona.rfc),
-                new MySqlParameter("@tipoPersona", persona.tipoPersona?.tipoPersona),
-                new MySqlParameter("@usuarioModificacion", persona.usuarioModificacion),
-                new MySqlParameter("@fechaModificacion", persona.fechaModificacion)
-            };
+            parametrosPersona(persona);
             return ExecuteNonQuery(consultaPersona.actualizarPersona().ToString(), tipoConexion) > 0 ? persona.idPersona : 0;
         }
 
@@ -61,10 +49,14 @@ namespace DataAccess.Repositories
         public long guardarPersona(Persona persona, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             if (persona.idPersona == 0)
-            {
-                parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", persona.CODIGO_MODELO) };
-                persona.idPersona = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idPersona", tipoConexion).Rows[0]["idPersona"]);
-            }
+                persona.idPersona = nuevoId(persona.CODIGO_MODELO, tipoConexion);
+            parametrosPersona(persona);
+            return ExecuteNonQuery(string.Format("insert into {0} (idPersona, nombre, apellidoPaterno, apellidoMaterno, fechaNacimiento, curp, rfc, tipoPersona, usuarioModificacion, fechaModificacion) " +
+                "values (@idPersona, @nombre, @apellidoPaterno, @apellidoMaterno, @fechaNacimiento, @curp, @rfc, @tipoPersona, @usuarioModificacion, @fechaModificacion)", Tablas.PERSONA), tipoConexion) > 0 ? persona.idPersona : 0;
+        }
+
+        private void parametrosPersona(Persona persona)
+        {
             parameters = new List<MySqlParameter>
             {
                 new MySqlParameter("@idPersona", persona.idPersona),
@@ -78,8 +70,6 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@usuarioModificacion", persona.usuarioModificacion),
                 new MySqlParameter("@fechaModificacion", persona.fechaModificacion)
             };
-            return ExecuteNonQuery(string.Format("insert into {0} (idPersona, nombre, apellidoPaterno, apellidoMaterno, fechaNacimiento, curp, rfc, tipoPersona, usuarioModificacion, fechaModificacion) " +
-                "values (@idPersona, @nombre, @apellidoPaterno, @apellidoMaterno, @fechaNacimiento, @curp, @rfc, @tipoPersona, @usuarioModificacion, @fechaModificacion)", Tablas.PERSONA), tipoConexion) > 0 ? persona.idPersona : 0;
         }
     }
 }

@@ -228,9 +228,7 @@ namespace DataAccess.Repositories
         /// <summary>A new product id: its model code and the time to the hundredth of a second.</summary>
         public long nuevoIdProducto(Producto producto, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
-            parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", producto.CODIGO_MODELO) };
-            DataTable dt = ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProducto", tipoConexion);
-            return Convert.ToInt64(dt.Rows[0]["idProducto"]);
+            return nuevoId(producto.CODIGO_MODELO, tipoConexion);
         }
 
         /// <summary>Inserts the product row under its idProducto; returns the id, or 0.</summary>

@@ -55,9 +55,8 @@ namespace DataAccess.Repositories
         /// has none; returns the id, or 0.</summary>
         public long guardarProveedorProducto(ProveedorProducto proveedorProducto, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
-            parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", proveedorProducto.CODIGO_MODELO) };
             if (proveedorProducto.idProveedorProducto == 0)
-                proveedorProducto.idProveedorProducto = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProveedorProducto", tipoConexion).Rows[0]["idProveedorProducto"]);
+                proveedorProducto.idProveedorProducto = nuevoId(proveedorProducto.CODIGO_MODELO, tipoConexion);
             parameters = new List<MySqlParameter>
             {
                 new MySqlParameter("@idProveedorProducto", proveedorProducto.idProveedorProducto),
@@ -71,23 +70,7 @@ namespace DataAccess.Repositories
         /// <summary>Updates a supplier's own columns; returns its id, or 0 when no row has it.</summary>
         public long actualizarProveedor(Proveedor proveedor, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
-            parameters = new List<MySqlParameter>
-            {
-                new MySqlParameter("@idProveedor", proveedor.idProveedor),
-                new MySqlParameter("@telefono", proveedor.telefono),
-                new MySqlParameter("@telefono2", proveedor.telefono2),
-                new MySqlParameter("@observaciones", proveedor.observaciones),
-                new MySqlParameter("@contacto", proveedor.contacto),
-                new MySqlParameter("@fax", proveedor.fax),
-                new MySqlParameter("@condicion", proveedor.condicion),
-                new MySqlParameter("@correo", proveedor.correo),
-                new MySqlParameter("@contactoCompra", proveedor.contactoCompra),
-                new MySqlParameter("@contactoPago", proveedor.contactoPago),
-                new MySqlParameter("@metodoEnvio", proveedor.metodoEnvio),
-                new MySqlParameter("@estatus", (int)proveedor.estatus),
-                new MySqlParameter("@fechaModificacion", proveedor.fechaModificacion),
-                new MySqlParameter("@usuarioModificacion", proveedor.usuarioModificacion)
-            };
+            parametrosProveedor(proveedor);
             return ExecuteNonQuery(consultaProveedor.actualizarProveedor().ToString(), tipoConexion) > 0 ? proveedor.idProveedor : 0;
         }
 
@@ -158,14 +141,18 @@ namespace DataAccess.Repositories
         public long guardarProveedor(Proveedor proveedor, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             if (proveedor.idProveedor == 0)
-            {
-                parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", proveedor.CODIGO_MODELO) };
-                proveedor.idProveedor = Convert.ToInt64(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idProveedor", tipoConexion).Rows[0]["idProveedor"]);
-            }
+                proveedor.idProveedor = nuevoId(proveedor.CODIGO_MODELO, tipoConexion);
+            parametrosProveedor(proveedor);
+            parameters.Add(new MySqlParameter("@idPersona", proveedor.persona?.idPersona ?? 0));
+            return ExecuteNonQuery(string.Format("insert into {0} (idProveedor, idPersona, telefono, telefono2, observaciones, contacto, fax, condicion, correo, contactoCompra, contactoPago, metodoEnvio, estatus, fechaModificacion, usuarioModificacion) " +
+                "values (@idProveedor, @idPersona, @telefono, @telefono2, @observaciones, @contacto, @fax, @condicion, @correo, @contactoCompra, @contactoPago, @metodoEnvio, @estatus, @fechaModificacion, @usuarioModificacion)", Tablas.PROVEEDOR), tipoConexion) > 0 ? proveedor.idProveedor : 0;
+        }
+
+        private void parametrosProveedor(Proveedor proveedor)
+        {
             parameters = new List<MySqlParameter>
             {
                 new MySqlParameter("@idProveedor", proveedor.idProveedor),
-                new MySqlParameter("@idPersona", proveedor.persona?.idPersona ?? 0),
                 new MySqlParameter("@telefono", proveedor.telefono),
                 new MySqlParameter("@telefono2", proveedor.telefono2),
                 new MySqlParameter("@observaciones", proveedor.observaciones),
@@ -180,8 +167,6 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@fechaModificacion", proveedor.fechaModificacion),
                 new MySqlParameter("@usuarioModificacion", proveedor.usuarioModificacion)
             };
-            return ExecuteNonQuery(string.Format("insert into {0} (idProveedor, idPersona, telefono, telefono2, observaciones, contacto, fax, condicion, correo, contactoCompra, contactoPago, metodoEnvio, estatus, fechaModificacion, usuarioModificacion) " +
-                "values (@idProveedor, @idPersona, @telefono, @telefono2, @observaciones, @contacto, @fax, @condicion, @correo, @contactoCompra, @contactoPago, @metodoEnvio, @estatus, @fechaModificacion, @usuarioModificacion)", Tablas.PROVEEDOR), tipoConexion) > 0 ? proveedor.idProveedor : 0;
         }
     }
 }

@@ -46,11 +46,7 @@ namespace DataAccess.Repositories
         public long entityAdd(Usuario usuario, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             if (usuario.idUsuario == 0 && tipoConexion == TipoConexion.LOCAL)
-            {
-                parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", usuario.CODIGO_MODELO) };
-                DataTable dt = ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idUsuario", tipoConexion);
-                usuario.idUsuario = long.Parse(dt.Rows[0]["idUsuario"].ToString());
-            }
+                usuario.idUsuario = nuevoId(usuario.CODIGO_MODELO, tipoConexion);
             parametrosUsuario(usuario);
             string sql = string.Format("insert into {0} ({1}) values (@{2})", Tablas.USUARIO, COLUMNAS, COLUMNAS.Replace(",", ",@"));
             if (ExecuteNonQuery(sql, tipoConexion) == 0) return 0;

@@ -64,6 +64,13 @@ namespace DataAccess
             return table;
         }
 
+        /// <summary>A new id: the model code followed by 16 characters of the server time.</summary>
+        protected long nuevoId(string codigoModelo, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", codigoModelo) };
+            return long.Parse(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as id", tipoConexion).Rows[0]["id"].ToString());
+        }
+
         /// <summary>
         /// The rows of the batch's first result set: in "update ...; select ..." that is the select.
         /// </summary>
