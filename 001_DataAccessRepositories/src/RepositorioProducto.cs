@@ -39,7 +39,7 @@ namespace DataAccess.Repositories
         {
             parameters = new List<MySqlParameter> { new MySqlParameter("@idProducto", idProducto) };
             string sql = string.Format("select A.idProducto,A.codigoInterno,A.descripcion,A.precioVenta,A.precioCompra,A.cantidadVenta,A.productoReferencia,A.aplicaIva,A.tasaCuota, " +
-                "(select count(0) from {1} B where B.productoBase=A.idProducto and B.estatus in (0,1) and DATE_FORMAT(now(),'%Y-%m-%d') between B.inicioVigencia and B.finVigencia) as cuantasPromociones " +
+                "(select count(0) from {1} B where B.productoBase=A.idProducto and B.estatus in (0,1) and DATE_FORMAT(now(),'%Y-%m-%d') between date(B.inicioVigencia) and B.finVigencia) as cuantasPromociones " +
                 "from {0} A where A.idProducto=@idProducto", Tablas.PRODUCTO, Tablas.PROMOCION);
             DataTable dt = ExecuteReaderParameters(sql, tipoConexion);
             if (dt.Rows.Count == 0) return null;

@@ -334,6 +334,8 @@ namespace DataAccess.Repositories
                 parameters.Add(new MySqlParameter("@impresora", impresora));
                 // @fechaImpreso and @impresora must match the parameter names that
                 // ConsultaRemision.updateFlujoPedido(Impreso, ...) uses.
+                parameters.Add(new MySqlParameter("@usuarioFlujo", UsuarioLoginCache.username));
+                parameters.Add(new MySqlParameter("@maquinaImpresion", Environment.MachineName));
                 ConsultaRemision consultasRemision = new ConsultaRemision();
                 ExecuteNonQuery(consultasRemision.updateFlujoPedido(FlujoPedido.Impreso,0).ToString(), TipoConexion.Local);
             }
@@ -728,6 +730,7 @@ namespace DataAccess.Repositories
             parameters = new List<MySqlParameter>();
             parameters.Add(new MySqlParameter("@fechaInicio", remisionDTO.fechaInicio));
             parameters.Add(new MySqlParameter("@fechaFin", remisionDTO.fechaFin));
+            parameters.Add(new MySqlParameter("@estatus", (int)remisionDTO.estatus));
 
             DataTable dataTablePagos = new DataTable();
             dataTablePagos = ExecuteReaderParameters(new ConsultaRemision().listaPresupuestosRemisiones(remisionDTO).ToString(), tipoConexion);
@@ -821,6 +824,8 @@ namespace DataAccess.Repositories
                     parameters.Add(new MySqlParameter("@observacionNoEntregado", flujoRemision.observacionNoEntregado));
                     break;
             }           
+            parameters.Add(new MySqlParameter("@usuarioFlujo", UsuarioLoginCache.username));
+            parameters.Add(new MySqlParameter("@maquinaImpresion", Environment.MachineName));
             ConsultaRemision consultaRemision = new ConsultaRemision();
             ExecuteNonQuery(consultaRemision.updateFlujoPedido(flujoRemision.estatus, flujoRemision.numeroViaje).ToString(), tipoConexion);
             return flujoRemision;

@@ -1,7 +1,5 @@
-using Common.Cache;
 using Common.Objetos;
 using Common.ValueObjects;
-using System;
 using System.Text;
 
 namespace Common.Querys
@@ -50,38 +48,37 @@ namespace Common.Querys
         }
 
         /// <summary>
-        /// Moves the flow to the given stage; numeroViaje 0 applies it to every trip. The user
-        /// name is written into the text, escaped, as in ConsultaTraspaso.
+        /// Moves the flow to the given stage; numeroViaje 0 applies it to every trip. The caller
+        /// binds @usuarioFlujo (the user) and, for Impreso, @maquinaImpresion.
         /// </summary>
         public StringBuilder updateFlujoPedido(FlujoPedido flujoPedido, int numeroViaje)
         {
-            string usuario = escaparTexto(UsuarioLoginCache.username);
             StringBuilder stringBuilder = new StringBuilder($"update {Tablas.FLUJO_REMISION} set estatus={(int)flujoPedido}");
             switch (flujoPedido)
             {
                 case FlujoPedido.Impreso:
-                    stringBuilder.Append($",fechaImpreso=@fechaImpreso,usuarioImpresion='{usuario}',maquinaImpresion='{escaparTexto(Environment.MachineName)}',impresora=@impresora");
+                    stringBuilder.Append($",fechaImpreso=@fechaImpreso,usuarioImpresion=@usuarioFlujo,maquinaImpresion=@maquinaImpresion,impresora=@impresora");
                     break;
                 case FlujoPedido.EnProceso:
-                    stringBuilder.Append($",fechaProceso=@fechaProceso,usuarioProceso='{usuario}'");
+                    stringBuilder.Append($",fechaProceso=@fechaProceso,usuarioProceso=@usuarioFlujo");
                     break;
                 case FlujoPedido.EnCargando:
-                    stringBuilder.Append($",fechaCargando=@fechaCargando,usuarioCargando='{usuario}'");
+                    stringBuilder.Append($",fechaCargando=@fechaCargando,usuarioCargando=@usuarioFlujo");
                     break;
                 case FlujoPedido.EnRuta:
-                    stringBuilder.Append($",fechaRuta=@fechaRuta,usuarioRuta='{usuario}',chofer=@chofer,checador=@checador,observacionSalida=@observacionSalida,idCamion=@idCamion,costoViaje=@costoViaje");
+                    stringBuilder.Append($",fechaRuta=@fechaRuta,usuarioRuta=@usuarioFlujo,chofer=@chofer,checador=@checador,observacionSalida=@observacionSalida,idCamion=@idCamion,costoViaje=@costoViaje");
                     break;
                 case FlujoPedido.Entregado:
-                    stringBuilder.Append($",fechaEntregado=@fechaEntregado,usuarioEntregado='{usuario}',observacionEntrega=@observacionEntrega");
+                    stringBuilder.Append($",fechaEntregado=@fechaEntregado,usuarioEntregado=@usuarioFlujo,observacionEntrega=@observacionEntrega");
                     break;
                 case FlujoPedido.Cancelado:
                     stringBuilder.Append(",fechaCancelado=@fechaCancelado,usuarioCancelado=@usuarioCancelado,motivoCancelacion=@motivoCancelacion");
                     break;
                 case FlujoPedido.ClienteLleva:
-                    stringBuilder.Append($",fechaClienteLleva=@fechaClienteLleva,usuarioClienteLleva='{usuario}'");
+                    stringBuilder.Append($",fechaClienteLleva=@fechaClienteLleva,usuarioClienteLleva=@usuarioFlujo");
                     break;
                 case FlujoPedido.Frente:
-                    stringBuilder.Append($",fechaFrente=@fechaFrente,usuarioFrente='{usuario}',idSucursalFrente=@idSucursalFrente");
+                    stringBuilder.Append($",fechaFrente=@fechaFrente,usuarioFrente=@usuarioFlujo,idSucursalFrente=@idSucursalFrente");
                     break;
                 case FlujoPedido.NoEntregado:
                     stringBuilder.Append(",fechaNoEntregado=@fechaNoEntregado,usuarioNoEntregado=@usuarioNoEntregado,observacionNoEntregado=@observacionNoEntregado");
@@ -121,7 +118,7 @@ namespace Common.Querys
             stringBuilder.Append("where date(A.fechaCreacion) between date(@fechaInicio) and date(@fechaFin) ");
             if (remisionDTO.estatus != EstatusVentas.NoIdentificado)
             {
-                stringBuilder.Append($"and A.estatus={(int)remisionDTO.estatus} ");
+                stringBuilder.Append("and A.estatus=@estatus ");
             }
             stringBuilder.Append("order by A.fechaCreacion ");
             return stringBuilder;
@@ -194,11 +191,6 @@ namespace Common.Querys
             stringBuilder.Append($"from {Tablas.COMENTARIO_REMISION} where idRemision=@idRemision and elemento=@elemento ");
             stringBuilder.Append("order by idComentarioRemision desc ");
             return stringBuilder;
-        }
-
-        private static string escaparTexto(string valor)
-        {
-            return valor?.Replace("\\", "\\\\").Replace("'", "''");
         }
     }
 }
