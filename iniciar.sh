@@ -3,7 +3,7 @@
 # databases sucursal and central from the schema when they don't exist), CUPS with the "PDF"
 # printer and the stand-in servers on 127.0.0.1 (stamping 8081, CONTPAQi web service 8082, SMTP
 # sink 2525, their files under /tmp/servidores), builds, and opens the main window: on $DISPLAY
-# when there is one, else under Xvfb.
+# when there is one, else under Xvfb; in the Mexican Spanish culture (es_MX) the program is written for.
 set -euo pipefail
 cd "$(dirname "$0")"
 bash instalar.sh
@@ -23,7 +23,7 @@ done
 for base in sucursal central; do
   mysql -uroot "$base" -e "update cfdiemisor set urlServicio='http://127.0.0.1:8081'; update contpaqiconfiguracion set url='http://127.0.0.1:8082';"
 done
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=es_MX.UTF-8
 cd bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
   exec mono Presentation.exe "$@"

@@ -10,7 +10,7 @@ CREATE TABLE imagenproducto (
 
 CREATE TABLE parametrogeneral (
   id int NOT NULL AUTO_INCREMENT,
-  codigo varchar(20) NOT NULL,
+  codigo varchar(100) NOT NULL,
   descripcion varchar(200) NOT NULL DEFAULT '',
   estatus tinyint(1) NOT NULL DEFAULT 0,
   PRIMARY KEY (id)
