@@ -60,14 +60,17 @@ namespace Common.Utils
             };
         }
 
-        /// <summary>Kinds of remission (remision.tipo), as frmConvertir offers them.</summary>
+        /// <summary>Kinds of remission (remision.tipo): -1 none chosen (quotations; frmRemision refuses it
+        /// on issuing), 1-3 as frmConvertir offers them, 4 as frmPrincipal turns an invoiced conversion.</summary>
         public static List<CatalogoTipoRemision> catalogoTipoRemision()
         {
             return new List<CatalogoTipoRemision>
             {
+                new CatalogoTipoRemision { idTipo = -1, descripcion = "SELECCIONE..." },
                 new CatalogoTipoRemision { idTipo = 1, descripcion = "PEDIDO" },
                 new CatalogoTipoRemision { idTipo = 2, descripcion = "CRÉDITO" },
-                new CatalogoTipoRemision { idTipo = 3, descripcion = "NOTA SIN ENVÍO" }
+                new CatalogoTipoRemision { idTipo = 3, descripcion = "NOTA SIN ENVÍO" },
+                new CatalogoTipoRemision { idTipo = 4, descripcion = "PRECIO YA CON DESCUENTO" }
             };
         }
 
