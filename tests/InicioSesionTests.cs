@@ -22,7 +22,7 @@ namespace Pruebas
 
         public InicioSesionTests()
         {
-            BaseDatos.Preparar("usuario", "permisousuario", "sucursal", "configuracionsucursal", "equipo", "notificacion", "producto", "promocion");
+            BaseDatos.Preparar("usuario", "permisousuario", "sucursal", "configuracionsucursal", "equipo", "notificacion", "producto", "promocion", "remision");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, abreviatura, descripcion) values (1,'MTZ','MATRIZ')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into equipo (maquina, idSucursal, idTipo) values (@p0,1,2)", Environment.MachineName);
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, precioVenta, estatus) values (10,'CEM','CEMENTO',250,1)");
@@ -36,7 +36,7 @@ namespace Pruebas
         /// after Aceptar. A second timer closes message boxes (a timer does not tick again while its
         /// own handler waits in a modal loop).
         /// </summary>
-        private static bool iniciarSesion(frmPrincipal principal, string usuario, string password)
+        private static bool iniciarSesion(frmPrincipal principal, string usuario, string password, Action abrir = null)
         {
             bool intentado = false, rechazado = false;
             Timer timer = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 };
@@ -59,7 +59,7 @@ namespace Pruebas
             };
             timer.Start();
             mensajes.Start();
-            typeof(frmPrincipal).GetMethod("iniciarSesion", Instancia).Invoke(principal, null);
+            (abrir ?? (() => typeof(frmPrincipal).GetMethod("iniciarSesion", Instancia).Invoke(principal, null)))();
             timer.Dispose();
             mensajes.Dispose();
             return rechazado;
@@ -95,6 +95,7 @@ namespace Pruebas
                 Assert.Equal("MATRIZ", UsuarioLoginCache.sucursalActual.descripcion);
                 List<string> activos = UsuarioLoginCache.permisos.Concat(Menus.getListaMenuSiempreActivos()).ToList();
                 Assert.All(botones(principal), b => Assert.True(b.Enabled == activos.Contains((string)b.Tag), b.Name));
+                Assert.All(botones(principal), b => Assert.Equal(Menus.getListaMenu()[(string)b.Tag], b.Text));
                 Assert.Contains(botones(principal), b => b.Name == "btnPedidos" && b.Enabled);
 
                 TextBox txtCodigo = (TextBox)typeof(frmPrincipal).GetField("txtCodigo", Instancia).GetValue(principal);
@@ -120,6 +121,29 @@ namespace Pruebas
                 Assert.False(UsuarioLoginCache.logged);
                 Assert.Empty(UsuarioLoginCache.permisos);
                 Assert.Equal(antes, botones(principal).Select(b => b.Enabled));
+            }
+        }
+
+        [Fact]
+        public void unaRemisionSinImprimirMuestraElAvisoEnSuPropioHilo()
+        {
+            using (frmPrincipal principal = new frmPrincipal())
+            {
+                // Shown, the window opens the sign-in itself, as the program starts.
+                iniciarSesion(principal, "CAJERO", "clave1", () =>
+                {
+                    principal.Show();
+                    for (DateTime limite = DateTime.Now.AddSeconds(10); !UsuarioLoginCache.logged && DateTime.Now < limite;)
+                        Application.DoEvents();
+                });
+                Assert.True(UsuarioLoginCache.logged);
+                BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, estatus, impreso, usuarioCreacion) values (1,7,0,0,'CAJERO')");
+                PictureBox aviso = (PictureBox)typeof(frmPrincipal).GetField("pbWarning", Instancia).GetValue(principal);
+                typeof(frmPrincipal).GetMethod("procesarNotificaciones", Instancia).Invoke(principal, null);
+                for (DateTime limite = DateTime.Now.AddSeconds(10); !aviso.Visible && DateTime.Now < limite;)
+                    Application.DoEvents();
+                Assert.True(aviso.Visible);
+                Assert.False(aviso.InvokeRequired);
             }
         }
     }

@@ -7,17 +7,20 @@ namespace Pruebas
 {
     public class RepositorioParametroGeneralTests
     {
+        // The longest code the program checks.
+        private const string C = Common.Objetos.Parametros.VALIDAR_CORTE_PRESTAMO_MIERCOLES;
+
         public RepositorioParametroGeneralTests()
         {
             BaseDatos.Preparar("parametrogeneral");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into parametrogeneral (id, codigo, descripcion, estatus) values (1,'A','a',1),(2,'B','b',0),(3,'C','c',1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into parametrogeneral (id, codigo, descripcion, estatus) values (1,'A','a',1),(2,'B','b',0),(3,@p0,'c',1)", C);
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into parametrogeneral (id, codigo, descripcion, estatus) values (1,'A','a',0),(4,'Z','z',1)");
         }
 
         [Fact]
         public void parametrosActivosLeeLosCodigosActivosDeLaSucursal()
         {
-            Assert.Equal(new[] { "A", "C" }, new Domain.Models.ParametroGeneralModelo().parametrosActivos());
+            Assert.Equal(new[] { "A", C }, new Domain.Models.ParametroGeneralModelo().parametrosActivos());
         }
 
         [Fact]
@@ -28,7 +31,7 @@ namespace Pruebas
             Assert.False(b.estatus);
             b.estatus = true;
             Assert.Equal(1, modelo.actualizar(b));
-            Assert.Equal(new[] { "A", "B", "C" }, modelo.parametrosActivos());
+            Assert.Equal(new[] { "A", "B", C }, modelo.parametrosActivos());
         }
 
         [Fact]

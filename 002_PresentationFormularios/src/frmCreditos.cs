@@ -409,9 +409,9 @@ namespace Presentation.Formularios
             cboSucursal.ValueMember = "idSucursal";
             cboSucursal.DataSource = listaSucursales;
 
-            cboTipo.DataSource = Enum.GetValues(typeof(TipoMovimientoFinanciero)).OfType<TipoMovimientoFinanciero>().ToList();
+            cboTipo.DataSource = Enum.GetValues(typeof(TipoMovimientoFinanciero)).OfType<TipoMovimientoFinanciero>().Distinct().ToList();
             // Only NA and REMISION are offered, ordered by their numeric value.
-            cboOrigen.DataSource = Enum.GetValues(typeof(OrigenMovimientoFinanciero)).OfType<OrigenMovimientoFinanciero>().OrderBy(x => (int)x).Where(x => x == OrigenMovimientoFinanciero.NA || x == OrigenMovimientoFinanciero.REMISION).ToList();
+            cboOrigen.DataSource = Enum.GetValues(typeof(OrigenMovimientoFinanciero)).OfType<OrigenMovimientoFinanciero>().Distinct().OrderBy(x => (int)x).Where(x => x == OrigenMovimientoFinanciero.NA || x == OrigenMovimientoFinanciero.REMISION).ToList();
         }
 
         private void txtFolio_KeyDown(object sender, KeyEventArgs e)

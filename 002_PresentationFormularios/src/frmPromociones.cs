@@ -679,7 +679,7 @@ namespace Presentation.Formularios
             // The -1 type value is left out of the list. For status, any negative value is left
             // out.
             cboTipoPromocion.DataSource = Enum.GetValues(typeof(TipoPromocion))
-                                                            .OfType<TipoPromocion>().Where(x => (int)x != -1)
+                                                            .OfType<TipoPromocion>().Distinct().Where(x => (int)x != -1)
                                                             .ToList();
             cboEstatus.DataSource       = Enum.GetValues(typeof(EstatusPromocion))
                                                             .OfType<EstatusPromocion>().Where(x => (int)x >= 0)

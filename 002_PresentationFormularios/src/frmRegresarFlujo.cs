@@ -69,16 +69,16 @@ namespace Presentation.Formularios
                 // Users holding VEN_FLU_ENTREGADO may also pick enRuta and entregadoANoEntregado;
                 // everyone else only gets the first four stages. desconocido is always listed and
                 // is what disables Procesar.
-                cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().OrderBy(x => (int)x).Where(x => x == FlujoPedido.desconocido || x == FlujoPedido.impreso || x == FlujoPedido.recibidoSucursal
+                cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().Distinct().OrderBy(x => (int)x).Where(x => x == FlujoPedido.desconocido || x == FlujoPedido.impreso || x == FlujoPedido.recibidoSucursal
                 || x == FlujoPedido.enCE || x == FlujoPedido.enRuta || x == FlujoPedido.entregadoANoEntregado).ToList();
             }
             else
             {
-                cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().OrderBy(x => (int)x).Where(x => x == FlujoPedido.desconocido || x == FlujoPedido.impreso || x == FlujoPedido.recibidoSucursal || x == FlujoPedido.enCE).ToList();
+                cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().Distinct().OrderBy(x => (int)x).Where(x => x == FlujoPedido.desconocido || x == FlujoPedido.impreso || x == FlujoPedido.recibidoSucursal || x == FlujoPedido.enCE).ToList();
             }
             // Only these three element types are offered, and buscarElemento and btnProcesar_Click
             // switch over exactly these three cases.
-            cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).OfType<Elemento>().OrderBy(x => (int)x).Where(x => (x == Elemento.remision) || (x == Elemento.frente) || (x == Elemento.traspaso)).ToList();
+            cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).OfType<Elemento>().Distinct().OrderBy(x => (int)x).Where(x => (x == Elemento.remision) || (x == Elemento.frente) || (x == Elemento.traspaso)).ToList();
 
             cargarSucursales();
         }

@@ -173,7 +173,7 @@ namespace Presentation.Formularios
             cboElemento.DataSource = Enum.GetValues(typeof(Elemento));
 
             // Get only elements that meet some condition.
-            cboElemento.DataSource = Enumerable.OfType<Elemento>(Enum.GetValues(typeof(Elemento))).OrderBy(x => (int)x).Where(x => x == Elemento.ENVIOS || x == Elemento.PEDIDOS).ToList();
+            cboElemento.DataSource = Enumerable.OfType<Elemento>(Enum.GetValues(typeof(Elemento))).Distinct().OrderBy(x => (int)x).Where(x => x == Elemento.ENVIOS || x == Elemento.PEDIDOS).ToList();
 
             // Set up the combo box with the PeriodoGrafica enumeration.
             cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoGrafica));

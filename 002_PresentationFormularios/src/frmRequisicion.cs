@@ -335,7 +335,7 @@ namespace Presentation.Formularios
                                 .Where(x => { return (int)x != -2; }).ToList();
 
             cboEstatus.DataSource = Enum.GetValues(typeof(EstatusRequisicion))
-                                .OfType<EstatusRequisicion>()
+                                .OfType<EstatusRequisicion>().Distinct()
                                 .OrderBy(x => { return (int)x; })
                                 .Where(x => { return (int)x != -1; }).ToList();
         }

@@ -345,7 +345,7 @@ namespace Presentation.Formularios
         {
             //Origen
             cboOrigen.DataSource = Enum.GetValues(typeof(OrigenMovimientoFinanciero))
-          .OfType<OrigenMovimientoFinanciero>().Where(x => x != OrigenMovimientoFinanciero.EXPEDIENTE && x != OrigenMovimientoFinanciero.INTERCAMBIO).ToList();
+          .OfType<OrigenMovimientoFinanciero>().Distinct().Where(x => x != OrigenMovimientoFinanciero.EXPEDIENTE && x != OrigenMovimientoFinanciero.INTERCAMBIO).ToList();
             //Estatus
             cboEstatus.DataSource = Enum.GetValues(typeof(EstatusMovimientoFinanciero))
           .OfType<EstatusMovimientoFinanciero>().ToList();

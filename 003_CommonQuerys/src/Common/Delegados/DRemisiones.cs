@@ -18,10 +18,15 @@ namespace Common.Delegados
             Control destino = opcion == 3 && misPendientes != null ? (Control)misPendientes : pbWarning;
             if (destino == null || destino.IsDisposed)
                 return;
-            if (destino.InvokeRequired)
+            // The warning icon starts hidden, with no handle of its own: the nearest container that has
+            // one tells its thread.
+            Control hilo = destino;
+            while (!hilo.IsHandleCreated && hilo.Parent != null)
+                hilo = hilo.Parent;
+            if (hilo.InvokeRequired)
             {
-                if (destino.IsHandleCreated)
-                    destino.BeginInvoke(new Action(() => modificarControles(opcion, pbWarning, misPendientes, imagen)));
+                if (hilo.IsHandleCreated)
+                    hilo.BeginInvoke(new Action(() => modificarControles(opcion, pbWarning, misPendientes, imagen)));
                 return;
             }
             switch (opcion)

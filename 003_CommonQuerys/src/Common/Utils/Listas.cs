@@ -61,7 +61,8 @@ namespace Common.Utils
         }
 
         /// <summary>Kinds of remission (remision.tipo): -1 none chosen (quotations; frmRemision refuses it
-        /// on issuing), 1-3 as frmConvertir offers them, 4 as frmPrincipal turns an invoiced conversion.</summary>
+        /// on issuing), 1-3 as frmConvertir offers them, 4 as frmPrincipal turns an invoiced conversion (named as
+        /// the payments board and ConsultaReporte name it: L#, no shipping charge).</summary>
         public static List<CatalogoTipoRemision> catalogoTipoRemision()
         {
             return new List<CatalogoTipoRemision>
@@ -70,7 +71,7 @@ namespace Common.Utils
                 new CatalogoTipoRemision { idTipo = 1, descripcion = "PEDIDO" },
                 new CatalogoTipoRemision { idTipo = 2, descripcion = "CRÉDITO" },
                 new CatalogoTipoRemision { idTipo = 3, descripcion = "NOTA SIN ENVÍO" },
-                new CatalogoTipoRemision { idTipo = 4, descripcion = "PRECIO YA CON DESCUENTO" }
+                new CatalogoTipoRemision { idTipo = 4, descripcion = "CLIENTE SE LO LLEVA" }
             };
         }
 

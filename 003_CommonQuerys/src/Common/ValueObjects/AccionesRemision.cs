@@ -9,12 +9,13 @@ namespace Common.ValueObjects
         COTIZA = 2,
         COTIZACION = COTIZA,
         EDICION = 3,
-        Editando = EDICION,
         EDICION_COTIZACION_ORIGINAL = 4,
         ActualizarCotizacion = 5,
         BUSCARREMISION = 6,
         Buscando = BUSCARREMISION,
         BUSCARCOTIZACION = 7,
+        // frmRemision opens a listed quotation by its number with it.
+        Editando = BUSCARCOTIZACION,
         BUSCAR_POR_CONSECUTIVO = 8,
         NO_PERMITIR = 9
     }

@@ -1,18 +1,19 @@
 namespace Common.ValueObjects
 {
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum Elemento
     {
-        TICKET = 0,
         Ticket = TICKET,
-        REMISION = 1,
+        TICKET = 0,
         Remision = REMISION,
+        REMISION = 1,
         remision = REMISION,
         Venta = REMISION,
-        ENVIO = 2,
-        Envio = ENVIO,
         ENVIOS = ENVIO,
-        PEDIDOS = 3,
+        Envio = ENVIO,
+        ENVIO = 2,
         PedidoMaterial = PEDIDOS,
+        PEDIDOS = 3,
         PedidoExclusivo = PEDIDOS,
         Consolidado = 4,
         traspaso = 5,

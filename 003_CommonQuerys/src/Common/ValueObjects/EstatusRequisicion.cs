@@ -1,13 +1,14 @@
 namespace Common.ValueObjects
 {
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum EstatusRequisicion
     {
-        GENERADA = 0,
         GENERADO = GENERADA,
+        GENERADA = 0,
         ENVIADO = 1,
         RECIBIDO = 2,
-        SURTIDA = 3,
         SURTIDO = SURTIDA,
+        SURTIDA = 3,
         CANCELADA = 4,
         Cancelada = CANCELADA
     }

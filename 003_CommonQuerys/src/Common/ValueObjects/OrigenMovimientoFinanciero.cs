@@ -1,10 +1,11 @@
 namespace Common.ValueObjects
 {
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum OrigenMovimientoFinanciero
     {
         NA = 0,
-        TICKET = 1,
         Ticket = TICKET,
+        TICKET = 1,
         TICKET_VENTA = TICKET,
         REMISION = 2,
         Remision = REMISION,

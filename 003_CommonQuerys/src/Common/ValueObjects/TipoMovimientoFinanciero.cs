@@ -1,10 +1,11 @@
 namespace Common.ValueObjects
 {
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum TipoMovimientoFinanciero
     {
-        CARGO = 0,
-        Cargo = CARGO,
         Credito = CARGO,
+        Cargo = CARGO,
+        CARGO = 0,
         ABONO = 1,
         Abono = ABONO
     }
