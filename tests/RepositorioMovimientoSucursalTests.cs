@@ -6,7 +6,6 @@ using Domain.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Xunit;
 
 namespace Pruebas
@@ -26,7 +25,6 @@ namespace Pruebas
 
         private MovimientoSucursal nuevoMovimiento(long idEntidad, ModoMovimiento modo, int estatus, long idSucursalOrigen, int codigoModelo)
         {
-            Thread.Sleep(15); // ids carry hundredths of a second
             return new MovimientoSucursal
             {
                 idEntidad = idEntidad, descripcion = "Vale", tipoMovimiento = TipoMovimiento.INSERTAR, modoMovimiento = modo, codigoModelo = codigoModelo,

@@ -14,7 +14,7 @@ namespace Pruebas
     {
         public RepositorioProveedorTests()
         {
-            BaseDatos.Preparar("proveedor", "persona", "proveedorproducto", "domicilio", "pais", "estado", "municipio", "colonia");
+            BaseDatos.Preparar("proveedor", "persona", "movimientosucursal", "proveedorproducto", "domicilio", "pais", "estado", "municipio", "colonia");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, tipoPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'F','JUAN','PEREZ','LOPEZ'),(2,'M','CEMENTOS SA','X','Y'),(3,'M','BAJA SA','','')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into proveedor (idProveedor, idPersona, estatus, telefono) values (10,1,1,'555'),(20,2,1,'777'),(30,3,0,'999')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into proveedorproducto (idProveedorProducto, idProveedor, idProducto) values (1,10,7),(2,30,7),(3,20,8)");
@@ -77,19 +77,23 @@ namespace Pruebas
         }
 
         [Fact]
-        public void unProveedorNuevoSeGuardaConSuPersonaYDomicilioYSeLeePorId()
+        public void unProveedorNuevoSeGuardaConSuPersonaYDosDomiciliosCadaUnoEnLaBitacoraYSeLeePorId()
         {
             Proveedor nuevo = proveedor(0, EstatusEntidad.ACTIVO);
-            nuevo.persona.idPersona = 0;
-            nuevo.persona.domicilios.RemoveAt(0);
+            nuevo.persona.idPersona = nuevo.persona.domicilios[0].idDomicilio = nuevo.persona.domicilios[0].esPrincipal = 0;
+            nuevo.movimientoSucursal = new MovimientoSucursal();
+            nuevo.persona.movimientoSucursal = new MovimientoSucursal();
+            nuevo.persona.domicilios.ForEach(d => d.movimientoSucursal = new MovimientoSucursal());
             ProveedorModelo modelo = new ProveedorModelo();
             long idProveedor = modelo.guardar(nuevo);
             Assert.Matches("^18[0-9]{16}$", idProveedor.ToString());
             Assert.Matches("^11[0-9]{16}$", nuevo.persona.idPersona.ToString());
+            Assert.Equal(BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(id order by id) from (select idDomicilio id from domicilio union all select @p0 union all select @p1) t", idProveedor, nuevo.persona.idPersona),
+                BaseDatos.Valor(BaseDatos.SUCURSAL, "select group_concat(idEntidad order by idEntidad) from movimientosucursal"));
 
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (0,'MEXICO'); insert into estado values (0,'',0); insert into municipio values (0,'',0); insert into colonia (idColonia, descripcion, idMunicipio) values (0,'',0)");
             Proveedor leido = modelo.proveedorPorId(idProveedor);
-            Assert.Equal("111 JUANA F NUEVO", string.Join(" ", leido.telefono, leido.persona.nombre, leido.persona.tipoPersona.tipoPersona, leido.persona.domicilios.Single(d => d.esPrincipal == 1).calle));
+            Assert.Equal("111 JUANA F NUEVO MORELOS", string.Join(" ", leido.telefono, leido.persona.nombre, leido.persona.tipoPersona.tipoPersona, leido.persona.domicilios.Single(d => d.esPrincipal == 1).calle, leido.persona.domicilios.Single(d => d.esPrincipal == 0).calle));
             Assert.Null(modelo.proveedorPorId(99));
 
             modelo.tipoConexion = TipoConexion.INTERNET;

@@ -26,7 +26,7 @@ namespace DataAccess.Repositories
         {
             // The id is the model code followed by the first 16 characters of the current server
             // time: 14 digits for year through seconds plus the first two of the six fractional
-            // digits. Two calls within the same hundredth of a second yield the same id.
+            // digits; calls within the same hundredth of a second are told apart by idDistinto.
             selectObtenerId = new StringBuilder("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as idMovimientoSucursal");
             insert = new StringBuilder(string.Format("insert into {0} (idMovimientoSucursal,idEntidad,descripcion,tipoMovimiento,modoMovimiento,codigoModelo,identificador,idSucursalOrigen,estatus,usuarioCreacion,fechaCreacion,fechaModificacion,usuarioModificacion) values (@idMovimientoSucursal,@idEntidad,@descripcion,@tipoMovimiento,@modoMovimiento,@codigoModelo,@identificador,@idSucursalOrigen,@estatus,@usuarioCreacion,@fechaCreacion,@fechaModificacion,@usuarioModificacion)", Common.Objetos.Tablas.MOVIMIENTO_SUCURSAL));
             delete = new StringBuilder(string.Format("delete from {0} where idEntidad=@idEntidad and tipoMovimiento=@tipoMovimiento and modoMovimiento=@modoMovimiento and estatus=@estatus and idSucursalOrigen=@idSucursalOrigen", Common.Objetos.Tablas.MOVIMIENTO_SUCURSAL));
@@ -57,7 +57,7 @@ namespace DataAccess.Repositories
                     return id;
                 }
                 DataRow drMovimientoSucursal = dtblIdMovimientoSucursal.Rows[0];
-                movimientoSucursal.idMovimientoSucursal = long.Parse(drMovimientoSucursal["idMovimientoSucursal"].ToString());
+                movimientoSucursal.idMovimientoSucursal = idDistinto(movimientoSucursal.CODIGO_MODELO, long.Parse(drMovimientoSucursal["idMovimientoSucursal"].ToString()));
             }
             // -2 only requests id generation and is stored as 1. This must run after the check
             // above, which still needs to see -2.

@@ -64,11 +64,25 @@ namespace DataAccess
             return table;
         }
 
+        private static readonly Dictionary<string, long> ultimosIds = new Dictionary<string, long>();
+
         /// <summary>A new id: the model code followed by 16 characters of the server time.</summary>
         protected long nuevoId(string codigoModelo, TipoConexion tipoConexion)
         {
             parameters = new List<MySqlParameter> { new MySqlParameter("@CODIGO_MODELO", codigoModelo) };
-            return long.Parse(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as id", tipoConexion).Rows[0]["id"].ToString());
+            return idDistinto(codigoModelo, long.Parse(ExecuteReaderParameters("select CONCAT(@CODIGO_MODELO,left(date_format(NOW(3),'%Y%m%d%H%i%s%f'),16)) as id", tipoConexion).Rows[0]["id"].ToString()));
+        }
+
+        /// <summary>
+        /// The id, or the last one given for the model code plus 1 when it is not above it: ids
+        /// asked for in the same hundredth of a second stay distinct.
+        /// </summary>
+        protected static long idDistinto(string codigoModelo, long id)
+        {
+            long ultimo;
+            if (ultimosIds.TryGetValue(codigoModelo, out ultimo) && id <= ultimo)
+                id = ultimo + 1;
+            return ultimosIds[codigoModelo] = id;
         }
 
         /// <summary>
