@@ -112,7 +112,7 @@ namespace Presentation.Formularios
         private void guardar(Common.ValueObjects.EstatusNomina estatusNomina, string accion, string sucursal)
         {
 
-            nominaModelo.tipoConexion = Common.ValueObjects.TipoConexion.SERVIDOR;
+            nominaModelo.tipoConexion = Common.ValueObjects.TipoConexion.LOCAL;
 
             #region VALIDACIONES
             // Validation and the confirmation apply only to a new or unprocessed save. Other

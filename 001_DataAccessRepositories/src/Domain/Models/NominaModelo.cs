@@ -45,14 +45,14 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// MIGRAR sends the period's movements from the branch to the server; DESCARGA_CENTRAL brings
+        /// MIGRAR sends the period with its movements from the branch to the server; DESCARGA_CENTRAL brings
         /// the periods of week identificador of every other branch, with their movements, from the server.
         /// </summary>
         public bool migrarDescargarMovimientosNomina(Nomina nomina, long idSucursal, ModoMovimiento modoMovimiento, int identificador)
         {
             if (modoMovimiento == ModoMovimiento.MIGRAR)
             {
-                return repositorioNomina.copiarNomina(nomina.idNomina, false, TipoConexion.LOCAL, TipoConexion.SERVIDOR);
+                return repositorioNomina.copiarNomina(nomina.idNomina, true, TipoConexion.LOCAL, TipoConexion.SERVIDOR);
             }
             foreach (Nomina descargar in repositorioNomina.listaNomina(idSucursal, true, identificador, TipoConexion.SERVIDOR))
             {

@@ -29,13 +29,16 @@ namespace Common.Utils
             return conexiones;
         }
 
-        /// <summary>The branches of the connection catalog, but the central one (appSetting idSucursalInternet).</summary>
+        /// <summary>-1 none chosen (frmRegistrarNomina resets to it and refuses it), then the branches of the
+        /// connection catalog but the central one (appSetting idSucursalInternet).</summary>
         public static List<CatalogoGenerico> catalogoSucursales()
         {
             long idSucursalInternet;
             long.TryParse(ConfigurationManager.AppSettings["idSucursalInternet"], out idSucursalInternet);
-            return catalogoConexiones().Where(c => c.idSucursal != idSucursalInternet)
+            List<CatalogoGenerico> sucursales = catalogoConexiones().Where(c => c.idSucursal != idSucursalInternet)
                 .Select(c => new CatalogoGenerico { idCatalogoGenerico = c.idSucursal, descripcion = "SUCURSAL " + c.idSucursal }).ToList();
+            sucursales.Insert(0, new CatalogoGenerico { idCatalogoGenerico = -1, descripcion = "SELECCIONE..." });
+            return sucursales;
         }
 
         /// <summary>Payment modes of a shipment (envio.modoEnvio), as ConsultaEnvios names them.</summary>
