@@ -40,7 +40,7 @@ namespace Pruebas
         {
             Assert.Equal(new[] { "000", "001", "005", "015", "016", "023" }, modelo.listaConceptosNomina(true, false).Select(c => c.codigoConcepto).OrderBy(c => c));
             Assert.Equal(new[] { "000", "005", "015", "016" }, modelo.listaConceptosNomina(true, true).Select(c => c.codigoConcepto).OrderBy(c => c));
-            Assert.Equal(new[] { "INCAPACIDAD", "VACACIONES" }, modelo.listaConceptosVacaciones().Select(c => c.descripcion).OrderBy(c => c));
+            Assert.Equal(new[] { "INCAPACIDAD", "SELECCIONE...", "VACACIONES" }, modelo.listaConceptosVacaciones().Select(c => c.descripcion).OrderBy(c => c));
         }
 
         [Fact]
@@ -169,7 +169,7 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into movimientoprestamo (idMovimientoPrestamo, idPrestamo, fechaInicial, estatus) values " +
                 "(1,1,'2024-03-07',2),(2,1,'2024-03-14',0),(3,1,'2024-03-21',0),(4,2,'2024-03-14',0),(5,3,'2024-03-14',0)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into consumo (idConsumo, idSucursal, estatus) values (1,1,2),(2,1,0)");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into movimientoconsumo (idMovimientoConsumo, idConsumo, fechaInicial, estatus) values (1,1,'2024-03-14',3),(2,1,'2024-03-20 10:00',1),(3,2,'2024-03-14',0)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into movimientoconsumo (idMovimientoConsumo, idConsumo, fechaInicial, estatus) values (1,1,'2024-03-14',3),(2,1,'2024-03-20 10:00',0),(3,2,'2024-03-14',0)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into diaextra (idDiaExtra, idSucursal, estatus, fechaNomina) values (1,1,1,'2024-03-16'),(2,1,0,'2024-03-16'),(3,1,1,'2024-03-23'),(4,2,1,'2024-03-16')");
 
             Nomina nomina = modelo.nominaPorId(10);

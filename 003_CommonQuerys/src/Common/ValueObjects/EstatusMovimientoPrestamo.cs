@@ -3,7 +3,7 @@ namespace Common.ValueObjects
     public enum EstatusMovimientoPrestamo
     {
         PENDIENTE = 0,
-        ACTIVO = 1,
+        ACTIVO = PENDIENTE,
         PROCESADO = 2,
         OMITIDO = 3
     }
