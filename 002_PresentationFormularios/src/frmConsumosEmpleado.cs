@@ -451,7 +451,7 @@ namespace Presentation.Formularios
             dtFechaConsumo.Value = DateTime.Now;
             dtFechaInicio.Value = DateTime.Now;
             dtFechaFin.Value = DateTime.Now;
-            cboTipoDescuento.SelectedItem = TipoDescuentoPrestamo.NO_VALIDO;
+            cboTipoDescuento.SelectedItem = TipoDescuentoPrestamo.DESC_X_PERIODO_SEMANAL;
             cboPeriodo.SelectedItem = PeriodoSemanas.NO_VALIDO;
             txtMontoDescuento.Text = "0.00";
             txtAutoriza.Text = "";

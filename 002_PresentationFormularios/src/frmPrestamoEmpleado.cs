@@ -345,7 +345,7 @@ namespace Presentation.Formularios
             dtFechaPrestamo.Value = DateTime.Now;
             dtFechaInicio.Value = DateTime.Now;
             dtFechaFin.Value = DateTime.Now;
-            cboTipoDescuento.SelectedItem = TipoDescuentoPrestamo.MONTO;
+            cboTipoDescuento.SelectedItem = TipoDescuentoPrestamo.PORCENTAJE;
             cboPeriodo.SelectedItem = PeriodoSemanas.CERO;
             txtMontoDescuento.Text = "0.00";
             txtAutoriza.Text = "";

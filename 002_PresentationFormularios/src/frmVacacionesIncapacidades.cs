@@ -369,10 +369,10 @@ namespace Presentation.Formularios
             dtFechaSolicitud.Value = DateTime.Now;
             dtFechaInicio.Value = DateTime.Now;
             dtFechaFin.Value = DateTime.Now;
-            cboModo.SelectedItem = TipoDescuentoPrestamo.ESPECIFICO;
+            cboModo.SelectedItem = ModoVacacionesIncapacidad.ESPECIFICO;
             txtAutoriza.Text = "";
             txtComentarios.Text = "";
-            cboEstatus.SelectedItem = EstatusPrestamo.CAPTURADO;
+            cboEstatus.SelectedItem = EstatusVacacionesIncapacidades.CAPTURADO;
             lblFechaReincorporacion.Visible = false;
             dtFechaReincorporacion.Visible = false;
             cboEstatus.Enabled = false;

@@ -34,9 +34,15 @@ namespace Domain.Models
             return repositorioNomina.listaConceptosNomina(ocultarPercepciones, tipoConexion);
         }
 
+        /// <summary>
+        /// The vacation and sick-leave concepts after "000" (none chosen), which frmVacacionesIncapacidades
+        /// resets to and refuses.
+        /// </summary>
         public List<ConceptoNomina> listaConceptosVacaciones()
         {
-            return repositorioNomina.listaConceptosVacaciones(tipoConexion);
+            List<ConceptoNomina> conceptos = repositorioNomina.listaConceptosVacaciones(tipoConexion);
+            conceptos.Insert(0, new ConceptoNomina { codigoConcepto = ConceptoNomina.NO_VALIDO, descripcion = "SELECCIONE..." });
+            return conceptos;
         }
 
         public List<Nomina> listaNomina(long idSucursal, bool esDescargar, int identificador)

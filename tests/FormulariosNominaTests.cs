@@ -1,0 +1,140 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Presentation.Formularios;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Pruebas
+{
+    /// <summary>
+    /// The payroll screens shown as the menu opens them (under Xvfb): what Guardar writes is what
+    /// the screen reads, and the values limpiar resets their lists to are entries the checks answer.
+    /// </summary>
+    public class FormulariosNominaTests
+    {
+        private const BindingFlags Privado = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        public FormulariosNominaTests()
+        {
+            BaseDatos.Preparar("nomina", "sucursal", "conceptonomina", "prestamo", "vacacionesincapacidad");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, descripcion) values (1,'CENTRO')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion) values (1,'000','SELECCIONE'),(2,'015','VACACIONES')");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
+            UsuarioLoginCache.permisos = new List<string> { "VEN_NOMI_VER_SUCURSA" };
+        }
+
+        private static object campo(Form forma, string nombre)
+        {
+            return forma.GetType().GetField(nombre, Privado).GetValue(forma);
+        }
+
+        private static object llamar(Form forma, string metodo, params object[] argumentos)
+        {
+            return forma.GetType().GetMethod(metodo, Privado).Invoke(forma, argumentos);
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; returns their texts.</summary>
+        private static List<string> avisos(Action accion)
+        {
+            List<string> textos = new List<string>();
+            using (Timer reloj = new Timer { Interval = 200 })
+            {
+                reloj.Tick += (s, e) =>
+                {
+                    foreach (Form forma in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        textos.Add((string)forma.GetType().GetField("msgbox_text", Privado).GetValue(forma));
+                        forma.Close();
+                    }
+                };
+                reloj.Start();
+                accion();
+            }
+            return textos;
+        }
+
+        [Fact]
+        public void unPeriodoGuardadoSeListaAlAbrirOtraVezLaPantallaYUnSegundoGuardarPideLaSucursal()
+        {
+            using (frmRegistrarNomina forma = new frmRegistrarNomina())
+            {
+                forma.Show();
+                ((ComboBox)campo(forma, "cboSucursal")).SelectedValue = 1L;
+                avisos(() => llamar(forma, "btnGuardar_Click", null, EventArgs.Empty));
+                Assert.Contains("Una sucursal", Assert.Single(avisos(() => llamar(forma, "btnGuardar_Click", null, EventArgs.Empty))));
+            }
+            using (frmRegistrarNomina forma = new frmRegistrarNomina())
+            {
+                forma.Show();
+                Nomina nomina = Assert.Single((List<Nomina>)campo(forma, "listadoNominas"));
+                Assert.Equal(new object[] { 1L, EstatusNomina.SIN_PROCESAR }, new object[] { nomina.sucursal.idSucursal, nomina.estatus });
+            }
+        }
+
+        [Fact]
+        public void unPrestamoACuatroSemanasTieneCuatroPagosYSinPeriodoSeRechaza()
+        {
+            using (frmPrestamoEmpleado forma = new frmPrestamoEmpleado())
+            {
+                forma.Show();
+                ((TextBox)campo(forma, "txtMontoPrestamo")).Text = "1200";
+                ComboBox periodo = (ComboBox)campo(forma, "cboPeriodo");
+                periodo.SelectedItem = PeriodoSemanas.CUATRO;
+                List<MovimientoPrestamo> pagos = (List<MovimientoPrestamo>)llamar(forma, "calcularAmortizacion", false);
+                Assert.Equal(new[] { 300.0, 300.0, 300.0, 300.0 }, pagos.Select(p => p.montoCobrar));
+                Assert.Equal(0, pagos.Last().montoFinal);
+
+                // Omitting the collected first week moves it and every later week one week on: all are saved.
+                for (int i = 0; i < 4; i++) { pagos[i].idMovimientoPrestamo = i + 1; }
+                pagos[0].estatus = EstatusMovimientoPrestamo.PROCESADO;
+                using (frmAmortizacion amortizacion = new frmAmortizacion())
+                {
+                    typeof(frmAmortizacion).GetField("esPrestamo", Privado).SetValue(amortizacion, true);
+                    typeof(frmAmortizacion).GetField("movimientosPrestamo", Privado).SetValue(amortizacion, pagos);
+                    llamar(amortizacion, "omitirMovimiento", 1L);
+                    Assert.Equal(5, ((List<MovimientoPrestamo>)campo(amortizacion, "movimientosPrestamoAjustar")).Count(m => m.modificar == 1));
+                }
+
+                periodo.SelectedItem = PeriodoSemanas.NO_VALIDO;
+                Assert.Contains("Un periodo mayor a cero", Assert.Single(avisos(() => llamar(forma, "validaciones", EstatusPrestamo.ACTIVO))));
+            }
+        }
+
+        [Fact]
+        public void elTipoDeDescuentoAlQueLimpiarRegresaCalculaElDescuento()
+        {
+            using (frmPrestamoEmpleado prestamo = new frmPrestamoEmpleado())
+            using (frmConsumosEmpleado consumo = new frmConsumosEmpleado())
+            {
+                foreach (Form forma in new Form[] { prestamo, consumo })
+                {
+                    forma.Show();
+                    llamar(forma, "limpiar", true);
+                    ((TextBox)campo(forma, forma == prestamo ? "txtMontoPrestamo" : "txtMontoConsumo")).Text = "300";
+                    ((ComboBox)campo(forma, "cboPeriodo")).SelectedItem = PeriodoSemanas.TRES;
+                    Assert.Equal(100.0, double.Parse(((TextBox)campo(forma, "txtMontoDescuento")).Text));
+                }
+            }
+        }
+
+        [Fact]
+        public void losCombosAlQueLimpiarRegresaLasVacacionesSonLosQueLasValidacionesPiden()
+        {
+            using (frmVacacionesIncapacidades forma = new frmVacacionesIncapacidades())
+            {
+                forma.Show();
+                llamar(forma, "limpiar", true);
+                Assert.Equal(ModoVacacionesIncapacidad.ESPECIFICO, ((ComboBox)campo(forma, "cboModo")).SelectedItem);
+                Assert.Equal(EstatusVacacionesIncapacidades.CAPTURADO, ((ComboBox)campo(forma, "cboEstatus")).SelectedItem);
+                forma.GetType().GetField("empleado", Privado).SetValue(forma, new Empleado { idEmpleado = 7 });
+                Assert.Contains("Un concepto válido", Assert.Single(avisos(() => llamar(forma, "validaciones", EstatusVacacionesIncapacidades.CAPTURADO))));
+            }
+        }
+    }
+}
