@@ -52,5 +52,17 @@ namespace Pruebas
             Assert.Equal(new long[] { segunda }, modelo.listadoVacacionesIncapacidad(7, 1, new DateTime(2024, 5, 12), true, null).Select(v => (long)v.idVacacionesIncapacidad));
             Assert.Empty(modelo.listadoVacacionesIncapacidad(7, 2, new DateTime(2024, 5, 12), false, null));
         }
+
+        [Fact]
+        public void elListadoDaElNombreDelEmpleadoYElConcepto()
+        {
+            BaseDatos.Preparar("persona", "empleado", "conceptonomina");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into empleado (idEmpleado, codigo, idPersona) values (7,'E7',1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion) values (1,'VAC','VACACIONES')");
+            modelo.guardar(solicitud(7, 1));
+            VacacionesIncapacidad leida = Assert.Single(modelo.listadoVacacionesIncapacidad(7, 1, DateTime.Now, false, null));
+            Assert.Equal(new[] { "JUAN PEREZ LOPEZ", "VACACIONES", "" }, new[] { leida.empleadoStr, leida.concepto, leida.fechaReincorporacionStr });
+        }
     }
 }

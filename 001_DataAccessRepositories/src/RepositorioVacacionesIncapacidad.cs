@@ -11,6 +11,8 @@ namespace DataAccess.Repositories
     public class RepositorioVacacionesIncapacidad : RepositorioMaestro, IRepositorioVacacionesIncapacidad
     {
         private const string columnas = "idEmpleado, idSucursal, codigoConcepto, fechaSolicitud, fechaPago, fechaInicio, fechaFin, fechaReincorporacion, monto, modo, autoriza, comentarios, estatus, fechaCreacion, usuarioCreacion, fechaModificacion, usuarioModificacion";
+        private const string consulta = "select v.*, concat_ws(' ', pe.nombre, pe.apellidoPaterno, pe.apellidoMaterno) as empleadoStr, c.descripcion as concepto from vacacionesincapacidad v " +
+            "left join empleado e on e.idEmpleado = v.idEmpleado left join persona pe on pe.idPersona = e.idPersona left join conceptonomina c on c.codigoConcepto = v.codigoConcepto ";
 
         /// <summary>Saves a new request (AUTO_INCREMENT id); returns the id.</summary>
         public long entityAdd(VacacionesIncapacidad vacacionesIncapacidad, TipoConexion tipoConexion)
@@ -46,8 +48,8 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@fechaFin", (fechaFin ?? fecha).Date)
             };
             List<VacacionesIncapacidad> lista = new List<VacacionesIncapacidad>();
-            foreach (DataRow dr in ExecuteReaderParameters("select * from vacacionesincapacidad where idSucursal = @idSucursal and (@idEmpleado = 0 or idEmpleado = @idEmpleado) " +
-                "and (not @porFecha or (date(fechaInicio) <= @fechaFin and date(fechaFin) >= @fecha)) order by fechaInicio desc, idVacacionesIncapacidad desc", tipoConexion).Rows)
+            foreach (DataRow dr in ExecuteReaderParameters(consulta + "where v.idSucursal = @idSucursal and (@idEmpleado = 0 or v.idEmpleado = @idEmpleado) " +
+                "and (not @porFecha or (date(v.fechaInicio) <= @fechaFin and date(v.fechaFin) >= @fecha)) order by v.fechaInicio desc, v.idVacacionesIncapacidad desc", tipoConexion).Rows)
             {
                 lista.Add(leer(dr));
             }
@@ -57,7 +59,7 @@ namespace DataAccess.Repositories
         public VacacionesIncapacidad vacacionesIncapacidadPorId(long idVacacionesIncapacidad, TipoConexion tipoConexion)
         {
             parameters = new List<MySqlParameter> { new MySqlParameter("@idVacacionesIncapacidad", idVacacionesIncapacidad) };
-            DataTable dt = ExecuteReaderParameters("select * from vacacionesincapacidad where idVacacionesIncapacidad = @idVacacionesIncapacidad", tipoConexion);
+            DataTable dt = ExecuteReaderParameters(consulta + "where v.idVacacionesIncapacidad = @idVacacionesIncapacidad", tipoConexion);
             return dt.Rows.Count == 0 ? null : leer(dt.Rows[0]);
         }
 
@@ -69,6 +71,8 @@ namespace DataAccess.Repositories
                 empleado = new Empleado { idEmpleado = long.Parse(dr["idEmpleado"].ToString()) },
                 sucursal = new Sucursal { idSucursal = long.Parse(dr["idSucursal"].ToString()) },
                 codigoConcepto = dr["codigoConcepto"].ToString(),
+                concepto = dr["concepto"].ToString(),
+                empleadoStr = dr["empleadoStr"].ToString(),
                 fechaSolicitud = Convert.ToDateTime(dr["fechaSolicitud"]),
                 fechaPago = Convert.ToDateTime(dr["fechaPago"]),
                 fechaInicio = Convert.ToDateTime(dr["fechaInicio"]),

@@ -14,7 +14,9 @@ namespace Common.Entities
         public string autoriza { get; set; }
         public string codigoConcepto { get; set; }
         public string comentarios { get; set; }
+        public string concepto { get; set; }
         public Empleado empleado { get; set; }
+        public string empleadoStr { get; set; }
         public EstatusVacacionesIncapacidades estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaFin { get; set; }
@@ -22,6 +24,7 @@ namespace Common.Entities
         public DateTime fechaModificacion { get; set; }
         public DateTime fechaPago { get; set; }
         public DateTime fechaReincorporacion { get; set; }
+        public string fechaReincorporacionStr { get { return estatus == EstatusVacacionesIncapacidades.REINCORPORADO ? fechaReincorporacion.ToShortDateString() : ""; } }
         public DateTime fechaSolicitud { get; set; }
         public int idVacacionesIncapacidad { get; set; }
         public ModoVacacionesIncapacidad modo { get; set; }
