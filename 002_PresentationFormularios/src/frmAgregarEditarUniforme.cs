@@ -1,5 +1,6 @@
 using Common.Cache;
 using Common.Entities;
+using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Windows.Forms;
@@ -26,7 +27,7 @@ namespace Presentation.Formularios
         public bool inicializar(Uniforme uniforme, IWin32Window owner)
         {
             guardado = false;
-            this.uniforme = uniforme ?? new Uniforme();
+            this.uniforme = uniforme ?? new Uniforme { estatus = EstatusEntidad.ACTIVO, usuarioCreacion = UsuarioLoginCache.username, fechaCreacion = DateTime.Now };
             Text = uniforme == null ? "Nuevo Uniforme" : string.Format("Editar Uniforme [{0}]", uniforme.codigo);
             txtCodigo.Text = this.uniforme.codigo;
             txtDescripcion.Text = this.uniforme.descripcion;
@@ -52,6 +53,8 @@ namespace Presentation.Formularios
             uniforme.codigo = txtCodigo.Text.Trim().ToUpper();
             uniforme.descripcion = txtDescripcion.Text.Trim().ToUpper();
             uniforme.costo = costo;
+            uniforme.usuarioModificacion = UsuarioLoginCache.username;
+            uniforme.fechaModificacion = DateTime.Now;
             guardado = new UniformeModelo().guardar(uniforme) > 0;
             if (guardado) { Close(); }
         }
