@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// New or existing uniform: code (not another uniform's), description and cost; inicializar returns
-    /// true when it was saved.
+    /// New (ACTIVO) or existing uniform (read again, so its product and status are kept): code (not another
+    /// uniform's), description and cost; inicializar returns true when it was saved.
     /// </summary>
     public class frmAgregarEditarUniforme : frmDialogo
     {
@@ -27,7 +27,8 @@ namespace Presentation.Formularios
         public bool inicializar(Uniforme uniforme, IWin32Window owner)
         {
             guardado = false;
-            this.uniforme = uniforme ?? new Uniforme { estatus = EstatusEntidad.ACTIVO, usuarioCreacion = UsuarioLoginCache.username, fechaCreacion = DateTime.Now };
+            this.uniforme = uniforme == null ? new Uniforme { estatus = EstatusEntidad.ACTIVO, usuarioCreacion = UsuarioLoginCache.username, fechaCreacion = DateTime.Now }
+                : new UniformeModelo().uniformePorId(uniforme.idUniforme) ?? uniforme;
             Text = uniforme == null ? "Nuevo Uniforme" : string.Format("Editar Uniforme [{0}]", uniforme.codigo);
             txtCodigo.Text = this.uniforme.codigo;
             txtDescripcion.Text = this.uniforme.descripcion;
