@@ -17,7 +17,7 @@ namespace Pruebas
 
         public RepositorioClienteTests()
         {
-            BaseDatos.Preparar("cliente", "persona", "segmentocliente", "empleadocliente", "incidenciacliente", "saldofavor", "datosfiscales", "pais", "estado", "municipio", "ciudad");
+            BaseDatos.Preparar("cliente", "persona", "segmentocliente", "empleadocliente", "incidenciacliente", "saldofavor", "datosfiscales", "pais", "estado", "municipio", "ciudad", "colonia", "domicilio");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno, rfc, tipoPersona) values (11,'ANA','RUIZ','SOTO','RUSA800101','F'),(12,'FERRE SA','','','FSA900101','M')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into segmentocliente values (1,'PUBLICO')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (1,'MEXICO'); insert into estado values (2,'JALISCO',1); insert into municipio values (3,'ZAPOPAN',2); insert into ciudad values (4,'ZAPOPAN',2)");
@@ -65,8 +65,11 @@ namespace Pruebas
             Assert.Equal("FALTANTE", modelo.incidenciaClientePorId(incidencia.idIncidenciaCliente).descripcion);
 
             Assert.True(repositorio.buscarClientePorTelefono("3339990000", TipoConexion.LOCAL));
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into colonia (idColonia, descripcion, codigoPostal) values (5,'CENTRO','45100'); insert into domicilio (idDomicilio, idPersona, calle, idPais, idEstado, idMunicipio, idColonia, esPrincipal, activa) values (1,11,'JUAREZ',1,2,3,5,1,1),(2,11,'HIDALGO',1,2,3,5,0,0)");
             Cliente encontrado = Assert.Single(modelo.clientePorTelefono("3330001111"));
             Assert.Equal(idCliente, encontrado.idCliente);
+            Assert.Equal("ANA RUIZ F", encontrado.persona.nombre + " " + encontrado.persona.apellidoPaterno + " " + encontrado.persona.tipoPersona.tipoPersona);
+            Assert.Equal("JUAREZ CENTRO", Assert.Single(encontrado.persona.domicilios).calle + " " + encontrado.persona.domicilios[0].colonia.descripcion);
             Assert.Equal(150.5, encontrado.saldoFavor);
             Assert.True(encontrado.tieneIncidencia);
             Assert.Equal(77, encontrado.empleadoCliente.idEmpleado);

@@ -57,7 +57,9 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, codigoInterno, descripcion) values (5,'C1','CEMENTO')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into productoenvio (idProductoenvio, idEnvio, idProducto, cantidad, precio, total) values (1,1,5,3,10,30)");
 
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into cliente (idCliente, idPersona) values (1,9); insert into persona (idPersona, nombre, tipoPersona) values (9,'LUIS','F')");
             Envio informacion = modelo.obtenerInformacionEnvio(1);
+            Assert.Equal("LUIS", informacion.remision.cliente.persona.nombre);
             Assert.Equal(new object[] { 420240101000000001L, 7, "MATRIZ", 2L, 1 }, new object[] { informacion.remision.idRemision, informacion.remision.consecutivo, informacion.sucursalOrigen.descripcion, informacion.sucursalDestino.idSucursal, informacion.modoEnvio.idModoEnvio });
             ProductoRemision producto = Assert.Single(informacion.productosEnvio);
             Assert.Equal(new object[] { "CEMENTO", 3.0, 30.0 }, new object[] { producto.descripcion, producto.cantidad, producto.total });

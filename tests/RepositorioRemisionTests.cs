@@ -23,7 +23,7 @@ namespace Pruebas
 
         public RepositorioRemisionTests()
         {
-            BaseDatos.Preparar("remision", "productoremision", "flujoremision", "productoviajeremision", "comentarioremision", "flujotraspaso", "envio", "producto", "secuencia");
+            BaseDatos.Preparar("remision", "productoremision", "flujoremision", "productoviajeremision", "comentarioremision", "flujotraspaso", "envio", "producto", "secuencia", "cliente", "persona");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, productoReferencia, cantidadVenta) values (7,'A7','cemento',0,1),(8,'A8','varilla',0,1)");
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
             UsuarioLoginCache.username = "ANA";
@@ -63,8 +63,10 @@ namespace Pruebas
             Assert.Equal(1, cotizacion.numeroCotizacion);
             Assert.StartsWith("42", primera.idRemision.ToString());
 
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona, correo) values (5,9,'luis@x.mx'); insert into persona (idPersona, nombre, tipoPersona) values (9,'LUIS','F')");
             Remision remision = modelo.buscar(new RemisionDTO { consecutivo = 2, numeroViaje = 1 });
             Assert.Equal(segunda.idRemision, remision.idRemision);
+            Assert.Equal("LUIS F luis@x.mx", remision.cliente.persona.nombre + " " + remision.cliente.persona.tipoPersona.tipoPersona + " " + remision.cliente.correo);
             Assert.Equal(new[] { "CEMENTO", "VARILLA" }, remision.productosRemision.Select(x => x.descripcion));
             Assert.Equal(1.5, remision.productosRemision.First().cantidad);
             Assert.Equal(FlujoPedido.Guardado, remision.flujo.estatus);

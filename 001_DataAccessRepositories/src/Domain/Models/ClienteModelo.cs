@@ -4,6 +4,7 @@ using Common.ValueObjects;
 using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Domain.Models
 {
@@ -29,14 +30,28 @@ namespace Domain.Models
             return repositorioCliente.catalogoDatosFiscales(tipoConexion);
         }
 
+        /// <summary>The client with its person (name, type) and its active addresses, as the screens read it.</summary>
         public Cliente clientePorId(long idCliente)
         {
-            return repositorioCliente.clientePorId(idCliente, tipoConexion);
+            return conPersona(repositorioCliente.clientePorId(idCliente, tipoConexion));
         }
 
         public List<Cliente> clientePorTelefono(string telefono)
         {
-            return repositorioCliente.clientePorTelefono(telefono, tipoConexion);
+            List<Cliente> clientes = repositorioCliente.clientePorTelefono(telefono, tipoConexion);
+            clientes?.ForEach(c => conPersona(c));
+            return clientes;
+        }
+
+        private Cliente conPersona(Cliente cliente)
+        {
+            Persona persona = cliente == null ? null : new PersonaModelo { tipoConexion = tipoConexion }.personaPorId(cliente.persona.idPersona);
+            if (persona != null)
+            {
+                persona.domicilios = persona.domicilios.Where(d => d.activa).ToList();
+                cliente.persona = persona;
+            }
+            return cliente;
         }
 
         public void guardaMigradoDescargado(Cliente cliente, TipoMovimiento tipoMovimiento)

@@ -111,12 +111,20 @@ namespace Domain.Models
 
         public Envio obtenerEnvioPorConsecutivo(EnvioDTO envioDTO)
         {
-            return repositorioEnvio.obtenerEnvioPorConsecutivo(envioDTO, tipoConexion);
+            return conCliente(repositorioEnvio.obtenerEnvioPorConsecutivo(envioDTO, tipoConexion));
         }
 
         public Envio obtenerInformacionEnvio(long idEnvio)
         {
-            return repositorioEnvio.obtenerInformacionEnvio(idEnvio, tipoConexion);
+            return conCliente(repositorioEnvio.obtenerInformacionEnvio(idEnvio, tipoConexion));
+        }
+
+        /// <summary>The shipment's remission gets its whole client (person and addresses).</summary>
+        private Envio conCliente(Envio envio)
+        {
+            if (envio?.remision != null)
+                envio.remision.cliente = new ClienteModelo { tipoConexion = tipoConexion }.clientePorId(envio.remision.cliente.idCliente) ?? envio.remision.cliente;
+            return envio;
         }
 
         public List<CatalogoEnvio> pedidosEnviados(long idSucursal, DateTime fechaInicio, DateTime fechaFin)

@@ -19,9 +19,13 @@ namespace Domain.Models
             repositorioRemision.actualizarNumeroImpresion(idRemision, nombreImpresora, estatus);
         }
 
+        /// <summary>The remission with its whole client (person and addresses); null when there is none.</summary>
         public Remision buscar(RemisionDTO remisionDTO)
         {
-            return repositorioRemision.buscar(remisionDTO, tipoConexion);
+            Remision remision = repositorioRemision.buscar(remisionDTO, tipoConexion);
+            if (remision != null)
+                remision.cliente = new ClienteModelo { tipoConexion = tipoConexion }.clientePorId(remision.cliente.idCliente) ?? remision.cliente;
+            return remision;
         }
 
         public int cambiarDatos(Remision remision, bool cambiarEnvioExpress, bool envioDomingo)
