@@ -25,7 +25,7 @@ namespace Pruebas
             BaseDatos.Preparar("usuario", "permisousuario", "sucursal", "configuracionsucursal", "equipo", "notificacion", "producto", "promocion");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, abreviatura, descripcion) values (1,'MTZ','MATRIZ')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into equipo (maquina, idSucursal, idTipo) values (@p0,1,2)", Environment.MachineName);
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, precioVenta, estatus) values (10,'CEM','CEMENTO',250,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion, precioVenta, estatus, aplicaIva) values (10,'CEM','CEMENTO',250,1,1)");
             RepositorioUsuarioTests.crearUsuario("CAJERO", "clave1", "MNU_VENT_PEDIDO", "MNU_CATA_CLIENTE");
             UsuarioLoginCache.logged = false;
             UsuarioLoginCache.permisos = new List<string>();
@@ -105,6 +105,11 @@ namespace Pruebas
                 Assert.Equal("CEM", producto.codigoInterno);
                 Assert.Equal(2, producto.cantidadVenta);
                 Assert.Equal("", txtCodigo.Text);
+
+                // Convertir hands over the line as the ticket shows it: 3 x 250 with the IVA of 750.
+                tickets.buscarProducto("CEM", false, false);
+                producto = Assert.Single((List<ProductoVenta>)typeof(frmTickets).GetField("productos", Instancia).GetValue(tickets));
+                Assert.Equal(new object[] { 3.0, 750m, 103.45 }, new object[] { producto.cantidad, producto.importe, producto.iva });
             }
         }
 

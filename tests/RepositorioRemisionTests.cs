@@ -210,7 +210,7 @@ namespace Pruebas
         public void impresionesArmaLosDatosDeImpresionDeUnaRemisionGuardada()
         {
             RemisionDTO guardada = modelo.guardar(nueva(AccionesRemision.RegistrarRemision));
-            modelo.actualizarNumeroImpresion(guardada.idRemision, "PDF", EstatusVentas.POR_CONFIRMAR);
+            modelo.actualizarNumeroImpresion(guardada.idRemision, "PDF", EstatusVentas.REMISION);
             Remision remision = modelo.buscar(new RemisionDTO { idRemision = guardada.idRemision, numeroViaje = 1 });
             Assert.Equal(FlujoPedido.Impreso, remision.flujo.estatus);
             ImpresionSucursal impresionSucursal = new ImpresionSucursal { titulo = "MATERIALES", subTitulo = "", direccion = "", municipio = "", rfc = "", abreviatura = "M" };

@@ -15,8 +15,8 @@ namespace Presentation.Formularios
     /// <summary>
     /// Customer catalog. With btnRegresar visible it is a picker: the chosen customer and its main
     /// address go back to the opener through regresarCliente. It also opens the address and fiscal-data
-    /// editors of the selected customer, and shows its addresses and phones (which can be added and
-    /// removed).
+    /// editors of the selected customer (a double-click on an address edits it), and shows its addresses
+    /// and phones (which can be added and removed).
     /// </summary>
     public class frmClientes : Form
     {
@@ -121,7 +121,21 @@ namespace Presentation.Formularios
         {
             CatalogoCliente catalogoCliente = seleccionado();
             if (catalogoCliente == null) { Mensajes.alert("Favor de seleccionar un cliente", Text); return; }
-            new frmAgregarEditarDomicilio().inicializar(0, catalogoCliente.idPersona, catalogoCliente.cliente, this);
+            editarDomicilio(0, catalogoCliente);
+        }
+
+        // A double-click on an address edits it.
+        private void dgvDomicilios_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            CatalogoCliente catalogoCliente = seleccionado();
+            if (catalogoCliente == null || e.RowIndex < 0) { return; }
+            editarDomicilio(Convert.ToInt64(dgvDomicilios.Rows[e.RowIndex].Cells["idDomicilio"].Value), catalogoCliente);
+        }
+
+        private void editarDomicilio(long idDomicilio, CatalogoCliente catalogoCliente)
+        {
+            if (new frmAgregarEditarDomicilio().inicializar(idDomicilio, catalogoCliente.idPersona, catalogoCliente.cliente, this))
+                dgvClientes_SelectionChanged(dgvClientes, EventArgs.Empty);
         }
 
         private void btnDatosFiscales_Click(object sender, EventArgs e)
@@ -331,6 +345,7 @@ namespace Presentation.Formularios
             this.dgvDomicilios.AllowUserToAddRows = false;
             this.dgvDomicilios.AllowUserToDeleteRows = false;
             this.dgvDomicilios.ReadOnly = true;
+            this.dgvDomicilios.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvDomicilios_CellDoubleClick);
             // 
             // dgvTelefonos
             // 

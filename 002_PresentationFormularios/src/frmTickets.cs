@@ -1,6 +1,7 @@
 using Common.Cache;
 using Common.Contracts;
 using Common.Entities;
+using Common.Utils;
 using Domain.Models;
 using System;
 using System.Collections.Generic;
@@ -77,8 +78,9 @@ namespace Presentation.Formularios
                 productos.Remove(existente);
             }
             producto.cantidadVenta = cantidad;
-            producto.cantidad = (int)cantidad;
+            producto.cantidad = cantidad;
             producto.importe = (decimal)(producto.precioVenta * cantidad);
+            producto.iva = producto.iva == 0 ? 0 : Math.Round((double)producto.importe - (double)producto.importe / (1 + Utils.TASA_IVA), 2);
             productos.Add(producto);
             mostrarProductos();
             // A package's code ("PAQ-...") is cleared too once its lines are in.

@@ -14,9 +14,17 @@ namespace Domain.Models
 
         public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
 
+        /// <summary>Counts a print; a flow still at NUEVO (a first print) moves to IMPRESO with its printer, whatever the status.</summary>
         public void actualizarNumeroImpresion(long idRemision, string nombreImpresora, EstatusVentas estatus)
         {
             repositorioRemision.actualizarNumeroImpresion(idRemision, nombreImpresora, estatus);
+            FlujoRemision flujo = repositorioRemision.obtenerFlujoRemision(idRemision, 1, tipoConexion);
+            if (flujo != null && flujo.estatus == FlujoPedido.NUEVO)
+            {
+                flujo.estatus = FlujoPedido.IMPRESO;
+                flujo.impresora = nombreImpresora;
+                repositorioRemision.updateFlujoPedido(flujo, tipoConexion);
+            }
         }
 
         /// <summary>The remission with its whole client (person and addresses); null when there is none.</summary>

@@ -11,7 +11,7 @@ namespace Common.Entities
 {
     public class ProductoVenta
     {
-        public int cantidad { get; set; }
+        public double cantidad { get; set; }
         public double cantidadVenta { get; set; }
         public string codigoInterno { get; set; }
         public int consecutivoPromocion { get; set; }

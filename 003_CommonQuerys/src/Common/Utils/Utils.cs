@@ -280,7 +280,7 @@ namespace Common.Utils
         #endregion
 
         #region generales
-        private const double TASA_IVA = 0.16;
+        public const double TASA_IVA = 0.16;
         private static readonly CultureInfo culturaMx = new CultureInfo("es-MX");
 
         /// <summary>Folder of the update feed, from the appSetting carpetaActualizaciones.</summary>
