@@ -275,6 +275,8 @@ namespace Presentation.Formularios
 
             if (remision.idRemision > 0)
             {
+                // The saved remission keeps its whole address, as a reopened one does, for the alternative print.
+                remision.domicilio = domicilio ?? remision.domicilio;
                 if (remision.accion == AccionesRemision.GUARDAR)
                 {
                     txtConsecutivo.Text = remision.consecutivo.ToString();

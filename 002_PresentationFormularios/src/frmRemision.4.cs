@@ -729,6 +729,7 @@ namespace Presentation.Formularios
                     fila.Cells[4].Value = fila.Cells[9].Value;
                     fila.Cells[6].Value = (n * double.Parse(fila.Cells[4].Value.ToString())).ToString("N2");
                     int con = procesarPromociones(long.Parse(fila.Cells[0].Value.ToString()), n);
+                    Utils.cambiarImporte(fila, 2, 4, 5, 6);
                 }
 
                 Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13);

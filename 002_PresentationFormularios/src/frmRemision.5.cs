@@ -361,6 +361,7 @@ namespace Presentation.Formularios
                 if (consecutivo > 0)
                 {
                     txtConsecutivo.Text = consecutivo.ToString();
+                    remision.consecutivo = consecutivo;
                     btnModificar.Visible = false;
                     Utils.pintarEstatus(EstatusVentas.REMISION, lblEstatus, remision.impreso);
                     btnGenerarRemision.Enabled = false;                    

@@ -330,7 +330,7 @@ namespace Common.Utils
                 return;
             }
             TextBox texto = sender as TextBox;
-            e.Handled = e.KeyChar != '.' || (texto != null && texto.Text.Replace(texto.SelectedText, "").Contains("."));
+            e.Handled = e.KeyChar != '.' || (texto != null && texto.Text.Remove(texto.SelectionStart, texto.SelectionLength).Contains("."));
         }
 
         public static bool IsMailValid(string correo)
