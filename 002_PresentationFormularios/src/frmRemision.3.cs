@@ -260,6 +260,7 @@ namespace Presentation.Formularios
                     // flow.
                     if (remision.consecutivo > 0) {
                         remisionModelo.actualizarNumeroImpresion(remision.idRemision, impresora.nombreImpresora, remision.estatus);
+                        remision.numeroImpresion++;
                         if (remision.numeroImpresion == 1)
                         {
                             if(remision.flujo == null)
