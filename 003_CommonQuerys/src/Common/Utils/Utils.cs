@@ -280,7 +280,7 @@ namespace Common.Utils
         #endregion
 
         #region generales
-        private const double TASA_IVA = 0.16;
+        public const double TASA_IVA = 0.16;
         private static readonly CultureInfo culturaMx = new CultureInfo("es-MX");
 
         /// <summary>Folder of the update feed, from the appSetting carpetaActualizaciones.</summary>
@@ -330,7 +330,7 @@ namespace Common.Utils
                 return;
             }
             TextBox texto = sender as TextBox;
-            e.Handled = e.KeyChar != '.' || (texto != null && texto.Text.Replace(texto.SelectedText, "").Contains("."));
+            e.Handled = e.KeyChar != '.' || (texto != null && texto.Text.Remove(texto.SelectionStart, texto.SelectionLength).Contains("."));
         }
 
         public static bool IsMailValid(string correo)
