@@ -1511,7 +1511,7 @@ CREATE TABLE productorequisicion (
 );
 
 CREATE TABLE retiro (
-  idRetiro bigint NOT NULL,
+  idRetiro bigint NOT NULL AUTO_INCREMENT,
   consecutivo int DEFAULT 0,
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   identificador int DEFAULT 0,

@@ -11,7 +11,7 @@ namespace DataAccess.Repositories
 {
     /// <summary>
     /// The day's cash per user (retirodiario), keyed by the day as yyMMdd (identificador) and the
-    /// user it is reported for.
+    /// user it is reported for, and the withdrawals taken from it (retiro).
     /// </summary>
     public class RepositorioRetiro : RepositorioMaestro, IRepositorioRetiro
     {
@@ -52,6 +52,28 @@ namespace DataAccess.Repositories
                 ExecuteNonQuery(string.Format("insert into {0} (identificador,usuarioReportar,montoActual,usuarioCreacion,fechaCreacion) values (@identificador,@usuarioReportar,@montoAumentar,@usuarioCreacion,@fechaCreacion)", Tablas.RETIRO_DIARIO), tipoConexion);
             }
             return buscarRetiroDiario(retiroDiario, tipoConexion);
+        }
+
+        /// <summary>
+        /// Saves a withdrawal under the next folio, who authorises it as usuarioReportar, and takes its
+        /// amount from the day's record it joins in reporteRetiros (identificador and usuarioCreacion).
+        /// </summary>
+        public Retiro guardarRetiro(Retiro retiro, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            parameters = new List<MySqlParameter>();
+            parameters.Add(new MySqlParameter("@identificador", retiro.identificador));
+            parameters.Add(new MySqlParameter("@montoDisponible", retiro.montoDisponible));
+            parameters.Add(new MySqlParameter("@montoRetirado", retiro.montoRetirado));
+            parameters.Add(new MySqlParameter("@numeroImpresion", retiro.numeroImpresion));
+            parameters.Add(new MySqlParameter("@usuarioCreacion", retiro.usuarioCreacion ?? ""));
+            parameters.Add(new MySqlParameter("@usuarioReportar", retiro.usuarioAutoriza ?? ""));
+            parameters.Add(new MySqlParameter("@fechaCreacion", retiro.fechaCreacion));
+            DataTable dt = ExecuteReaderParameters(string.Format("insert into {0} (consecutivo,identificador,montoDisponible,montoRetirado,numeroImpresion,usuarioCreacion,usuarioReportar,fechaCreacion) " +
+                "select ifnull(max(consecutivo),0)+1,@identificador,@montoDisponible,@montoRetirado,@numeroImpresion,@usuarioCreacion,@usuarioReportar,@fechaCreacion from {0}; " +
+                "update {1} set montoActual=montoActual-@montoRetirado where identificador=@identificador and usuarioCreacion=@usuarioCreacion; " +
+                "select consecutivo from {0} where idRetiro=last_insert_id()", Tablas.RETIRO, Tablas.RETIRO_DIARIO), tipoConexion);
+            retiro.consecutivo = decimal.Parse(dt.Rows[0]["consecutivo"].ToString());
+            return retiro;
         }
     }
 }

@@ -7,5 +7,6 @@ namespace DataAccess.Contracts
     {
         RetiroDiario buscarRetiroDiario(RetiroDiario retiroDiario, TipoConexion tipoConexion = TipoConexion.LOCAL);
         RetiroDiario guardarRetiroDiario(RetiroDiario retiroDiario, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        Retiro guardarRetiro(Retiro retiro, TipoConexion tipoConexion = TipoConexion.LOCAL);
     }
 }

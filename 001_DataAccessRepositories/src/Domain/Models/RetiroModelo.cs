@@ -19,5 +19,10 @@ namespace Domain.Models
         {
             return repositorioRetiro.guardarRetiroDiario(retiroDiario, tipoConexion);
         }
+
+        public Retiro guardarRetiro(Retiro retiro)
+        {
+            return repositorioRetiro.guardarRetiro(retiro, tipoConexion);
+        }
     }
 }

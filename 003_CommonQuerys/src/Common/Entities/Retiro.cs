@@ -13,6 +13,8 @@ namespace Common.Entities
     {
         public decimal consecutivo { get; set; }
         public DateTime fechaCreacion { get; set; }
+        public int identificador { get; set; }
+        public decimal montoDisponible { get; set; }
         public decimal montoRetirado { get; set; }
         public int numeroImpresion { get; set; }
         public string usuarioAutoriza { get; set; }
