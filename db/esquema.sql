@@ -1674,15 +1674,25 @@ CREATE TABLE uniforme (
 );
 
 CREATE TABLE usointerno (
-  idUsoInterno bigint NOT NULL,
+  idUsoInterno bigint NOT NULL AUTO_INCREMENT,
   autoriza varchar(255) DEFAULT '',
   comentarios text DEFAULT '',
   consecutivo int DEFAULT 0,
-  entrega datetime DEFAULT '0001-01-01 00:00:00',
+  entrega varchar(255) DEFAULT '',
   estatus int DEFAULT 0,
   fechaCreacion datetime DEFAULT '0001-01-01 00:00:00',
   solicita varchar(255) DEFAULT '',
   PRIMARY KEY (idUsoInterno)
+);
+
+-- The goods taken in an internal use.
+CREATE TABLE productousointerno (
+  idProductoUsoInterno bigint NOT NULL AUTO_INCREMENT,
+  idUsoInterno bigint DEFAULT 0,
+  codigoInterno varchar(255) DEFAULT '',
+  descripcion varchar(255) DEFAULT '',
+  cantidad double DEFAULT 0,
+  PRIMARY KEY (idProductoUsoInterno)
 );
 
 -- Users: password is the lower-case hex SHA-256 of salt + password (UTF-8); db/crear_usuario.sh makes one.

@@ -15,7 +15,9 @@ namespace Common.Entities
         public string comentarios { get; set; }
         public decimal consecutivo { get; set; }
         public string entrega { get; set; }
+        public int estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
+        public long idUsoInterno { get; set; }
         public List<ProductoUsoInterno> productosUsoInterno { get; set; }
         public string solicita { get; set; }
     }

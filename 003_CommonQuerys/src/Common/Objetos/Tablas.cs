@@ -91,6 +91,7 @@ namespace Common.Objetos
         public const string PRODUCTO_SUCURSAL = "productosucursal";
         public const string PRODUCTO_TICKET = "productoticket";
         public const string PRODUCTO_TRASPASO = "productotraspaso";
+        public const string PRODUCTO_USO_INTERNO = "productousointerno";
         public const string PRODUCTO_VALE = "productovale";
         public const string PRODUCTO_VIAJE_REMISION = "productoviajeremision";
         public const string PROGRAMACION_FACTURA = "programacionfactura";
