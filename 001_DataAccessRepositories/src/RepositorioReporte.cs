@@ -264,6 +264,11 @@ namespace DataAccess.Repositories
             return leer(consultaReporte.reporteRetiros(), tipoConexion, new MySqlParameter("@fechaInicio", int.Parse(reporteDTO.fechaInicio.ToString("yyMMdd"))), new MySqlParameter("@fechaFin", int.Parse(reporteDTO.fechaFin.ToString("yyMMdd"))));
         }
 
+        public DataTable reporteCobros(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)
+        {
+            return leer(consultaReporte.reporteCobros(), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO));
+        }
+
         public DataTable reportePedidosTableroPagos(TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             return leer(consultaReporte.reportePedidosTableroPagos(), tipoConexion);

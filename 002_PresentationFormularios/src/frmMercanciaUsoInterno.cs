@@ -1,6 +1,5 @@
 using Common.Cache;
 using Common.Entities;
-using Common.Objetos;
 using Domain.Models;
 using Presentation.Informes;
 using System;

@@ -1,7 +1,10 @@
 using Common.Cache;
 using Common.Objetos;
+using CrystalDecisions.CrystalReports.Engine;
 using Domain.Models;
+using Presentation.Informes;
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -69,6 +72,19 @@ namespace Presentation.Formularios
         protected Button agregarConsultar(Func<ReporteDTO> consulta)
         {
             return agregarBoton("btnConsultar", "&Consultar", consulta);
+        }
+
+        /// <summary>
+        /// Prints with its report what the query gives, or says there is nothing to print.
+        /// </summary>
+        protected Button agregarImprimir(Func<ReporteDTO> consulta, Func<DataTable, DataSet> informacion, ReportClass reporte)
+        {
+            return agregarBoton("btnImprimir", "&Imprimir", (sender, e) =>
+            {
+                DataTable datos = consulta().reporte;
+                if (datos.Rows.Count == 0) { Mensajes.alert("No se encontró Información para imprimir", Text); return; }
+                ImpresionReporte.imprimir(reporte, informacion(datos), Text);
+            });
         }
 
         protected ReporteDTO filtros()

@@ -1,30 +1,18 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
+using Common.Utils;
+using Presentation.Reportes;
 
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// Reporte de Cobros. Only its window is here: the screen's code is not part of this source.
+    /// Reporte de Cobros: the payments collected by each user between two dates (reporteCobros),
+    /// shown in a grid and printed as the collections by user report (informacionCobros).
     /// </summary>
-    public class frmReporteCobros : Form
+    public class frmReporteCobros : frmReporteBase
     {
-        public frmReporteCobros()
+        public frmReporteCobros() : base("Reporte de Cobros")
         {
-            InitializeComponent();
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // frmReporteCobros
-            // 
-            this.ClientSize = new Size(800, 450);
-            this.Name = "frmReporteCobros";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Reporte de Cobros";
-            this.ResumeLayout(false);
+            agregarConsultar(() => reporteModelo.reporteCobros(filtros()));
+            agregarImprimir(() => reporteModelo.reporteCobros(filtros()), cobros => Impresiones.informacionCobros(cobros, txtFechaInicio.Value, txtFechaFin.Value), new ImpresionCobroUsuario());
         }
     }
 }

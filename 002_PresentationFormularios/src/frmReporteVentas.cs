@@ -1,8 +1,12 @@
+using Common.Utils;
+using Presentation.Reportes;
+
 namespace Presentation.Formularios
 {
     /// <summary>
     /// Reporte de Ventas: sales of tickets and remisiones between two dates (reporteVentas) and the
-    /// daily sales print (reporteImpresionVentaDiaria), shown in a grid.
+    /// daily sales (reporteImpresionVentaDiaria), shown in a grid; the daily sales are printed
+    /// (informacionVentaDiaria).
     /// </summary>
     public class frmReporteVentas : frmReporteBase
     {
@@ -10,6 +14,7 @@ namespace Presentation.Formularios
         {
             agregarConsultar(() => reporteModelo.reporteVentas(filtros()));
             agregarBoton("btnVentaDiaria", "Venta &Diaria", () => reporteModelo.reporteImpresionVentaDiaria(filtros()));
+            agregarImprimir(() => reporteModelo.reporteImpresionVentaDiaria(filtros()), Impresiones.informacionVentaDiaria, new ImpresionVentaDiaria());
         }
     }
 }

@@ -1337,6 +1337,22 @@ namespace Common.Querys
             return resultado;
         }
 
+        /// <summary>
+        /// Payments collected between @fechaInicio and @fechaFin by the user they are reported for and
+        /// form of payment: usuario, formaPago, cobros (how many) and total (amount less change).
+        /// </summary>
+        public StringBuilder reporteCobros()
+        {
+            StringBuilder resultado = new StringBuilder();
+            resultado.Append("select \tA.usuarioReportar as usuario, ifnull(B.descripcion,'') as formaPago, count(*) as cobros, round(sum(A.monto-A.cambio),2) as total ");
+            resultado.Append(string.Format("from {0} A ", Objetos.Tablas.PAGO));
+            resultado.Append(string.Format("left\tjoin {0} B on (A.idFormaPago=B.idFormaPago) ", Objetos.Tablas.FORMA_PAGO));
+            resultado.Append("where DATE_FORMAT(A.fecha,'%Y-%m-%d') between @fechaInicio and @fechaFin ");
+            resultado.Append("group \tby A.usuarioReportar,A.idFormaPago ");
+            resultado.Append("order \tby 1,2 ");
+            return resultado;
+        }
+
 
         public StringBuilder reportePedidosTableroPagos()
         {

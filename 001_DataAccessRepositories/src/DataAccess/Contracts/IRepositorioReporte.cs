@@ -48,6 +48,7 @@ namespace DataAccess.Contracts
         DataTable reporteSaldoFavor(TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteCreditos(TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteRetiros(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
+        DataTable reporteCobros(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reportePedidosTableroPagos(TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteAdquisiciones(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);
         DataTable reporteMontoVales(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL);

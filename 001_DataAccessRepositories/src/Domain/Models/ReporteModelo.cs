@@ -277,6 +277,12 @@ namespace Domain.Models
             return reporteDTO;
         }
 
+        public ReporteDTO reporteCobros(ReporteDTO reporteDTO)
+        {
+            reporteDTO.reporte = new RepositorioReporte().reporteCobros(reporteDTO, tipoConexion);
+            return reporteDTO;
+        }
+
         public ReporteDTO reporteSaldoFavor(ReporteDTO reporteDTO)
         {
             reporteDTO.reporte = new RepositorioReporte().reporteSaldoFavor(tipoConexion);
