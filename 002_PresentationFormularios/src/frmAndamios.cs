@@ -1,7 +1,10 @@
 using Common.Cache;
 using Common.Entities;
 using Common.Objetos;
+using Common.Utils;
 using Domain.Models;
+using Presentation.Informes;
+using Presentation.Reportes;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,13 +13,14 @@ namespace Presentation.Formularios
 {
     /// <summary>
     /// Scaffold rental: looks a rental up by its consecutivo (set by the payments board, which also
-    /// sets vieneDePresupuestos) and pays it through frmPagar.
+    /// sets vieneDePresupuestos), pays it through frmPagar and prints it in the remission layout.
     /// </summary>
     public class frmAndamios : Form
     {
         public TextBox txtConsecutivo;
         private Button btnBuscar;
         private Button btnPagar;
+        private Button btnImprimir;
         private Label lblTotal;
         private DataGridView dgvProductos;
         public bool vieneDePresupuestos;
@@ -54,11 +58,21 @@ namespace Presentation.Formularios
             buscar();
         }
 
+        private void btnImprimir_Click(object sender, EventArgs e)
+        {
+            if (renta == null) { Mensajes.alert("Favor de buscar la renta", Text); return; }
+            renta.cliente = new ClienteModelo().clientePorId(renta.cliente.idCliente) ?? renta.cliente;
+            Persona persona = renta.cliente.persona == null ? null : new PersonaModelo().personaPorId(renta.cliente.persona.idPersona);
+            string cliente = persona == null ? "" : string.Format("{0} {1} {2}", persona.nombre, persona.apellidoPaterno, persona.apellidoMaterno);
+            ImpresionReporte.imprimir(new ImpresionRemision(), Impresiones.informacionRemision(renta, "ANDAMIO", cliente, "", "", "", false, "", false, null, UsuarioLoginCache.impresionSucursal, null), Text);
+        }
+
         private void InitializeComponent()
         {
             this.txtConsecutivo = new TextBox();
             this.btnBuscar = new Button();
             this.btnPagar = new Button();
+            this.btnImprimir = new Button();
             this.lblTotal = new Label();
             this.dgvProductos = new DataGridView();
             this.SuspendLayout();
@@ -90,12 +104,22 @@ namespace Presentation.Formularios
             this.btnPagar.UseVisualStyleBackColor = true;
             this.btnPagar.Click += new EventHandler(this.btnPagar_Click);
             // 
+            // btnImprimir
+            // 
+            this.btnImprimir.Location = new Point(352, 12);
+            this.btnImprimir.Name = "btnImprimir";
+            this.btnImprimir.Size = new Size(100, 28);
+            this.btnImprimir.TabIndex = 3;
+            this.btnImprimir.Text = "&Imprimir";
+            this.btnImprimir.UseVisualStyleBackColor = true;
+            this.btnImprimir.Click += new EventHandler(this.btnImprimir_Click);
+            // 
             // lblTotal
             // 
             this.lblTotal.Location = new Point(588, 12);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new Size(200, 28);
-            this.lblTotal.TabIndex = 3;
+            this.lblTotal.TabIndex = 4;
             this.lblTotal.Text = "0.00";
             this.lblTotal.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.lblTotal.TextAlign = ContentAlignment.MiddleRight;
@@ -105,7 +129,7 @@ namespace Presentation.Formularios
             this.dgvProductos.Location = new Point(12, 48);
             this.dgvProductos.Name = "dgvProductos";
             this.dgvProductos.Size = new Size(776, 390);
-            this.dgvProductos.TabIndex = 4;
+            this.dgvProductos.TabIndex = 5;
             this.dgvProductos.AllowUserToAddRows = false;
             this.dgvProductos.AllowUserToDeleteRows = false;
             this.dgvProductos.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -118,6 +142,7 @@ namespace Presentation.Formularios
             this.ClientSize = new Size(800, 450);
             this.Controls.Add(this.dgvProductos);
             this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.btnImprimir);
             this.Controls.Add(this.btnPagar);
             this.Controls.Add(this.btnBuscar);
             this.Controls.Add(this.txtConsecutivo);

@@ -1,3 +1,4 @@
+using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
 
@@ -10,6 +11,11 @@ namespace Domain.Models
         public bool existeDevolucion(ElementoDevolucion elementoDevolucion, long idElemento)
         {
             return new RepositorioDevolucion().existeDevolucion(elementoDevolucion, idElemento, tipoConexion);
+        }
+
+        public Devolucion buscarDevolucion(int consecutivo, long idSucursal)
+        {
+            return new RepositorioDevolucion().buscarDevolucion(consecutivo, idSucursal, tipoConexion);
         }
     }
 }

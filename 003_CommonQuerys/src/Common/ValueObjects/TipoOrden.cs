@@ -11,6 +11,6 @@ namespace Common.ValueObjects
         OrdenTraspaso = ORDEN_TRASPASO,
         Traspaso = ORDEN_TRASPASO,
         TRASLADO = ORDEN_TRASPASO,
-        SERVICIO = 2
+        SERVICIO = ORDEN_COMPRA
     }
 }
