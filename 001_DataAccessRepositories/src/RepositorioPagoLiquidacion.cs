@@ -11,7 +11,8 @@ using System.Data;
 namespace DataAccess.Repositories
 {
     /// <summary>
-    /// Supplier invoices to pay (ConsultaPagoLiquidacion).
+    /// Supplier invoices to pay (ConsultaPagoLiquidacion): the listing, one invoice with its products,
+    /// and the changes to one.
     /// </summary>
     public class RepositorioPagoLiquidacion : RepositorioMaestro, IRepositorioPagoLiquidacion
     {
@@ -26,17 +27,72 @@ namespace DataAccess.Repositories
             {
                 facturas.Add(new PagoLiquidacion
                 {
+                    idPagoLiquidacion = long.Parse(fila["idPagoLiquidacion"].ToString()),
                     descripcionProveedor = fila["descripcionProveedor"].ToString(),
                     factura = fila["factura"].ToString(),
                     importe = double.Parse(fila["importe"].ToString()),
+                    condicionesPago = int.Parse(fila["condicionesPago"].ToString()),
                     fechaFactura = Convert.ToDateTime(fila["fechaFactura"]),
+                    fechaRevision = Convert.ToDateTime(fila["fechaRevision"]),
                     fechaVencimiento = Convert.ToDateTime(fila["fechaVencimiento"]),
                     fechaPago = Convert.ToDateTime(fila["fechaPago"]),
+                    observaciones = fila["observaciones"].ToString(),
                     estatusFactura = (EstatusPagoLiquidacion)int.Parse(fila["estatusFactura"].ToString()),
                     dias = int.Parse(fila["dias"].ToString())
                 });
             }
             return facturas;
+        }
+
+        /// <summary>Null when there is none.</summary>
+        public PagoLiquidacion buscarPagoLiquidacionPorId(long idPagoLiquidacion, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idPagoLiquidacion", idPagoLiquidacion) };
+            DataTable dt = ExecuteReaderParameters(new ConsultaPagoLiquidacion().buscarPagoLiquidacionPorId().ToString(), tipoConexion);
+            if (dt.Rows.Count == 0) return null;
+            DataRow fila = dt.Rows[0];
+            return new PagoLiquidacion
+            {
+                idPagoLiquidacion = long.Parse(fila["idPagoLiquidacion"].ToString()),
+                idProveedor = long.Parse(fila["idProveedor"].ToString()),
+                descripcionProveedor = fila["descripcionProveedor"].ToString(),
+                factura = fila["factura"].ToString(),
+                importe = double.Parse(fila["importe"].ToString()),
+                condicionesPago = int.Parse(fila["condicionesPago"].ToString()),
+                fechaFactura = Convert.ToDateTime(fila["fechaFactura"]),
+                fechaRevision = Convert.ToDateTime(fila["fechaRevision"]),
+                fechaVencimiento = Convert.ToDateTime(fila["fechaVencimiento"]),
+                fechaPago = Convert.ToDateTime(fila["fechaPago"]),
+                observaciones = fila["observaciones"].ToString(),
+                origen = fila["origen"].ToString(),
+                estatusFactura = (EstatusPagoLiquidacion)int.Parse(fila["estatusFactura"].ToString())
+            };
+        }
+
+        public DataTable buscarProductosPagoLiquidacion(long idPagoLiquidacion, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter> { new MySqlParameter("@idPagoLiquidacion", idPagoLiquidacion) };
+            return ExecuteReaderParameters(new ConsultaPagoLiquidacion().buscarProductosPagoLiquidacion().ToString(), tipoConexion);
+        }
+
+        public bool actualizarPagoLiquidacion(PagoLiquidacion pagoLiquidacion, TipoConexion tipoConexion)
+        {
+            parameters = new List<MySqlParameter>
+            {
+                new MySqlParameter("@factura", pagoLiquidacion.factura),
+                new MySqlParameter("@importe", pagoLiquidacion.importe),
+                new MySqlParameter("@condicionesPago", pagoLiquidacion.condicionesPago),
+                new MySqlParameter("@fechaFactura", pagoLiquidacion.fechaFactura),
+                new MySqlParameter("@fechaRevision", pagoLiquidacion.fechaRevision),
+                new MySqlParameter("@fechaVencimiento", pagoLiquidacion.fechaVencimiento),
+                new MySqlParameter("@observaciones", pagoLiquidacion.observaciones ?? ""),
+                new MySqlParameter("@fechaPago", pagoLiquidacion.fechaPago),
+                new MySqlParameter("@estatusFactura", (int)pagoLiquidacion.estatusFactura),
+                new MySqlParameter("@fechaModificacion", pagoLiquidacion.fechaModificacion),
+                new MySqlParameter("@usuarioModificacion", pagoLiquidacion.usuarioModificacion ?? ""),
+                new MySqlParameter("@idPagoLiquidacion", pagoLiquidacion.idPagoLiquidacion)
+            };
+            return ExecuteNonQuery(new ConsultaPagoLiquidacion().actualizarPagoLiquidacion().ToString(), tipoConexion) > 0;
         }
     }
 }

@@ -1,6 +1,11 @@
+using Common.Cache;
+using Common.Entities;
 using Common.Objetos;
+using Common.Utils;
 using Common.ValueObjects;
 using Domain.Models;
+using Presentation.Informes;
+using Presentation.Reportes;
 using System;
 using System.Windows.Forms;
 
@@ -8,7 +13,8 @@ namespace Presentation.Formularios
 {
     /// <summary>
     /// Supplier invoices created between two dates, pending, paid or all (the combo's index is the
-    /// EstatusPagoLiquidacion value), with their days past due.
+    /// EstatusPagoLiquidacion value), with their days past due; the selected one is opened to change
+    /// it (frmPagoLiquidacion) and its supplier's listed invoices are printed as a statement.
     /// </summary>
     public class frmPagosLiquidaciones : frmReporteBase
     {
@@ -20,6 +26,8 @@ namespace Presentation.Formularios
             cboEstatus = agregar(new ComboBox { Name = "cboEstatus", DropDownStyle = ComboBoxStyle.DropDownList }, 130);
             cboEstatus.Items.AddRange(new object[] { "PENDIENTE", "PAGADA", "TODAS" });
             agregarBoton("btnConsultar", "&Consultar", btnConsultar_Click);
+            agregarBoton("btnAbrir", "&Abrir", btnAbrir_Click);
+            agregarBoton("btnImprimir", "&Imprimir", btnImprimir_Click);
             dgvReporte.MultiSelect = false;
             Load += frmPagosLiquidaciones_Load;
         }
@@ -32,8 +40,35 @@ namespace Presentation.Formularios
 
         private void btnConsultar_Click(object sender, EventArgs e)
         {
-            ReporteDTO reporteDTO = new ReporteDTO { fechaInicio = txtFechaInicio.Value.Date, fechaFin = txtFechaFin.Value.Date, estatusPagoLiquidacion = (EstatusPagoLiquidacion)cboEstatus.SelectedIndex };
-            dgvReporte.DataSource = pagoLiquidacionModelo.listadoFacturas(reporteDTO);
+            dgvReporte.DataSource = pagoLiquidacionModelo.listadoFacturas(filtro(0));
+        }
+
+        private ReporteDTO filtro(long idProveedor)
+        {
+            return new ReporteDTO { fechaInicio = txtFechaInicio.Value.Date, fechaFin = txtFechaFin.Value.Date, estatusPagoLiquidacion = (EstatusPagoLiquidacion)cboEstatus.SelectedIndex, idProveedor = idProveedor };
+        }
+
+        private PagoLiquidacion seleccionada()
+        {
+            if (dgvReporte.CurrentRow == null) { Mensajes.alert("Favor de seleccionar la factura", Text); return null; }
+            return (PagoLiquidacion)dgvReporte.CurrentRow.DataBoundItem;
+        }
+
+        private void btnAbrir_Click(object sender, EventArgs e)
+        {
+            PagoLiquidacion factura = seleccionada();
+            if (factura != null && new frmPagoLiquidacion().editar(factura.idPagoLiquidacion, this) == DialogResult.OK)
+            {
+                btnConsultar_Click(sender, e);
+            }
+        }
+
+        private void btnImprimir_Click(object sender, EventArgs e)
+        {
+            PagoLiquidacion factura = seleccionada();
+            if (factura == null) return;
+            long idProveedor = pagoLiquidacionModelo.buscarPagoLiquidacionPorId(factura.idPagoLiquidacion).idProveedor;
+            ImpresionReporte.imprimir(new ImpresionEstadoCuentaProveedor(), Impresiones.informacionProveedorFacturas(pagoLiquidacionModelo.listadoFacturas(filtro(idProveedor))), Text);
         }
     }
 }

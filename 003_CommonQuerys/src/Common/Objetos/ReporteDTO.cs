@@ -27,7 +27,7 @@ namespace Common.Objetos
         public long idCliente { get; set; }
         public long idCredito { get; set; }
         public long idProducto { get; set; }
-        public int idProveedor { get; set; }
+        public long idProveedor { get; set; }
         public long idUbicacion { get; set; }
         public int operacion { get; set; }
         public Orden orden { get; set; }

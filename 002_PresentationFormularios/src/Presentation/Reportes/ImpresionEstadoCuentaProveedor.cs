@@ -1,0 +1,8 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Presentation.Reportes
+{
+    public class ImpresionEstadoCuentaProveedor : ReportClass
+    {
+    }
+}
