@@ -17,7 +17,7 @@ namespace Pruebas
         public RepositorioReporteTests()
         {
             BaseDatos.Preparar("ticket", "productoticket", "producto", "linea", "remision", "productoremision", "flujoremision", "cliente", "persona", "devolucion",
-                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso", "diaextra");
+                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso", "diaextra", "pago", "formapago");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ'),(2,'ANA','RUIZ','DIAZ')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona) values (1,1)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into linea (idLinea, descripcion) values (1,'OBRA')");
@@ -111,6 +111,17 @@ namespace Pruebas
                 int.Parse(DateTime.Today.ToString("yyMMdd")), int.Parse(DateTime.Today.AddDays(-9).ToString("yyMMdd")));
 
             Assert.Equal(new[] { "300" }, columna(modelo.reporteRetiros(filtros()), "montoNoRetirado").Select(m => decimal.Parse(m).ToString("0")).ToArray());
+        }
+
+        [Fact]
+        public void losCobrosSumanPorUsuarioYFormaDePagoLoCobradoMenosElCambioEnElRango()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into formapago (idFormaPago, descripcion) values (1,'EFECTIVO'),(2,'TARJETA')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pago (idFormaPago, monto, cambio, usuarioReportar, fecha) values (1,500,0,'ANA',now()),(1,600,100,'ANA',@p0),(2,320,0,'ANA',now()),(1,100,10,'LUIS',now()),(1,90,0,'LUIS',@p1)",
+                DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-3));
+
+            ReporteDTO cobros = modelo.reporteCobros(filtros());
+            Assert.Equal(new[] { "ANA EFECTIVO 2 1000.00", "ANA TARJETA 1 320.00", "LUIS EFECTIVO 1 90.00" }, cobros.reporte.Rows.Cast<DataRow>().Select(r => string.Format("{0} {1} {2} {3}", r["usuario"], r["formaPago"], r["cobros"], r["total"])).ToArray());
         }
 
         [Fact]
