@@ -25,21 +25,9 @@ namespace DataAccess.Repositories
             List<PagoLiquidacion> facturas = new List<PagoLiquidacion>();
             foreach (DataRow fila in ExecuteReaderParameters(new ConsultaPagoLiquidacion().listadoFaturas(reporteDTO).ToString(), tipoConexion).Rows)
             {
-                facturas.Add(new PagoLiquidacion
-                {
-                    idPagoLiquidacion = long.Parse(fila["idPagoLiquidacion"].ToString()),
-                    descripcionProveedor = fila["descripcionProveedor"].ToString(),
-                    factura = fila["factura"].ToString(),
-                    importe = double.Parse(fila["importe"].ToString()),
-                    condicionesPago = int.Parse(fila["condicionesPago"].ToString()),
-                    fechaFactura = Convert.ToDateTime(fila["fechaFactura"]),
-                    fechaRevision = Convert.ToDateTime(fila["fechaRevision"]),
-                    fechaVencimiento = Convert.ToDateTime(fila["fechaVencimiento"]),
-                    fechaPago = Convert.ToDateTime(fila["fechaPago"]),
-                    observaciones = fila["observaciones"].ToString(),
-                    estatusFactura = (EstatusPagoLiquidacion)int.Parse(fila["estatusFactura"].ToString()),
-                    dias = int.Parse(fila["dias"].ToString())
-                });
+                PagoLiquidacion factura = leer(fila);
+                factura.dias = int.Parse(fila["dias"].ToString());
+                facturas.Add(factura);
             }
             return facturas;
         }
@@ -50,11 +38,18 @@ namespace DataAccess.Repositories
             parameters = new List<MySqlParameter> { new MySqlParameter("@idPagoLiquidacion", idPagoLiquidacion) };
             DataTable dt = ExecuteReaderParameters(new ConsultaPagoLiquidacion().buscarPagoLiquidacionPorId().ToString(), tipoConexion);
             if (dt.Rows.Count == 0) return null;
-            DataRow fila = dt.Rows[0];
+            PagoLiquidacion pagoLiquidacion = leer(dt.Rows[0]);
+            pagoLiquidacion.idProveedor = long.Parse(dt.Rows[0]["idProveedor"].ToString());
+            pagoLiquidacion.origen = dt.Rows[0]["origen"].ToString();
+            return pagoLiquidacion;
+        }
+
+        /// <summary>The columns the listing and the search by id both select.</summary>
+        private static PagoLiquidacion leer(DataRow fila)
+        {
             return new PagoLiquidacion
             {
                 idPagoLiquidacion = long.Parse(fila["idPagoLiquidacion"].ToString()),
-                idProveedor = long.Parse(fila["idProveedor"].ToString()),
                 descripcionProveedor = fila["descripcionProveedor"].ToString(),
                 factura = fila["factura"].ToString(),
                 importe = double.Parse(fila["importe"].ToString()),
@@ -64,7 +59,6 @@ namespace DataAccess.Repositories
                 fechaVencimiento = Convert.ToDateTime(fila["fechaVencimiento"]),
                 fechaPago = Convert.ToDateTime(fila["fechaPago"]),
                 observaciones = fila["observaciones"].ToString(),
-                origen = fila["origen"].ToString(),
                 estatusFactura = (EstatusPagoLiquidacion)int.Parse(fila["estatusFactura"].ToString())
             };
         }
