@@ -85,6 +85,8 @@ namespace Pruebas
                 forma.Show();
                 ((TextBox)campo(forma, "txtMontoPrestamo")).Text = "1200";
                 ComboBox periodo = (ComboBox)campo(forma, "cboPeriodo");
+                Assert.Equal(Enumerable.Range(0, 13), periodo.Items.Cast<PeriodoSemanas>().Select(p => (int)p));
+                Assert.Equal(new[] { "CERO", "UNO" }, periodo.Items.Cast<object>().Take(2).Select(p => p.ToString()));
                 periodo.SelectedItem = PeriodoSemanas.CUATRO;
                 List<MovimientoPrestamo> pagos = (List<MovimientoPrestamo>)llamar(forma, "calcularAmortizacion", false);
                 Assert.Equal(new[] { 300.0, 300.0, 300.0, 300.0 }, pagos.Select(p => p.montoCobrar));

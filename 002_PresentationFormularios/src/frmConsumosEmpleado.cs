@@ -70,12 +70,12 @@ namespace Presentation.Formularios
 
         private void cargarCombos()
         {
-            cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoSemanas));
+            cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoSemanas)).OfType<PeriodoSemanas>().Distinct().ToList();
             cboTipoDescuento.DataSource = (from TipoDescuentoPrestamo item in Enum.GetValues(typeof(TipoDescuentoPrestamo))
                                            where item == TipoDescuentoPrestamo.DESC_X_PERIODO_SEMANAL
                                            select item).ToList();
 
-            cboEstatus.DataSource = Enum.GetValues(typeof(EstatusPrestamo));
+            cboEstatus.DataSource = Enum.GetValues(typeof(EstatusPrestamo)).OfType<EstatusPrestamo>().Distinct().ToList();
 
             // Perception concepts are included only for users with the VEN_NOMI_VER_PERCE
             // permission.

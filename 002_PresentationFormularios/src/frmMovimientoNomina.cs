@@ -74,7 +74,7 @@ namespace Presentation.Formularios
             // The period combo offers only UNA_SEMANA, so the CERO_SEMANAS check in validaciones
             // cannot trip from this list.
             cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoSemanas))
-                .OfType<PeriodoSemanas>()
+                .OfType<PeriodoSemanas>().Distinct()
                 .Where(x => x == PeriodoSemanas.UNA_SEMANA)
                 .ToList();
 

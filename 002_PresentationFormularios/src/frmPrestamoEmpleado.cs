@@ -51,12 +51,12 @@ namespace Presentation.Formularios
 
         private void cargarCombos()
         {
-            cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoSemanas));
+            cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoSemanas)).OfType<PeriodoSemanas>().Distinct().ToList();
             // Only PORCENTAJE is offered, so the deduction is always computed from amount ÷ weeks
             // and the text box stays read-only. Later code that selects other values does not
             // change the list.
             cboTipoDescuento.DataSource = Enum.GetValues(typeof(TipoDescuentoPrestamo)).OfType<TipoDescuentoPrestamo>().Where(x => x == TipoDescuentoPrestamo.PORCENTAJE).ToList();
-            cboEstatus.DataSource = Enum.GetValues(typeof(EstatusPrestamo));
+            cboEstatus.DataSource = Enum.GetValues(typeof(EstatusPrestamo)).OfType<EstatusPrestamo>().Distinct().ToList();
         }
 
         private void btnSeleccionarEmpleado_Click(object sender, EventArgs e)

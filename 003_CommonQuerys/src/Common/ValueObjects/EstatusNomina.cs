@@ -1,15 +1,16 @@
 namespace Common.ValueObjects
 {
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum EstatusNomina
     {
-        GENERADA = 0,
         SIN_PROCESAR = GENERADA,
-        PROCESADA = 1,
+        GENERADA = 0,
         PROCESADO = PROCESADA,
+        PROCESADA = 1,
         AUTORIZADA = 2,
-        CERRADA = 3,
-        CERRADO = CERRADA,
         TERMINADA = CERRADA,
+        CERRADO = CERRADA,
+        CERRADA = 3,
         TERMINADO = CERRADA,
         PAGADA = 4,
         TIMBRADA = 5,

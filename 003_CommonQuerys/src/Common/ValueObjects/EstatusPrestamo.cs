@@ -1,9 +1,10 @@
 namespace Common.ValueObjects
 {
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum EstatusPrestamo
     {
-        CAPTURADO = 0,
         CREADO = CAPTURADO,
+        CAPTURADO = 0,
         ACTIVO = CAPTURADO,
         APROBADO = 1,
         PENDIENTE = APROBADO,

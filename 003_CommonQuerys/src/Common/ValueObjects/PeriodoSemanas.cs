@@ -4,10 +4,11 @@ namespace Common.ValueObjects
     /// Weeks a loan or consumption is collected over; the value is the number of weeks. CERO
     /// (NO_VALIDO) is the "none chosen" entry the screens reset to and refuse.
     /// </summary>
+    // The name given each number stands where Enum.ToString's binary search lands (see FlujoPedido).
     public enum PeriodoSemanas
     {
-        CERO = 0,
         CERO_SEMANAS = CERO,
+        CERO = 0,
         NO_VALIDO = CERO,
         UNO = 1,
         UNA_SEMANA = UNO,
