@@ -13,10 +13,10 @@ dotnet build -v q -nologo Presentation.csproj
 dotnet build -v q -nologo stubs/Servidores/Servidores.csproj
 servidores=stubs/Servidores/bin/Debug/net48/Servidores.exe
 for servicio in "timbrado 8081" "contpaqi 8082" "correo 2525"; do
-  set -- $servicio
-  if ! pgrep -f "Servidores.exe $1 " >/dev/null; then
-    mkdir -p /tmp/servidores/$1
-    nohup mono "$servidores" $1 $2 /tmp/servidores/$1 >/tmp/servidores/$1.log 2>&1 &
+  read -r nombre puerto <<<"$servicio"
+  if ! pgrep -f "Servidores.exe $nombre " >/dev/null; then
+    mkdir -p /tmp/servidores/$nombre
+    nohup mono "$servidores" $nombre $puerto /tmp/servidores/$nombre >/tmp/servidores/$nombre.log 2>&1 &
   fi
 done
 # The stand-ins' addresses where the code reads them.
