@@ -4,6 +4,7 @@ using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace Pruebas
@@ -40,6 +41,23 @@ namespace Pruebas
             new DomicilioModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(domicilioConMovimiento(), TipoMovimiento.INSERTAR);
             Assert.Equal(0L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from movimientosucursal")));
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal")));
+        }
+
+        [Fact]
+        public void elMovimientoDelValeYDeLaPromocionLlevaElIdGuardadoQueElBatchBusca()
+        {
+            BaseDatos.Preparar("vale", "promocion", "secuencia");
+            Vale vale = new Vale { montoVale = 50, identificador = "MTZ", sucursal = UsuarioLoginCache.sucursalActual, fechaOrigen = DateTime.Today, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            Promocion promocion = new Promocion { descripcion = "2X1", productoBase = new Producto { idProducto = 7 }, productoPromocion = new Producto { idProducto = 8 }, sucursalAlta = UsuarioLoginCache.sucursalActual,
+                inicioVigencia = DateTime.Now, finVigencia = DateTime.Now, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            vale.movimientoSucursal = new MovimientoSucursal { codigoModelo = int.Parse(vale.CODIGO_MODELO), idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            promocion.movimientoSucursal = new MovimientoSucursal { codigoModelo = int.Parse(promocion.CODIGO_MODELO), idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            Assert.Equal(1, new ValeModelo().guardar(vale));
+            Thread.Sleep(15); // journal ids carry hundredths of a second
+            Assert.Equal(1, new PromocionModelo().guardar(promocion));
+
+            Assert.Equal(new[] { vale.idVale, promocion.idPromocion }.OrderBy(id => id),
+                new MovimientoSucursalModelo().listaMovimientos(ModoMovimiento.SUCURSAL, int.Parse(DateTime.Now.ToString("yyMMdd"))).Select(m => m.idEntidad).OrderBy(id => id));
         }
 
         [Fact]

@@ -536,8 +536,8 @@ namespace Presentation.Formularios
                     vale.montoVale = double.Parse(txtCambio.Text.Trim());
                     vale.comentarioEstatus = "";
                     vale.sucursal = UsuarioLoginCache.sucursalActual;
-                    // vale.idVale is read before the voucher is saved, so the branch movement gets
-                    // the voucher's id value as it was before saving.
+                    // vale.idVale is still 0 here; ValeModelo records the branch movement under the
+                    // saved voucher's id.
                     vale.movimientoSucursal = movimientoSucursalInicializar(vale.idVale, vale.CODIGO_MODELO, "Vale: "+vale.concepto);
                     long idVale = new ValeModelo().guardar(vale);
 

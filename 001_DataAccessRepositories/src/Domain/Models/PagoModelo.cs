@@ -4,6 +4,7 @@ using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace Domain.Models
 {
@@ -22,9 +23,16 @@ namespace Domain.Models
             return repositorioPago.elementoPagado(idElemento, elemento, tipoConexion);
         }
 
+        /// <summary>Saves the payment rows; once saved, each voucher paid with is used up.</summary>
         public bool pagar(List<Pago> pagos, bool esPagoConsolidado)
         {
-            return repositorioPago.pagar(pagos, tipoConexion);
+            bool pagado = repositorioPago.pagar(pagos, tipoConexion);
+            if (pagado)
+            {
+                foreach (Pago pago in pagos.Where(p => p.formaPago.idFormaPago == (int)FormasPagoEnum.Vale))
+                    new ValeModelo { tipoConexion = tipoConexion }.utilizar(pago.referencia, $"Pago de {pago.elemento} {pago.consecutivoElemento}");
+            }
+            return pagado;
         }
 
         public long pagoConsolidado(List<PagoConsolidado> pagosConsolidado)

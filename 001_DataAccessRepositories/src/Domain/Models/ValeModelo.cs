@@ -1,6 +1,8 @@
+using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using DataAccess.Repositories;
+using System;
 
 namespace Domain.Models
 {
@@ -30,12 +32,35 @@ namespace Domain.Models
 
         /// <summary>
         /// A new voucher (idVale 0) is inserted and gets its consecutivo; an existing one is updated.
+        /// The journal entry is recorded under the saved voucher's id.
         /// </summary>
         public long guardar(Vale vale)
         {
             long id = vale.idVale == 0 ? repositorioVale.entityAdd(vale, tipoConexion) : repositorioVale.entityUpdate(vale, tipoConexion);
-            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(vale.movimientoSucursal, id);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(vale.movimientoSucursal, id > 0 ? vale.idVale : 0);
             return id;
+        }
+
+        /// <summary>
+        /// The voucher paid with (reference identificador-consecutivo) is used up by the paying branch,
+        /// journaled as frmVales journals a status change; 0 when it is not found.
+        /// </summary>
+        public long utilizar(string referencia, string comentario)
+        {
+            Vale vale = buscarPorReferencia(referencia);
+            if (vale == null)
+                return 0;
+            vale.estatus = EstatusMovimientoFinanciero.UTILIZADO;
+            vale.comentarioEstatus = comentario;
+            vale.fechaModificacion = DateTime.Now;
+            vale.sucursalEstatus = UsuarioLoginCache.sucursalActual;
+            vale.movimientoSucursal = new MovimientoSucursal
+            {
+                modoMovimiento = ModoMovimiento.LOCAL, tipoMovimiento = TipoMovimiento.EDITAR, descripcion = "Modificación de Vale", codigoModelo = int.Parse(vale.CODIGO_MODELO),
+                idSucursalOrigen = UsuarioLoginCache.sucursalActual.idSucursal, usuarioCreacion = UsuarioLoginCache.username, usuarioModificacion = UsuarioLoginCache.username,
+                fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now
+            };
+            return guardar(vale);
         }
 
         public Vale valePorId(long idVale)

@@ -98,10 +98,11 @@ namespace Common.Utils
             return new List<string> { ConceptoNomina.RETARDO };
         }
 
-        /// <summary>Payment methods whose payments may not exceed the total.</summary>
+        /// <summary>Payment methods whose payments may never exceed the total: none of the known ones, since
+        /// cash and vouchers exceed it to give change and the others are held to it once something is paid.</summary>
         public static List<int> formasPagoValidacionExcedente()
         {
-            return new List<int> { (int)FormasPagoEnum.Vale };
+            return new List<int>();
         }
 
         /// <summary>Codes of the shipping products: normal, Sunday and express.</summary>

@@ -3,6 +3,8 @@ namespace Common.ValueObjects
     public enum EstatusMovimientoFinanciero
     {
         EMITIDO = 0,
-        Nuevo = EMITIDO
+        Nuevo = EMITIDO,
+        UTILIZADO = 2,
+        CANCELADO = 3
     }
 }

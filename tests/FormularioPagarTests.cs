@@ -1,0 +1,96 @@
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using Presentation.Formularios;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Pruebas
+{
+    /// <summary>
+    /// A ticket paid in frmPagar as the cashier pays it: once the dialog shows, a WinForms timer picks
+    /// the voucher form of payment, types its reference, adds the row and saves (closing the message
+    /// boxes it raises; there is no voucher printer). Needs a display (Xvfb).
+    /// </summary>
+    public class FormularioPagarTests
+    {
+        private const BindingFlags Instancia = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public FormularioPagarTests()
+        {
+            BaseDatos.Preparar("vale", "productovale", "secuencia", "pago", "formapago", "ticket", "movimientosucursal", "devolucion");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into formapago (idFormaPago,descripcion,requiereReferencia) values (1,'EFECTIVO',0),(9,'VALE',1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ticket (idTicket,consecutivo,identificador,idSucursal,monto,estatus,fechaCreacion) values (11,5,240307,1,100,0,'2024-03-07'),(12,6,240307,1,80,0,'2024-03-07')");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1, abreviatura = "MTZ" };
+            UsuarioLoginCache.username = "prueba";
+            UsuarioLoginCache.permisos = new List<string> { "VEN_TICKETS_PAGAR" };
+            UsuarioLoginCache.tipoEquipo = new TipoEquipo { tipoEquipo = new TipoEquipo.CatalogoTipoEquipo { idTipo = (int)TipoEquipoEnum.PuntoVenta } };
+            // frmPagar reads recordatorioRetiro, which the program's configuration has and the tests' lacks:
+            // added to the configuration Mono has loaded.
+            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Configuration configuracion = (Configuration)sistema.GetType().GetProperty("Configuration", Instancia).GetValue(sistema, null);
+            if (configuracion.AppSettings.Settings["recordatorioRetiro"] == null)
+                configuracion.AppSettings.Settings.Add("recordatorioRetiro", "0");
+            new ValeModelo().guardar(new Vale { origen = OrigenMovimientoFinanciero.REMISION, idOrigen = 1, fechaOrigen = DateTime.Today, montoVale = 150, concepto = "DEVOLUCION",
+                estatus = EstatusMovimientoFinanciero.EMITIDO, sucursal = UsuarioLoginCache.sucursalActual, identificador = "MTZ", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
+        }
+
+        // Pays the ticket with the voucher MTZ-1; the payment rows the dialog had before it closed.
+        private static int pagarConVale(long idTicket)
+        {
+            int filas = -1;
+            Timer timer = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 };
+            mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+            frmPagar pagar = new frmPagar();
+            timer.Tick += (s, e) =>
+            {
+                if (!pagar.Visible || filas >= 0)
+                    return;
+                timer.Stop();
+                ((ComboBox)typeof(frmPagar).GetField("cboFormaPago", Instancia).GetValue(pagar)).SelectedValue = 9;
+                ((TextBox)typeof(frmPagar).GetField("txtReferencia", Instancia).GetValue(pagar)).Text = "MTZ-1";
+                typeof(frmPagar).GetMethod("agregarPago", Instancia).Invoke(pagar, null);
+                filas = ((DataGridView)typeof(frmPagar).GetField("dgvPagos", Instancia).GetValue(pagar)).Rows.Count;
+                Button guardar = (Button)typeof(frmPagar).GetField("btnGuardar", Instancia).GetValue(pagar);
+                if (guardar.Enabled)
+                    guardar.PerformClick();
+                if (pagar.Visible)
+                    pagar.Close();
+            };
+            timer.Start();
+            mensajes.Start();
+            pagar.pagar(new TicketModelo().buscarTicket(new Ticket { idTicket = idTicket }), null);
+            timer.Dispose();
+            mensajes.Dispose();
+            pagar.Dispose();
+            return filas;
+        }
+
+        [Fact]
+        public void unValeMayorAlTotalPagaYElCambioSaleEnUnValeNuevo()
+        {
+            Assert.Equal(1, pagarConVale(11));
+
+            Assert.True(new TicketModelo().buscarTicket(new Ticket { idTicket = 11 }).pagado);
+            Vale cambio = new ValeModelo().buscarPorReferencia("MTZ-2");
+            Assert.Equal(new object[] { 50.0, EstatusMovimientoFinanciero.EMITIDO, OrigenMovimientoFinanciero.TICKET, 11L },
+                new object[] { cambio.montoVale, cambio.estatus, cambio.origen, cambio.idOrigen });
+        }
+
+        [Fact]
+        public void elValeConElQueSePagoQuedaUtilizadoYNoPagaOtraVez()
+        {
+            pagarConVale(11);
+            Assert.Equal(EstatusMovimientoFinanciero.UTILIZADO, new ValeModelo().buscarPorReferencia("MTZ-1").estatus);
+
+            Assert.Equal(0, pagarConVale(12));
+            Assert.False(new TicketModelo().buscarTicket(new Ticket { idTicket = 12 }).pagado);
+        }
+    }
+}
