@@ -58,12 +58,14 @@ namespace DataAccess.Repositories
                     idFolioRojo = int.Parse(fila["idFolioRojo"].ToString()),
                     idElemento = long.Parse(fila["idElemento"].ToString()),
                     elemento = (Elemento)int.Parse(fila["elemento"].ToString()),
+                    consecutivo = int.Parse(fila["consecutivo"].ToString()),
                     consecutivoElemento = int.Parse(fila["consecutivoElemento"].ToString()),
                     abreviaturaSucursal = fila["abreviaturaSucursal"].ToString(),
                     folioRojo = int.Parse(fila["folioRojo"].ToString()),
                     comentarios = fila["comentarios"].ToString(),
                     usuarioCaptura = fila["usuarioCaptura"].ToString(),
                     usuarioCreacion = fila["usuarioCreacion"].ToString(),
+                    fechaCaptura = Convert.ToDateTime(fila["fechaCaptura"]),
                     fechaCreacion = Convert.ToDateTime(fila["fechaCreacion"])
                 });
             }
@@ -76,10 +78,11 @@ namespace DataAccess.Repositories
             return int.Parse(leer("select count(*) as folios from {0} where idElemento=@idElemento and elemento=@elemento and folioRojo=0", idElemento, elemento, tipoConexion).Rows[0]["folios"].ToString());
         }
 
-        /// <summary>Pages the element has; 0 when its folios were never created.</summary>
+        /// <summary>Pages the element has (of any element kind for INDEFINIDO, as a reopened remission asks);
+        /// 0 when its folios were never created.</summary>
         public int validarFolioRojo(long idElemento, Elemento elemento, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
-            return int.Parse(leer("select count(*) as folios from {0} where idElemento=@idElemento and elemento=@elemento", idElemento, elemento, tipoConexion).Rows[0]["folios"].ToString());
+            return int.Parse(leer("select count(*) as folios from {0} where idElemento=@idElemento and (elemento=@elemento or @elemento=-1)", idElemento, elemento, tipoConexion).Rows[0]["folios"].ToString());
         }
 
         /// <summary>Pages already holding this folio.</summary>

@@ -13,8 +13,10 @@ namespace Common.Entities
     {
         public string abreviaturaSucursal { get; set; }
         public string comentarios { get; set; }
+        public int consecutivo { get; set; }
         public int consecutivoElemento { get; set; }
         public Elemento elemento { get; set; }
+        public DateTime fechaCaptura { get; set; }
         public DateTime fechaCreacion { get; set; }
         public int folioRojo { get; set; }
         public long idElemento { get; set; }
