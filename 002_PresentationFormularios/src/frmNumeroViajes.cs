@@ -428,15 +428,19 @@ namespace Presentation.Formularios
                 // are skipped, and an all-zero grid ends in the alert below.
                 if (double.Parse(item.Cells["colCantidadEnviar"].Value.ToString()) > 0)
                 {
+                    // The amount and IVA saved are those of the quantity sent (its share of the line's IVA),
+                    // not of the whole line.
+                    double parte = double.Parse(item.Cells[3].Value.ToString()) / double.Parse(item.Cells[2].Value.ToString());
+                    Utils.cambiarImporte(item, 3, 5, 6, 7, false);
                     productos.Add(new ProductoEnvio
                     {
                         idProducto = long.Parse(item.Cells[0].Value.ToString()),
                         cantidad = double.Parse(item.Cells[2].Value.ToString()),
                         cantidadEnviar = double.Parse(item.Cells[3].Value.ToString()),
                         precio = double.Parse(item.Cells[5].Value.ToString()),
-                        iva = double.Parse(item.Cells[6].Value.ToString()),
+                        iva = double.Parse(item.Cells[6].Value.ToString()) * parte,
                         importe = double.Parse(item.Cells[7].Value.ToString()),
-                        subtotal = double.Parse(item.Cells[7].Value.ToString()) - double.Parse(item.Cells[6].Value.ToString()),
+                        subtotal = double.Parse(item.Cells[7].Value.ToString()) - double.Parse(item.Cells[6].Value.ToString()) * parte,
                         descuento = double.Parse(item.Cells[12].Value.ToString()),
                         total = (double.Parse(item.Cells[6].Value.ToString()) + (double.Parse(item.Cells[7].Value.ToString()) - double.Parse(item.Cells[6].Value.ToString())) - 0),
                         idSucursal = tipoElemento.Equals(TipoElemento.Remision) ? remision.sucursal.idSucursal : traspaso.idTraspaso,
