@@ -87,7 +87,9 @@ namespace Pruebas
         public void elValeConElQueSePagoQuedaUtilizadoYNoPagaOtraVez()
         {
             pagarConVale(11);
-            Assert.Equal(EstatusMovimientoFinanciero.UTILIZADO, new ValeModelo().buscarPorReferencia("MTZ-1").estatus);
+            Vale usado = new ValeModelo().buscarPorReferencia("MTZ-1");
+            Assert.Equal(EstatusMovimientoFinanciero.UTILIZADO, usado.estatus);
+            Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and tipoMovimiento=1", usado.idVale)));
 
             Assert.Equal(0, pagarConVale(12));
             Assert.False(new TicketModelo().buscarTicket(new Ticket { idTicket = 12 }).pagado);

@@ -4,7 +4,6 @@ using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Linq;
-using System.Threading;
 using Xunit;
 
 namespace Pruebas
@@ -53,7 +52,6 @@ namespace Pruebas
             vale.movimientoSucursal = new MovimientoSucursal { codigoModelo = int.Parse(vale.CODIGO_MODELO), idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
             promocion.movimientoSucursal = new MovimientoSucursal { codigoModelo = int.Parse(promocion.CODIGO_MODELO), idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
             Assert.Equal(1, new ValeModelo().guardar(vale));
-            Thread.Sleep(15); // journal ids carry hundredths of a second
             Assert.Equal(1, new PromocionModelo().guardar(promocion));
 
             Assert.Equal(new[] { vale.idVale, promocion.idPromocion }.OrderBy(id => id),

@@ -348,7 +348,7 @@ namespace Presentation.Formularios
           .OfType<OrigenMovimientoFinanciero>().Distinct().Where(x => x != OrigenMovimientoFinanciero.EXPEDIENTE && x != OrigenMovimientoFinanciero.INTERCAMBIO).ToList();
             //Estatus
             cboEstatus.DataSource = Enum.GetValues(typeof(EstatusMovimientoFinanciero))
-          .OfType<EstatusMovimientoFinanciero>().ToList();
+          .OfType<EstatusMovimientoFinanciero>().Distinct().ToList();
         }
 
         /// <summary>

@@ -42,8 +42,8 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The voucher paid with (reference identificador-consecutivo) is used up by the paying branch;
-        /// 0 when it is not found.
+        /// The voucher paid with (reference identificador-consecutivo) is used up by the paying branch,
+        /// journaled as frmVales journals a status change; 0 when it is not found.
         /// </summary>
         public long utilizar(string referencia, string comentario)
         {
@@ -54,7 +54,12 @@ namespace Domain.Models
             vale.comentarioEstatus = comentario;
             vale.fechaModificacion = DateTime.Now;
             vale.sucursalEstatus = UsuarioLoginCache.sucursalActual;
-            return repositorioVale.entityUpdate(vale, tipoConexion);
+            vale.movimientoSucursal = new MovimientoSucursal
+            {
+                modoMovimiento = ModoMovimiento.LOCAL, tipoMovimiento = TipoMovimiento.EDITAR, descripcion = "Modificación de Vale", codigoModelo = int.Parse(vale.CODIGO_MODELO),
+                idSucursalOrigen = UsuarioLoginCache.sucursalActual.idSucursal, usuarioCreacion = UsuarioLoginCache.username, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now
+            };
+            return guardar(vale);
         }
 
         public Vale valePorId(long idVale)
