@@ -43,6 +43,22 @@ namespace Pruebas
         }
 
         [Fact]
+        public void elMovimientoDelValeYDeLaPromocionLlevaElIdGuardadoQueElBatchBusca()
+        {
+            BaseDatos.Preparar("vale", "promocion", "secuencia");
+            Vale vale = new Vale { montoVale = 50, identificador = "MTZ", sucursal = UsuarioLoginCache.sucursalActual, fechaOrigen = DateTime.Today, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            Promocion promocion = new Promocion { descripcion = "2X1", productoBase = new Producto { idProducto = 7 }, productoPromocion = new Producto { idProducto = 8 }, sucursalAlta = UsuarioLoginCache.sucursalActual,
+                inicioVigencia = DateTime.Now, finVigencia = DateTime.Now, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            vale.movimientoSucursal = new MovimientoSucursal { codigoModelo = int.Parse(vale.CODIGO_MODELO), idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            promocion.movimientoSucursal = new MovimientoSucursal { codigoModelo = int.Parse(promocion.CODIGO_MODELO), idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            Assert.Equal(1, new ValeModelo().guardar(vale));
+            Assert.Equal(1, new PromocionModelo().guardar(promocion));
+
+            Assert.Equal(new[] { vale.idVale, promocion.idPromocion }.OrderBy(id => id),
+                new MovimientoSucursalModelo().listaMovimientos(ModoMovimiento.SUCURSAL, int.Parse(DateTime.Now.ToString("yyMMdd"))).Select(m => m.idEntidad).OrderBy(id => id));
+        }
+
+        [Fact]
         public void elBatchListaElMovimientoDeLaEntidadGuardada()
         {
             long id = new DomicilioModelo().guardar(domicilioConMovimiento());
