@@ -105,6 +105,33 @@ namespace Pruebas
         }
 
         [Fact]
+        public void losMaximosYMinimosVanBajoSuEncabezado()
+        {
+            BaseDatos.Preparar("productoclasificacion", "calendarioclasificacion", "unidadcompra");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into calendarioclasificacion (idCalendarioClasificacion, fechaInicial, fechaFinal) values (1,'2024-01-01','2024-01-11'); insert into unidadcompra values (1,'BULTO')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update producto set estatus=1, idUnidadCompra=1, minimo=5, maximo=40; insert into productoclasificacion (idCalendarioClasificacion, idSucursal, idProducto, clasificacion) values (1,1,1,'A')");
+            ReporteDTO filtro = filtros();
+            filtro.idCalendarioClasificacion = 1;
+            DataRow fila = modelo.reporteMaximosMinimos(filtro).reporte.Rows.Cast<DataRow>().Single();
+            Assert.Equal("5 40", Convert.ToDouble(fila["INVENTARIO MINIMO"]) + " " + Convert.ToDouble(fila["INVENTARIO MAXIMO"]));
+        }
+
+        /// <summary>As frmReporteMovimientos asks for them: the reason's movements with their contrary ones, in the columns it reads.</summary>
+        [Fact]
+        public void elReporteDeMovimientosTraeLasColumnasDeLaPantalla()
+        {
+            BaseDatos.Preparar("ajustealmacen");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ajustealmacen (identificador, consecutivo, idSucursal, idProducto, cantidad, idCatalogoMovimiento, tipo, fechaCreacion) values (5,1,1,1,10,1,1,now()),(5,2,1,1,3,2,2,now()),(5,3,1,1,10,1,2,now())");
+            ReporteDTO filtro = filtros();
+            filtro.tipo = 1;
+            filtro.idCatalogoMovimiento = 1;
+            DataTable tabla = modelo.reporteMovimientos(filtro).reporte;
+            Assert.Equal(new[] { "1 ENTRADA 10 CEMENTO", "3 SALIDA 10 CEMENTO" }, tabla.Rows.Cast<DataRow>().Select(r => r["CONSEC."] + " " + r["TIPO"] + " " + r["CANT."] + " " + r["PRODUCTO"]));
+            Assert.Empty(new[] { "idAjusteAlmacen", "DESCRIPCION", "idProducto", "idCatalogoMovimiento", "cantidadVenta", "productoReferenciado", "identificador", "idOrigen", "origen", "F. SOLICITUD", "Usuario" }
+                .Except(tabla.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+        }
+
+        [Fact]
         public void losRetirosSeBuscanPorElIdentificadorDelDia()
         {
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into retirodiario (identificador, montoActual, usuarioCreacion) values (@p0,300,'ANA'),(@p1,90,'ANA')",

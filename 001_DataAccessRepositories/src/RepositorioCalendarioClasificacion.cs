@@ -14,11 +14,14 @@ namespace DataAccess.Repositories
     /// </summary>
     public class RepositorioCalendarioClasificacion : RepositorioMaestro, IRepositorioCalendarioClasificacion
     {
-        /// <summary>The runs, latest first; textoClasificacion is the period ("dd/MM/yyyy - dd/MM/yyyy").</summary>
+        /// <summary>
+        /// The -1 "no period chosen" entry, then the runs, latest first; textoClasificacion is the period
+        /// ("dd/MM/yyyy - dd/MM/yyyy").
+        /// </summary>
         public List<CalendarioClasificacion> listaEjecuciones(TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             parameters = new List<MySqlParameter>();
-            List<CalendarioClasificacion> ejecuciones = new List<CalendarioClasificacion>();
+            List<CalendarioClasificacion> ejecuciones = new List<CalendarioClasificacion> { new CalendarioClasificacion { idCalendarioClasificacion = -1, textoClasificacion = "SELECCIONE..." } };
             foreach (DataRow dr in ExecuteReaderParameters(string.Format("select idCalendarioClasificacion,fechaInicial,fechaFinal from {0} order by fechaInicial desc,idCalendarioClasificacion desc", Tablas.CALENDARIO_CLASIFICACION), tipoConexion).Rows)
             {
                 ejecuciones.Add(new CalendarioClasificacion

@@ -158,9 +158,11 @@ namespace DataAccess.Repositories
             return leer(consultaReporte.reportePorProductoContabilizar(reporteDTO.idProducto, idLinea), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO), idSucursal(reporteDTO));
         }
 
+        /// <summary>The stock movements of frmReporteMovimientos: grid, kardex or chart by reporteDTO.operacion.</summary>
         public DataTable reporteMovimientos(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
-            return leer(consultaReporte.reporteMovimientos(reporteDTO.idProducto), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO), idSucursal(reporteDTO));
+            return leer(consultaReporte.reporteMovimientosAlmacen(reporteDTO.operacion, reporteDTO.idProducto), tipoConexion, fechaInicio(reporteDTO), fechaFin(reporteDTO), idSucursal(reporteDTO),
+                new MySqlParameter("@idProducto", reporteDTO.idProducto), new MySqlParameter("@tipo", reporteDTO.tipo), new MySqlParameter("@idCatalogoMovimiento", reporteDTO.idCatalogoMovimiento));
         }
 
         public DataTable reporteOrdenes(ReporteDTO reporteDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)

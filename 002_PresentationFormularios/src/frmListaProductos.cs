@@ -32,6 +32,7 @@ namespace Presentation.Formularios
         private Button btnProductosRefrenciados;
         private Button btnValorInventario;
         private Button btnCatalogoParaContpaq;
+        private Button btnActualizarProductos;
         ReporteModelo reporteModelo = new ReporteModelo();
         private System.ComponentModel.IContainer components = null;
         public frmListaProductos()
@@ -45,6 +46,7 @@ namespace Presentation.Formularios
             this.btnListaProductos = new System.Windows.Forms.Button();
             this.btnMaximosMinimos = new System.Windows.Forms.Button();
             this.btnCalculadorCompras = new System.Windows.Forms.Button();
+            this.btnActualizarProductos = new System.Windows.Forms.Button();
             this.gbClasificacion = new System.Windows.Forms.GroupBox();
             this.btnProductosAyB = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
@@ -107,6 +109,18 @@ namespace Presentation.Formularios
             this.btnCalculadorCompras.UseVisualStyleBackColor = true;
             this.btnCalculadorCompras.Click += new System.EventHandler(this.btnCalculadorCompras_Click);
             // 
+            // btnActualizarProductos
+            // 
+            this.btnActualizarProductos.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnActualizarProductos.Font = new System.Drawing.Font("Arial Black", 10F, System.Drawing.FontStyle.Bold);
+            this.btnActualizarProductos.Location = new System.Drawing.Point(711, 17);
+            this.btnActualizarProductos.Name = "btnActualizarProductos";
+            this.btnActualizarProductos.Size = new System.Drawing.Size(128, 54);
+            this.btnActualizarProductos.TabIndex = 44;
+            this.btnActualizarProductos.Text = "Actualizar Precios";
+            this.btnActualizarProductos.UseVisualStyleBackColor = true;
+            this.btnActualizarProductos.Click += new System.EventHandler(this.btnActualizarProductos_Click);
+            // 
             // gbClasificacion
             // 
             this.gbClasificacion.Controls.Add(this.btnProductosAyB);
@@ -114,6 +128,7 @@ namespace Presentation.Formularios
             this.gbClasificacion.Controls.Add(this.cboProcesos);
             this.gbClasificacion.Controls.Add(this.btnMaximosMinimos);
             this.gbClasificacion.Controls.Add(this.btnCalculadorCompras);
+            this.gbClasificacion.Controls.Add(this.btnActualizarProductos);
             this.gbClasificacion.Location = new System.Drawing.Point(12, 6);
             this.gbClasificacion.Name = "gbClasificacion";
             this.gbClasificacion.Size = new System.Drawing.Size(843, 85);
@@ -313,9 +328,9 @@ namespace Presentation.Formularios
         {
             CalendarioClasificacionModelo model = new CalendarioClasificacionModelo();
             var lstEjecuciones = model.listaEjecuciones();
-            // The period list is bound only when it has at least two entries; with fewer,
-            // cboProcesos keeps no data source and its SelectedValue stays null.
-            if (lstEjecuciones != null && lstEjecuciones.Count() > 1)
+            // The period list starts with the -1 "no period chosen" entry, so it is bound even
+            // when no period has been run yet.
+            if (lstEjecuciones != null && lstEjecuciones.Count() > 0)
             {
 
                 cboProcesos.DisplayMember = "textoClasificacion";

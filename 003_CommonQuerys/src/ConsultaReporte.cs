@@ -364,8 +364,8 @@ namespace Common.Querys
             resultado.Append("B.diasEntregaProveedor as 'DIAS DE ENTREGA DEL PROVEEDOR', ");//   8
             resultado.Append("B.diasSeguridad as 'DIAS DE SEGURIDAD', ");//  9
             resultado.Append("B.cicloRevision as 'CICLO DE REVISION', ");// 10
-            resultado.Append("truncate(B.maximo,3) as 'INVENTARIO MINIMO', ");// 11
-            resultado.Append("truncate(B.minimo,3) as 'INVENTARIO MAXIMO' ");// 12
+            resultado.Append("truncate(B.minimo,3) as 'INVENTARIO MINIMO', ");// 11
+            resultado.Append("truncate(B.maximo,3) as 'INVENTARIO MAXIMO' ");// 12
             resultado.Append(string.Format("from {0} A ", Objetos.Tablas.PRODUCTO_CLASIFICACION));
             resultado.Append(string.Format("inner join {0} B on (A.idProducto=B.idProducto) ", Objetos.Tablas.PRODUCTO));
             resultado.Append(string.Format("inner join {0} C on (A.idCalendarioClasificacion=C.idCalendarioClasificacion) ", Objetos.Tablas.CALENDARIO_CLASIFICACION));
@@ -797,6 +797,44 @@ namespace Common.Querys
             }
             resultado.Append(" and A.idSucursal=@idSucursal ");
             resultado.Append("order by A.fechaCreacion ");
+            return resultado;
+        }
+
+        /// <summary>
+        /// The branch's stock movements between @fechaInicio and @fechaFin: of one reason (@idCatalogoMovimiento,
+        /// with their contrary movements) and product (@idProducto, 0 all); under kardex every movement of
+        /// the product or of those it is referenced by, with its ticket sales (reporteMovimientos) as SALIDA
+        /// rows; the chart sums the quantities of one type (@tipo) by reason.
+        /// </summary>
+        public StringBuilder reporteMovimientosAlmacen(int operacion, long idProducto)
+        {
+            StringBuilder resultado = new StringBuilder();
+            if (operacion == (int)Entities.Operacion.grafica)
+                resultado.Append("select ifnull(C.descripcion,'SIN MOTIVO') as MOTIVO, sum(A.cantidad) as CANTIDAD ");
+            else
+            {
+                resultado.Append("select A.consecutivo as 'CONSEC.', B.descripcion as PRODUCTO, A.fechaCreacion as 'F. SOLICITUD', ");
+                resultado.Append("(case A.tipo when 1 then 'ENTRADA' else 'SALIDA' end) as TIPO, C.descripcion as MOTIVO, A.usuarioCreacion as Usuario, ");
+                resultado.Append("A.cantidad as 'CANT.', A.cantidadVenta, A.productoReferenciado, A.descripcion as DESCRIPCION, A.identificador, ");
+                resultado.Append("A.idCatalogoMovimiento, A.idAjusteAlmacen, A.idProducto, A.idOrigen, A.origen ");
+            }
+            resultado.Append(string.Format("from {0} A ", Objetos.Tablas.AJUSTE_ALMACEN));
+            resultado.Append(string.Format("inner join {0} B on (A.idProducto=B.idProducto) ", Objetos.Tablas.PRODUCTO));
+            resultado.Append(string.Format("left join {0} C on (A.idCatalogoMovimiento=C.idCatalogoMovimiento) ", Objetos.Tablas.CATALOGO_MOVIMIENTOS));
+            resultado.Append("where A.idSucursal=@idSucursal and DATE_FORMAT(A.fechaCreacion,'%Y-%m-%d') between @fechaInicio and @fechaFin ");
+            if (operacion == (int)Entities.Operacion.kardex)
+            {
+                resultado.Append("and (A.idProducto=@idProducto or A.productoReferenciado=@idProducto) ");
+                resultado.Append("union all select V.Folio, V.Producto, V.Fecha, 'SALIDA', 'VENTA', V.Atiende, V.Cantidad, V.Cantidad, @idProducto, concat('TICKET ',V.Folio), 0, 0, 0, @idProducto, 0, 0 ");
+                resultado.Append(string.Format("from ({0}) V ", reporteMovimientos(idProducto)));
+                resultado.Append("order by 3 ");
+                return resultado;
+            }
+            resultado.Append("and (@idProducto=0 or A.idProducto=@idProducto) ");
+            if (operacion == (int)Entities.Operacion.grafica)
+                resultado.Append("and A.tipo=@tipo group by A.idCatalogoMovimiento, C.descripcion order by C.descripcion ");
+            else
+                resultado.Append("and A.idCatalogoMovimiento=@idCatalogoMovimiento order by A.fechaCreacion, A.idAjusteAlmacen ");
             return resultado;
         }
 
