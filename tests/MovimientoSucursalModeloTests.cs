@@ -30,16 +30,12 @@ namespace Pruebas
         }
 
         [Fact]
-        public void guardarUnaEntidadDejaSuMovimientoPendienteConElIdNuevoYCopiarlaNo()
+        public void guardarUnaEntidadDejaSuMovimientoPendienteConElIdNuevo()
         {
             Domicilio domicilio = domicilioConMovimiento();
             long id = new DomicilioModelo().guardar(domicilio);
             Assert.True(id > 0);
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and estatus=0 and idMovimientoSucursal=@p1", id, domicilio.movimientoSucursal.idMovimientoSucursal)));
-
-            new DomicilioModelo { tipoConexion = TipoConexion.INTERNET }.guardaMigradoDescargado(domicilioConMovimiento(), TipoMovimiento.INSERTAR);
-            Assert.Equal(0L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.CENTRAL, "select count(*) from movimientosucursal")));
-            Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal")));
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace Domain.Models
                 repositorioCamion.entityAdd(camion, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCamion.entityUpdate(camion, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(camion.movimientoSucursal);
         }
 
         public int guardarCamionRefaccion(CamionRefaccion camionRefaccion)

@@ -81,6 +81,7 @@ namespace Domain.Models
                 repositorioCatalogosFacturacion.guardarCodigoPostal(cfdiCodigoPostal, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCatalogosFacturacion.actualizarCodigoPostal(cfdiCodigoPostal, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(cfdiCodigoPostal.movimientoSucursal);
         }
     }
 }

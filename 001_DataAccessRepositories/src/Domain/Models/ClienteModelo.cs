@@ -45,6 +45,7 @@ namespace Domain.Models
                 repositorioCliente.entityAdd(cliente, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCliente.entityUpdate(cliente, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(cliente.movimientoSucursal);
         }
 
         public void guardaMigradoDescargado(IncidenciaCliente incidenciaCliente, TipoMovimiento tipoMovimiento)
@@ -53,6 +54,7 @@ namespace Domain.Models
                 repositorioCliente.guardarIncidencia(incidenciaCliente, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCliente.actualizarIncidencia(incidenciaCliente, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(incidenciaCliente.movimientoSucursal);
         }
 
         public void guardaMigradoDescargado(DatosFiscales datosFiscales, TipoMovimiento tipoMovimiento)
@@ -61,6 +63,7 @@ namespace Domain.Models
                 repositorioCliente.registrarDatosFiscales(datosFiscales, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCliente.actualizarDatosFiscales(datosFiscales, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(datosFiscales.movimientoSucursal);
         }
 
         public long guardarDatosFiscales(DatosFiscales datosFiscales)

@@ -25,6 +25,7 @@ namespace Domain.Models
                 new RepositorioGeografia().guardarColonia(colonia, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioGeografia().actualizarColonia(colonia, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(colonia.movimientoSucursal);
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Domain.Models
                 repositorioCredito.entityAdd(credito, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCredito.entityUpdate(credito, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(credito.movimientoSucursal);
         }
 
         public void guardaMigradoDescargado(MovimientosCredito movimientosCredito, TipoMovimiento tipoMovimiento)
@@ -32,6 +33,7 @@ namespace Domain.Models
                 repositorioCredito.guardarMovimiento(movimientosCredito, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCredito.actualizarMovimiento(movimientosCredito, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(movimientosCredito.movimientoSucursal);
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ namespace Domain.Models
                 repositorioDomicilio.guardarDomicilio(domicilio, tipoConexion);
             if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioDomicilio.actualizarDomicilio(domicilio, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(domicilio.movimientoSucursal);
         }
 
         /// <summary>Inserts a new address (idDomicilio 0) or updates an existing one; returns its id.</summary>

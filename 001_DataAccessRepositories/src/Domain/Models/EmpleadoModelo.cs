@@ -31,6 +31,7 @@ namespace Domain.Models
                 new RepositorioEmpleado().guardar(empleado, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioEmpleado().actualizar(empleado, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(empleado.movimientoSucursal);
         }
     }
 }

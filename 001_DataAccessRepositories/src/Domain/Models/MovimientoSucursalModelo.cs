@@ -30,6 +30,16 @@ namespace Domain.Models
             repositorioMovimientoSucursal.entityAdd(movimientoSucursal, tipoConexion);
         }
 
+        /// <summary>
+        /// Records the journal entry an uploaded or downloaded entity carries in this connection, under
+        /// its own entity: the upload's for the other branches to download (estatus 1), the download's
+        /// that validarEjecucionExistente finds (estatus 2).
+        /// </summary>
+        public void registrar(MovimientoSucursal movimientoSucursal)
+        {
+            registrar(movimientoSucursal, movimientoSucursal == null ? 0 : movimientoSucursal.idEntidad);
+        }
+
         public IEnumerable<MovimientoSucursal> listaMovimientos(ModoMovimiento modoMovimiento, int identificador)
         {
             return repositorioMovimientoSucursal.listaMovimientos(modoMovimiento, identificador, tipoConexion);

@@ -16,6 +16,7 @@ namespace Domain.Models
         public void guardaMigradoDescargado(Paquete paquete, TipoMovimiento tipoMovimiento)
         {
             new RepositorioPaquete().guardarPaquete(paquete, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(paquete.movimientoSucursal);
         }
     }
 }

@@ -14,6 +14,7 @@ namespace Domain.Models
                 new RepositorioPersona().guardarPersona(persona, tipoConexion);
             if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioPersona().actualizarPersona(persona, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(persona.movimientoSucursal);
         }
 
         /// <summary>A person with all its addresses; null when there is none.</summary>

@@ -43,7 +43,7 @@ namespace Domain.Models
 
         /// <summary>
         /// Inserts (INSERTAR) or updates (ACTUALIZACION) the product row and, when it carries one, its
-        /// branch row; an image movement carries no row and writes nothing.
+        /// branch row; an image movement carries no row. The movement it carries is recorded.
         /// </summary>
         public void guardaMigradoDescargado(Producto producto, TipoMovimiento tipoMovimiento)
         {
@@ -59,6 +59,7 @@ namespace Domain.Models
                 if (producto.productoSucursal != null)
                     repositorioProducto.actualizarProductoSucursal(producto.productoSucursal, tipoConexion);
             }
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(producto.movimientoSucursal);
         }
 
         /// <summary>

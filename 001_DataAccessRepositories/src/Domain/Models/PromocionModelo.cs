@@ -27,6 +27,7 @@ namespace Domain.Models
                 repositorioPromocion.entityAdd(promocion, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioPromocion.entityUpdate(promocion, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal);
         }
 
         /// <summary>

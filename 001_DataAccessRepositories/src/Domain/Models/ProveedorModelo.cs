@@ -21,6 +21,7 @@ namespace Domain.Models
                 new RepositorioProveedor().guardarProveedor(proveedor, tipoConexion);
             if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioProveedor().actualizarProveedor(proveedor, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(proveedor.movimientoSucursal);
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace Domain.Models
                 new RepositorioProveedor().actualizarProveedorProducto(proveedorProducto, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.BAJA)
                 new RepositorioProveedor().eliminarProveedorProducto(proveedorProducto.idProveedorProducto, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(proveedorProducto.movimientoSucursal);
         }
 
         public long guardar(ProveedorProducto proveedorProducto)

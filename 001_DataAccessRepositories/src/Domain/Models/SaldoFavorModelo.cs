@@ -18,6 +18,7 @@ namespace Domain.Models
                 repositorioSaldoFavor.guardarMovimiento(movimientosSaldoFavor, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioSaldoFavor.actualizarMovimiento(movimientosSaldoFavor, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(movimientosSaldoFavor.movimientoSucursal);
         }
 
         public void guardaMigradoDescargadoSaldoFavor(SaldoFavor saldoFavor, TipoMovimiento tipoMovimiento)
@@ -26,6 +27,7 @@ namespace Domain.Models
                 repositorioSaldoFavor.entityAdd(saldoFavor, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioSaldoFavor.entityUpdate(saldoFavor, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(saldoFavor.movimientoSucursal);
         }
 
         public MovimientosSaldoFavor movimientoSaldoFavorPorId(long idMovimientoSaldoFavor)

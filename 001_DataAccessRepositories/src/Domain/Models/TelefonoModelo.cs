@@ -17,6 +17,7 @@ namespace Domain.Models
                 repositorioTelefono.entityAdd(telefono, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioTelefono.entityUpdate(telefono, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(telefono.movimientoSucursal);
         }
 
         /// <summary>

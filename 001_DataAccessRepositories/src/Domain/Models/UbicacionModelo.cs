@@ -20,6 +20,7 @@ namespace Domain.Models
                 new RepositorioUbicacion().guardar(ubicacion, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 new RepositorioUbicacion().actualizar(ubicacion, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(ubicacion.movimientoSucursal);
         }
 
         public Ubicacion ubicacionPorId(long idUbicacion)

@@ -29,6 +29,7 @@ namespace Domain.Models
                 repositorioUniformes.entityAdd(uniforme, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioUniformes.entityUpdate(uniforme, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(uniforme.movimientoSucursal);
         }
 
         public Uniforme uniformePorCodigo(string codigo)

@@ -109,6 +109,7 @@ namespace Domain.Models
                 repositorioUsuario.entityUpdate(usuario, tipoConexion);
                 repositorioUsuario.actualizarPassword(usuario, tipoConexion);
             }
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(usuario.movimientoSucursal);
         }
 
         public Usuario usuarioPorId(long idUsuario)

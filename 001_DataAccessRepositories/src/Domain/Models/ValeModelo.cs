@@ -26,6 +26,7 @@ namespace Domain.Models
                 repositorioVale.entityAdd(vale, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioVale.entityUpdate(vale, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(vale.movimientoSucursal);
         }
 
         /// <summary>

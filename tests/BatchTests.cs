@@ -1,0 +1,56 @@
+using Common.Cache;
+using Common.Entities;
+using Common.Objetos;
+using Presentation.Formularios;
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Xunit;
+
+namespace Pruebas
+{
+    /// <summary>
+    /// frmBatch uploads this branch's pending movements to the central base and downloads the other
+    /// branches' ones, each with its journal row (a balance in favour here).
+    /// </summary>
+    public class BatchTests
+    {
+        public BatchTests()
+        {
+            BaseDatos.Preparar("movimientosucursal", "saldofavor");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "prueba";
+            UsuarioLoginCache.parametrosActivos = new List<string> { Parametros.AFECTAR_INTERNET };
+        }
+
+        private static void saldoConMovimiento(string baseDatos, long idSaldoFavor, int modo, int origen, int estatus)
+        {
+            BaseDatos.Ejecutar(baseDatos, "insert into saldofavor (idSaldoFavor, idCliente, saldoActual) values (@p0,5,100)", idSaldoFavor);
+            BaseDatos.Ejecutar(baseDatos, "insert into movimientosucursal (idMovimientoSucursal, idEntidad, codigoModelo, modoMovimiento, identificador, idSucursalOrigen, estatus, fechaCreacion, fechaModificacion) " +
+                "values (@p0,@p0,34,@p1,@p2,@p3,@p4,now(),now())", idSaldoFavor, modo, DateTime.Today.ToString("yyMMdd"), origen, estatus);
+        }
+
+        private static void correr(string fase, int veces)
+        {
+            using (frmBatch forma = new frmBatch())
+                for (int i = 0; i < veces; i++)
+                    typeof(frmBatch).GetMethod(fase, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(forma, null);
+        }
+
+        [Fact]
+        public void loSubidoQuedaEnCentralConSuMovimientoParaLasOtrasSucursales()
+        {
+            saldoConMovimiento(BaseDatos.SUCURSAL, 341, 0, 1, 0);
+            correr("migrar", 1);
+            Assert.Equal("1 1", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat((select count(*) from saldofavor where idSaldoFavor=341),' ',count(*)) from movimientosucursal where idMovimientoSucursal=341 and modoMovimiento=1 and estatus=1"));
+        }
+
+        [Fact]
+        public void unMovimientoDescargadoSeAplicaUnaVezEnDosCorridas()
+        {
+            saldoConMovimiento(BaseDatos.CENTRAL, 340, 1, 2, 1);
+            correr("descargar", 2);
+            Assert.Equal("1 1", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat((select count(*) from saldofavor where idSaldoFavor=340),' ',count(*)) from movimientosucursal where idMovimientoSucursal=340 and estatus=2"));
+        }
+    }
+}
