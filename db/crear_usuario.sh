@@ -30,6 +30,7 @@ else
   mapfile -t codigos < <({
     grep -rhoE '"(MNU|VEN)_[A-Z0-9_]+"' --include=*.cs 002_PresentationFormularios 003_CommonQuerys || true
     grep -hoE 'Tag = "[A-Za-z0-9_]+"' 002_PresentationFormularios/src/frmPrincipal*.cs 2>/dev/null | sed 's/^Tag = //' || true
+    grep -hoE '^ +[A-Z_]+ = [0-9]+' 003_CommonQuerys/src/Common/ValueObjects/Permiso.cs | sed 's/^ *//; s/ = .*//' || true
   } | tr -d '"' | sort -u)
 fi
 [[ "$idSucursal" =~ ^[0-9]+$ ]] || { echo "ID_SUCURSAL no es un número: $idSucursal" >&2; exit 1; }

@@ -1,6 +1,8 @@
 using Common.Cache;
 using Common.Entities;
 using Common.Objetos;
+using Common.ValueObjects;
+using Domain.Models;
 using Presentation.Formularios;
 using System;
 using System.Collections.Generic;
@@ -38,11 +40,14 @@ namespace Pruebas
         }
 
         [Fact]
-        public void loSubidoQuedaEnCentralConSuMovimientoParaLasOtrasSucursales()
+        public void unValeGuardadoSeSubeConSuMovimientoParaLasOtrasSucursales()
         {
-            saldoConMovimiento(BaseDatos.SUCURSAL, 341, 0, 1, 0);
+            BaseDatos.Preparar("vale", "secuencia");
+            Vale vale = new Vale { origen = OrigenMovimientoFinanciero.TICKET_VENTA, idOrigen = 1, montoVale = 150, concepto = "DEVOLUCION", sucursal = new Sucursal { idSucursal = 1 }, fechaCreacion = DateTime.Now };
+            vale.movimientoSucursal = new MovimientoSucursal { codigoModelo = 38, idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
+            new ValeModelo().guardar(vale);
             correr("migrar", 1);
-            Assert.Equal("1 1", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat((select count(*) from saldofavor where idSaldoFavor=341),' ',count(*)) from movimientosucursal where idMovimientoSucursal=341 and modoMovimiento=1 and estatus=1"));
+            Assert.Equal("1 1", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat((select count(*) from vale where idVale=@p0),' ',count(*)) from movimientosucursal where idEntidad=@p0 and modoMovimiento=1 and estatus=1", vale.idVale));
         }
 
         [Fact]

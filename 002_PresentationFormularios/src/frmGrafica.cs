@@ -56,6 +56,11 @@ namespace Presentation.Formularios
             }
         }
 
+        private void frmGrafica_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) { Close(); }
+        }
+
         private void InitializeComponent()
         {
             this.lblTitulo = new Label();
@@ -91,6 +96,8 @@ namespace Presentation.Formularios
             this.Name = "frmGrafica";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Gráfica";
+            this.KeyPreview = true;
+            this.KeyDown += new KeyEventHandler(this.frmGrafica_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -31,7 +31,8 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// A new promotion is refused (0) when its base product already has an active one.
+        /// A new promotion is refused (0) when its base product already has an active one; the
+        /// consecutivo is returned and the movement recorded under the idPromocion.
         /// </summary>
         public long guardar(Promocion promocion)
         {
@@ -42,7 +43,7 @@ namespace Domain.Models
                 return 0;
             else
                 id = repositorioPromocion.entityAdd(promocion, tipoConexion);
-            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal, id);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal, id > 0 ? promocion.idPromocion : 0);
             return id;
         }
 

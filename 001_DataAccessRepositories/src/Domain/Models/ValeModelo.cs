@@ -30,12 +30,13 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// A new voucher (idVale 0) is inserted and gets its consecutivo; an existing one is updated.
+        /// A new voucher (idVale 0) is inserted and gets its id and consecutivo (returned); an existing
+        /// one is updated. Its movement is recorded under its idVale.
         /// </summary>
         public long guardar(Vale vale)
         {
             long id = vale.idVale == 0 ? repositorioVale.entityAdd(vale, tipoConexion) : repositorioVale.entityUpdate(vale, tipoConexion);
-            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(vale.movimientoSucursal, id);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(vale.movimientoSucursal, id > 0 ? vale.idVale : 0);
             return id;
         }
 
