@@ -60,6 +60,7 @@ namespace Domain.Models
                 repositorioCliente.entityAdd(cliente, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCliente.entityUpdate(cliente, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(cliente.movimientoSucursal);
         }
 
         public void guardaMigradoDescargado(IncidenciaCliente incidenciaCliente, TipoMovimiento tipoMovimiento)
@@ -68,6 +69,7 @@ namespace Domain.Models
                 repositorioCliente.guardarIncidencia(incidenciaCliente, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCliente.actualizarIncidencia(incidenciaCliente, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(incidenciaCliente.movimientoSucursal);
         }
 
         public void guardaMigradoDescargado(DatosFiscales datosFiscales, TipoMovimiento tipoMovimiento)
@@ -76,6 +78,7 @@ namespace Domain.Models
                 repositorioCliente.registrarDatosFiscales(datosFiscales, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioCliente.actualizarDatosFiscales(datosFiscales, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(datosFiscales.movimientoSucursal);
         }
 
         public long guardarDatosFiscales(DatosFiscales datosFiscales)
