@@ -169,7 +169,7 @@ namespace Pruebas
         public void lasCotizacionesSeListanPorFechaYEstatusYSeConviertenEnRemision()
         {
             long id = modelo.guardar(nueva(AccionesRemision.COTIZACION)).idRemision;
-            RemisionDTO filtro = new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.Pendiente };
+            RemisionDTO filtro = new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.POR_CONFIRMAR };
             Assert.Equal(new[] { id }, repositorio.listaPresupuestosRemisiones(filtro, TipoConexion.Local).Select(x => x.idRemision));
             filtro.estatus = EstatusVentas.Pagado;
             Assert.Empty(repositorio.listaPresupuestosRemisiones(filtro, TipoConexion.Local));

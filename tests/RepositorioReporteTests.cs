@@ -68,6 +68,24 @@ namespace Pruebas
         }
 
         [Fact]
+        public void unaRemisionPagadaSeReportaPagadaYEntraEnLaVentaDiaria()
+        {
+            remision(10, 1, DateTime.Now, 1);
+            Assert.True(new RemisionModelo().pagar(10, "ANA", 1, EstatusVentas.Pagado, Elemento.Remision, TipoElemento.Remision, false));
+            Assert.Equal(new[] { "PAGADO" }, columna(modelo.reporteVentas(filtros()), "estatus"));
+            Assert.Single(modelo.reporteImpresionVentaDiaria(filtros()).reporte.Rows);
+        }
+
+        [Fact]
+        public void unPagoParcialDejaLaRemisionEnElTableroDePagosComoParcial()
+        {
+            remision(10, 1, DateTime.Now, 1);
+            Assert.True(new RemisionModelo().pagar(10, "ANA", 1, EstatusVentas.PagadoParcial, Elemento.Remision, TipoElemento.Remision, false));
+            // frmTableroPagos marks the rows of estatus "4" as partial.
+            Assert.Equal("4", modelo.reportePedidosTableroPagos(filtros()).reporte.Rows.Cast<DataRow>().Single(r => r["referencia"].ToString() == "R#10")["estatus"].ToString());
+        }
+
+        [Fact]
         public void elTableroMuestraLosPedidosDelRangoYLosPendientesSinLosCreditos()
         {
             remision(10, 1, DateTime.Now, 1);

@@ -22,7 +22,7 @@ namespace Pruebas
         public void buscaPorIdOPorDiaConsecutivoYSucursalConSusProductos()
         {
             Ticket ticket = modelo.buscarTicket(new Ticket { identificador = 240307, consecutivo = 5, idSucursal = 2 });
-            Assert.Equal(new object[] { 11L, 150.0, EstatusVentas.Pendiente, false }, new object[] { ticket.idTicket, ticket.monto, ticket.estatus, ticket.pagado });
+            Assert.Equal(new object[] { 11L, 150.0, EstatusVentas.Vigente, false }, new object[] { ticket.idTicket, ticket.monto, ticket.estatus, ticket.pagado });
             ProductoTicket producto = ticket.productosTicket.Single();
             Assert.Equal(new object[] { "C3", "CEMENTO", 2.0, 75.0, 150.0 }, new object[] { producto.codigoInterno, producto.descripcion, producto.cantidad, producto.precio, producto.total });
 

@@ -30,6 +30,6 @@ namespace Common.Entities
         public string TagImagen { get { return (string)ImagenEstatus.Tag; } set { ImagenEstatus.Tag = value; } }
         public string TagConsecutivo { get { return (string)lblConsecutivo.Tag; } set { lblConsecutivo.Tag = value; } }
         public bool Imprimir { get; set; }
-        public bool Parcial { get; set; }
+        public bool Parcial { get { return lblMonto.ForeColor == Color.DarkOrange; } set { lblMonto.ForeColor = value ? Color.DarkOrange : ForeColor; } }
     }
 }

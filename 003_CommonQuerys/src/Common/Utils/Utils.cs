@@ -535,10 +535,9 @@ namespace Common.Utils
                 case EstatusVentas.CANCELADO: texto = "CANCELADO"; color = Color.DarkRed; break;
                 case EstatusVentas.PAGADO: texto = "PAGADO"; color = Color.MediumSeaGreen; break;
                 case EstatusVentas.PagadoParcial: texto = "PAGO PARCIAL"; color = Color.DarkOrange; break;
-                case EstatusVentas.REMISION: texto = "REMISIONADO"; color = Color.RoyalBlue; break;
+                case EstatusVentas.REMISION: texto = "GUARDADO"; color = Color.RoyalBlue; break;
                 case EstatusVentas.CONFIRMADO: texto = "CONFIRMADO"; color = Color.SteelBlue; break;
                 case EstatusVentas.MATERIAL_FINANCIADO: texto = "MATERIAL FINANCIADO"; color = Color.DarkViolet; break;
-                case EstatusVentas.Pendiente: texto = "PENDIENTE"; color = Color.DarkGoldenrod; break;
                 default: texto = ""; color = etiqueta.ForeColor; break;
             }
             if (impreso && texto.Length > 0)

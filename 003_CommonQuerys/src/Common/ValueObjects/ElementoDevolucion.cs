@@ -2,8 +2,8 @@ namespace Common.ValueObjects
 {
     public enum ElementoDevolucion
     {
-        Ticket = 0,
-        REMISION = 1,
+        Ticket = 1,
+        REMISION = 2,
         Remision = REMISION
     }
 }
