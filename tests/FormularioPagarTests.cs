@@ -41,8 +41,8 @@ namespace Pruebas
                 estatus = EstatusMovimientoFinanciero.EMITIDO, sucursal = UsuarioLoginCache.sucursalActual, identificador = "MTZ", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
         }
 
-        // Pays the ticket with the voucher MTZ-1; the payment rows the dialog had before it closed.
-        private static int pagarConVale(long idTicket)
+        // Pays the ticket with the voucher MTZ-1, or abono in the form of payment forma; the payment rows the dialog had before it closed.
+        private static int pagarTicket(long idTicket, int forma = 9, string abono = null)
         {
             int filas = -1;
             Timer timer = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 };
@@ -53,8 +53,8 @@ namespace Pruebas
                 if (!pagar.Visible || filas >= 0)
                     return;
                 timer.Stop();
-                ((ComboBox)typeof(frmPagar).GetField("cboFormaPago", Instancia).GetValue(pagar)).SelectedValue = 9;
-                ((TextBox)typeof(frmPagar).GetField("txtReferencia", Instancia).GetValue(pagar)).Text = "MTZ-1";
+                ((ComboBox)typeof(frmPagar).GetField("cboFormaPago", Instancia).GetValue(pagar)).SelectedValue = forma;
+                ((TextBox)typeof(frmPagar).GetField(abono == null ? "txtReferencia" : "txtAbono", Instancia).GetValue(pagar)).Text = abono ?? "MTZ-1";
                 typeof(frmPagar).GetMethod("agregarPago", Instancia).Invoke(pagar, null);
                 filas = ((DataGridView)typeof(frmPagar).GetField("dgvPagos", Instancia).GetValue(pagar)).Rows.Count;
                 Button guardar = (Button)typeof(frmPagar).GetField("btnGuardar", Instancia).GetValue(pagar);
@@ -75,7 +75,7 @@ namespace Pruebas
         [Fact]
         public void unValeMayorAlTotalPagaYElCambioSaleEnUnValeNuevo()
         {
-            Assert.Equal(1, pagarConVale(11));
+            Assert.Equal(1, pagarTicket(11));
 
             Assert.True(new TicketModelo().buscarTicket(new Ticket { idTicket = 11 }).pagado);
             Vale cambio = new ValeModelo().buscarPorReferencia("MTZ-2");
@@ -86,13 +86,24 @@ namespace Pruebas
         [Fact]
         public void elValeConElQueSePagoQuedaUtilizadoYNoPagaOtraVez()
         {
-            pagarConVale(11);
+            pagarTicket(11);
             Vale usado = new ValeModelo().buscarPorReferencia("MTZ-1");
             Assert.Equal(EstatusMovimientoFinanciero.UTILIZADO, usado.estatus);
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and tipoMovimiento=1", usado.idVale)));
 
-            Assert.Equal(0, pagarConVale(12));
+            Assert.Equal(0, pagarTicket(12));
             Assert.False(new TicketModelo().buscarTicket(new Ticket { idTicket = 12 }).pagado);
+        }
+
+        [Fact]
+        public void elRestoDeUnPagoParcialNoGuardaOtraVezElPagoParcial()
+        {
+            UsuarioLoginCache.permisos.Add("MNU_VENT_PAG_PARCIAL");
+            pagarTicket(11, 1, "40");
+            Assert.Equal(EstatusVentas.PagadoParcial, new TicketModelo().buscarTicket(new Ticket { idTicket = 11 }).estatus);
+            Assert.Equal(2, pagarTicket(11, 1, "60"));
+            Assert.Equal(new[] { "40.0000", "60.0000" }, new PagoModelo().pagosElemento(11).Rows.Cast<System.Data.DataRow>().Select(r => r["monto"].ToString()));
+            Assert.True(new TicketModelo().buscarTicket(new Ticket { idTicket = 11 }).pagado);
         }
     }
 }

@@ -2,7 +2,8 @@ namespace Common.ValueObjects
 {
     public enum EstatusPago
     {
-        Pendiente = 0,
+        // frmPagar marks the rows it has not saved yet with 0, so no stored payment is 0.
+        Pendiente = 2,
         VIGENTE = Pendiente,
         Pagado = 1
     }
