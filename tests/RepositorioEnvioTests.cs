@@ -140,6 +140,9 @@ namespace Pruebas
             Assert.NotEqual(idEnvio, idCobro);
             DataRow cobro = modelo.buscarEnviosCobro(1, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { idCobro, "Por Cobrar" }, new object[] { Convert.ToInt64(cobro["idEnvio"]), cobro["estatus"] });
+            // The kind each screen compares: the Remisiones Sucursal tab opens deRemision, the Frentes board sends PEDIDO to the remission window.
+            Assert.Equal(new[] { TipoEnvio.deRemision, TipoEnvio.PEDIDO }, modelo.pedidosEnviados(1, DateTime.Today, DateTime.Today).OrderBy(e => e.idEnvio).Select(e => e.tipo).ToArray());
+            Assert.NotEqual(TipoEnvio.PEDIDO, guardado.tipo);
         }
 
         [Fact]
