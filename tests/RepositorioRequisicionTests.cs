@@ -33,12 +33,13 @@ namespace Pruebas
         [Fact]
         public void unaRequisicionSobreUnTraspasoSeGuardaConElSiguienteFolioYSeBuscaPorFolioYPorOrigen()
         {
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into traspaso (idTraspaso, consecutivo, idSucursalOrigen, idSucursalDestino, fechaCreacion) values (70,15,2,1,'2024-03-05')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into traspaso (idTraspaso, consecutivo, idSucursalOrigen, idSucursalDestino, fechaCreacion) values (70,15,2,1,'2024-03-05'),(71,16,3,2,'2024-03-05')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productotraspaso (idProductoTraspaso, idTraspaso, idProducto, cantidad, precio) values (1,70,5,10,12.5),(2,70,6,3,8)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, descripcion) values (5,'C5','CEMENTO'),(6,'V6','VARILLA')");
             RequisicionModelo modelo = new RequisicionModelo();
-            Assert.Null(modelo.buscarOrigen(new Requisicion { origen = OrigenRequisicion.TRASPASO, consecutivoOrigen = 15, sucursalOrigen = new Sucursal { idSucursal = 3 }, sucursalDestino = new Sucursal { idSucursal = 1 } }));
-            Requisicion requisicion = modelo.buscarOrigen(new Requisicion { origen = OrigenRequisicion.TRASPASO, consecutivoOrigen = 15, sucursalOrigen = new Sucursal { idSucursal = 2 }, sucursalDestino = new Sucursal { idSucursal = 1 } });
+            // frmRequisicion asks with this branch as origin and destination: a transfer from another branch is found, one between others is not.
+            Assert.Null(modelo.buscarOrigen(new Requisicion { origen = OrigenRequisicion.TRASPASO, consecutivoOrigen = 16, sucursalOrigen = new Sucursal { idSucursal = 1 }, sucursalDestino = new Sucursal { idSucursal = 1 } }));
+            Requisicion requisicion = modelo.buscarOrigen(new Requisicion { origen = OrigenRequisicion.TRASPASO, consecutivoOrigen = 15, sucursalOrigen = new Sucursal { idSucursal = 1 }, sucursalDestino = new Sucursal { idSucursal = 1 } });
             Assert.Equal(70, requisicion.idOrigen);
             Assert.Equal(new[] { "CEMENTO", "VARILLA" }, requisicion.productosRequisicion.Select(p => p.descripcion));
             Assert.Null(modelo.buscarPorIdOrigen(70));

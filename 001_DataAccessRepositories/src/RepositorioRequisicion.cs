@@ -126,8 +126,8 @@ namespace DataAccess.Repositories
 
         /// <summary>
         /// Fills the requisition from its origin transfer (folio consecutivoOrigen sent from
-        /// sucursalOrigen to sucursalDestino): idOrigen, fechaOrigen and the transfer's products with
-        /// nothing requested yet. Null when there is no such transfer.
+        /// sucursalOrigen or received at sucursalDestino, both this branch on the screen): idOrigen,
+        /// fechaOrigen and the transfer's products with nothing requested yet. Null when there is no such transfer.
         /// </summary>
         public Requisicion buscarOrigen(Requisicion requisicion, TipoConexion tipoConexion)
         {

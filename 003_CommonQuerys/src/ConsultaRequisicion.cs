@@ -97,12 +97,12 @@ namespace Common.Querys {
         }
 
         /// <summary>
-        /// El traspaso origen: su consecutivo, de la sucursal origen a la sucursal destino.
+        /// El traspaso origen: su consecutivo, enviado desde la sucursal origen o recibido en la sucursal destino; el mas reciente.
         /// </summary>
         public StringBuilder buscarOrigenTraspaso() {
             StringBuilder sqlRequisicion = new StringBuilder();
             sqlRequisicion.Append(String.Format("select idTraspaso,fechaCreacion from {0} ", Tablas.TRASPASO));
-            sqlRequisicion.Append("where consecutivo=@consecutivoOrigen and idSucursalOrigen=@idSucursalOrigen and idSucursalDestino=@idSucursalDestino");
+            sqlRequisicion.Append("where consecutivo=@consecutivoOrigen and (idSucursalOrigen=@idSucursalOrigen or idSucursalDestino=@idSucursalDestino) order by fechaCreacion desc");
             return sqlRequisicion;
         }
 
