@@ -1,3 +1,4 @@
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
@@ -11,14 +12,15 @@ using Xunit;
 
 namespace Pruebas
 {
-    /// <summary>The shipments live in the central database: the Modelo goes there with NUBE.</summary>
+    /// <summary>The shipments live in the central database, whatever connection a screen names.</summary>
     public class RepositorioEnvioTests
     {
         private readonly EnvioModelo modelo = new EnvioModelo(TipoConexion.NUBE);
 
         public RepositorioEnvioTests()
         {
-            BaseDatos.Preparar("envio", "productoenvio", "remision", "sucursal", "producto", "cliente", "persona");
+            BaseDatos.Preparar("envio", "productoenvio", "remision", "flujoremision", "sucursal", "producto", "cliente", "persona");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'),(2,'NORTE')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, pagado) values (420240101000000001,7,1,1,1,0),(420240101000000002,8,2,1,2,1)");
         }
@@ -47,7 +49,7 @@ namespace Pruebas
 
             CatalogoEnvio recibido = Assert.Single(modelo.pedidosRecibidos(1, hoy, hoy));
             Assert.Equal(new object[] { 4L, "NORTE", 2L }, new object[] { recibido.idEnvio, recibido.origen, recibido.idSucursal });
-            Assert.Empty(new EnvioModelo().pedidosRecibidos(1, hoy, hoy));
+            Assert.Equal(4L, Assert.Single(new EnvioModelo(TipoConexion.Local).pedidosRecibidos(1, hoy, hoy)).idEnvio);
         }
 
         [Fact]
@@ -133,7 +135,11 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, descripcion) values (5,'CEMENTO')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into cliente (idCliente, idPersona) values (1,1)");
-            long idEnvio = modelo.guardar(nuevo(TipoEnvio.Local, FlujoPedido.Capturado));
+            // frmEnvios sends a remission of this branch that the central base does not have yet.
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal) values (420240101000000003,9,1,1,1); insert into flujoremision (idRemision, numeroViaje) values (420240101000000003,1)");
+            Envio frente = nuevo(TipoEnvio.Local, FlujoPedido.Capturado);
+            frente.remision = new RemisionModelo().buscar(new RemisionDTO { idRemision = 420240101000000003 });
+            long idEnvio = new EnvioModelo(TipoConexion.Local).guardar(frente);
             Assert.True(idEnvio > 0);
             Envio guardado = modelo.obtenerInformacionEnvio(idEnvio);
             Assert.Equal(new object[] { FlujoPedido.Capturado, 1, 2L, "CEMENTO" }, new object[] { guardado.estatus, guardado.numeroViaje, guardado.sucursalDestino.idSucursal, guardado.productosEnvio.Single().descripcion });
@@ -145,6 +151,7 @@ namespace Pruebas
             // The kind each screen compares: the Remisiones Sucursal tab opens deRemision, the Frentes board sends PEDIDO to the remission window.
             Assert.Equal(new[] { TipoEnvio.deRemision, TipoEnvio.PEDIDO }, modelo.pedidosEnviados(1, DateTime.Today, DateTime.Today).OrderBy(e => e.idEnvio).Select(e => e.tipo).ToArray());
             Assert.NotEqual(TipoEnvio.PEDIDO, guardado.tipo);
+            Assert.Equal((int)FlujoPedido.Frente + " 2", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(estatus, ' ', idSucursalFrente) from flujoremision"));
         }
 
         [Fact]
@@ -171,6 +178,10 @@ namespace Pruebas
             envio(1, 7, 1, 2, 2, DateTime.Now, DateTime.Today, 10);
             Assert.True(modelo.cambiarEstatusPago(new Envio { idEnvio = 1, estatus = FlujoPedido.Pagado, usuarioPago = "ANA", fechaPago = DateTime.Now }));
             Assert.Equal("ANA", modelo.obtenerInformacionEnvio(1).usuarioPago);
+            // A frente paid at the destination keeps the stage of its trip, so it can still be delivered.
+            envio(2, 7, 1, 2, 1, DateTime.Now, DateTime.Today, 4);
+            Assert.True(modelo.cambiarEstatusPago(new Envio { idEnvio = 2, tipo = TipoEnvio.Frente, estatus = FlujoPedido.Pagado, usuarioPago = "ANA", fechaPago = DateTime.Now }));
+            Assert.Equal(new object[] { FlujoPedido.EN_RUTA, "ANA" }, new object[] { modelo.obtenerInformacionEnvio(2).estatus, modelo.obtenerInformacionEnvio(2).usuarioPago });
 
             Envio cobro = modelo.obtenerInformacionEnvio(1);
             cobro.estatus = FlujoPedido.ELIMINADO;

@@ -320,7 +320,7 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@numeroViaje", envio.numeroViaje),
                 new MySqlParameter("@estatus", (int)envio.estatus)
             };
-            string columnas = "";
+            string estatus = "estatus=@estatus", columnas = "";
             bool porViaje = true;
             switch (envio.estatus)
             {
@@ -366,6 +366,9 @@ namespace DataAccess.Repositories
                     break;
                 case FlujoPedido.COBRO:
                     porViaje = false;
+                    // Paid is the stage of a shipment for collection; a frente's trips keep theirs.
+                    if (envio.tipo == TipoEnvio.Frente)
+                        estatus = "estatus=estatus";
                     columnas = ",fechaPago=@fecha,usuarioPago=@usuario";
                     parameters.Add(new MySqlParameter("@fecha", envio.fechaPago));
                     parameters.Add(new MySqlParameter("@usuario", envio.usuarioPago));
@@ -377,7 +380,7 @@ namespace DataAccess.Repositories
                     parameters.Add(new MySqlParameter("@usuario", envio.usuarioModificacion));
                     break;
             }
-            return ExecuteNonQuery($"update {Tablas.ENVIO} set estatus=@estatus{columnas} where idEnvio=@idEnvio" + (porViaje ? " and numeroViaje=@numeroViaje" : ""), tipoConexion);
+            return ExecuteNonQuery($"update {Tablas.ENVIO} set {estatus}{columnas} where idEnvio=@idEnvio" + (porViaje ? " and numeroViaje=@numeroViaje" : ""), tipoConexion);
         }
 
         /// <summary>A captured shipment becomes Impreso only once it has been printed.</summary>

@@ -13,7 +13,12 @@ namespace Domain.Models
     {
         private readonly RepositorioEnvio repositorioEnvio = new RepositorioEnvio();
 
-        public TipoConexion tipoConexion { get; set; } = TipoConexion.LOCAL;
+        /// <summary>
+        /// A shipment between branches is one record that both branches read and move, kept in the
+        /// central database: the screens that name the branch connection for it (frmEnvios,
+        /// frmEnviarCobro, frmPagar) reach that same record.
+        /// </summary>
+        public TipoConexion tipoConexion { get { return TipoConexion.INTERNET; } set { } }
 
         public EnvioModelo()
         {
@@ -96,12 +101,23 @@ namespace Domain.Models
 
         public long enviarParaCobro(Envio envio)
         {
-            return repositorioEnvio.guardar(envio, tipoConexion);
+            return guardar(envio);
         }
 
+        /// <summary>
+        /// Saves the shipment with its remission's header, which the central database gets the
+        /// first time the remission is sent (RepositorioRemision.guardar writes only the header
+        /// there); a frente is recorded on the remission's flow at this branch.
+        /// </summary>
         public long guardar(Envio envio)
         {
-            return repositorioEnvio.guardar(envio, tipoConexion);
+            RemisionModelo remisionCentral = new RemisionModelo { tipoConexion = tipoConexion };
+            if (remisionCentral.buscar(new RemisionDTO { idRemision = envio.remision.idRemision }) == null)
+                remisionCentral.guardar(envio.remision);
+            long idEnvio = repositorioEnvio.guardar(envio, tipoConexion);
+            if (idEnvio > 0 && envio.tipo == TipoEnvio.Frente)
+                new RemisionModelo().updateFlujoPedido(new FlujoRemision { idRemision = envio.remision.idRemision, estatus = FlujoPedido.Frente, idSucursalFrente = envio.sucursalDestino.idSucursal });
+            return idEnvio;
         }
 
         public int numeroViajesActual(long idRemision)
@@ -119,11 +135,14 @@ namespace Domain.Models
             return conCliente(repositorioEnvio.obtenerInformacionEnvio(idEnvio, tipoConexion));
         }
 
-        /// <summary>The shipment's remission gets its whole client (person and addresses).</summary>
+        /// <summary>The shipment's remission gets its whole client (person and addresses) and its delivery address.</summary>
         private Envio conCliente(Envio envio)
         {
             if (envio?.remision != null)
+            {
                 envio.remision.cliente = new ClienteModelo { tipoConexion = tipoConexion }.clientePorId(envio.remision.cliente.idCliente) ?? envio.remision.cliente;
+                envio.remision.domicilio = new DomicilioModelo { tipoConexion = tipoConexion }.domicilioPorId(envio.remision.domicilio.idDomicilio) ?? envio.remision.domicilio;
+            }
             return envio;
         }
 
