@@ -8,6 +8,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Pruebas
@@ -110,6 +113,38 @@ namespace Pruebas
             Assert.Equal(new[] { "1 Pagado JUAN PEREZ LOPEZ 40", "2 Por Cobrar JUAN PEREZ LOPEZ 40" },
                 cobro.Rows.Cast<DataRow>().Select(r => $"{r["idEnvio"]} {r["estatus"]} {r["cliente"]} {Convert.ToDouble(r["monto"])}").OrderBy(t => t));
             Assert.Equal(0, modelo.buscarEnviosCobro(3, DateTime.Today, DateTime.Today).Rows.Count);
+        }
+
+        [Fact]
+        public void laFilaRecibidaDelTableroDeFrentesAbreLaPantallaDelEnvio()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno, tipoPersona) values (1,'JUAN','PEREZ','LOPEZ','F'); insert into cliente (idCliente, idPersona) values (1,1)");
+            envio(4, 8, 2, 1, 1, DateTime.Now, DateTime.Today);
+            UsuarioLoginCache.permisos = new List<string>();
+            List<string> abiertas = new List<string>();
+            using (frmEnviosEnviadosRecibidos tablero = new frmEnviosEnviadosRecibidos())
+            {
+                // Closes the window the double click opens (a modal one), as the user would.
+                EventHandler cerrar = (s, e) =>
+                {
+                    Form abierta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != tablero && f.Visible);
+                    if (abierta == null) return;
+                    abiertas.Add(abierta.Name + ": " + abierta.Controls.Find("lblFolioRemision", true).FirstOrDefault()?.Text);
+                    abierta.Close();
+                };
+                tablero.Show();
+                // The board's own search runs on load; a double click waits for it to end.
+                for (DateTime limite = DateTime.Now.AddSeconds(10); tablero.Controls.Find("imgCargar", true)[0].Visible && DateTime.Now < limite; )
+                    Application.DoEvents();
+                DataGridView recibidas = (DataGridView)tablero.Controls.Find("dgvRecibidas", true)[0];
+                recibidas.DataSource = modelo.pedidosRecibidos(1, DateTime.Today, DateTime.Today);
+                recibidas.CurrentCell = recibidas.Rows[0].Cells[1];
+                Application.Idle += cerrar;
+                typeof(frmEnviosEnviadosRecibidos).GetMethod("dgvRecibidas_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tablero, new object[] { recibidas, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                Application.Idle -= cerrar;
+            }
+            Assert.Equal(new[] { "frmEnvios: 00008" }, abiertas);
         }
 
         private static Envio nuevo(TipoEnvio tipo, FlujoPedido estatus)

@@ -135,13 +135,14 @@ namespace Domain.Models
             return conCliente(repositorioEnvio.obtenerInformacionEnvio(idEnvio, tipoConexion));
         }
 
-        /// <summary>The shipment's remission gets its whole client (person and addresses) and its delivery address.</summary>
+        /// <summary>The shipment's remission gets its whole client (person and addresses), its delivery address and the branch that was paid.</summary>
         private Envio conCliente(Envio envio)
         {
             if (envio?.remision != null)
             {
                 envio.remision.cliente = new ClienteModelo { tipoConexion = tipoConexion }.clientePorId(envio.remision.cliente.idCliente) ?? envio.remision.cliente;
                 envio.remision.domicilio = new DomicilioModelo { tipoConexion = tipoConexion }.domicilioPorId(envio.remision.domicilio.idDomicilio) ?? envio.remision.domicilio;
+                envio.remision.sucursalPago = new SucursalModelo { tipoConexion = tipoConexion }.sucursalPorId(envio.remision.sucursalPago.idSucursal) ?? envio.remision.sucursalPago;
             }
             return envio;
         }
