@@ -336,17 +336,11 @@ namespace Presentation.Formularios
                 {
                     programacionFactura.estatus = EstatusCfdi.TIMBRADO;
 
-                    if (documento.documentosGenerados)
+                    // Only the LOCAL setting moves the files and sends the mail. A failed file copy
+                    // returns before actualizarProgramacionFactura, so the item is processed again
+                    // on the next run.
+                    if (documento.documentosGenerados && configuracion.tipo.Equals("LOCAL"))
                     {
-                        // When the setting is not LOCAL, this return also skips
-                        // actualizarProgramacionFactura. The TIMBRADO status is then never saved,
-                        // and the same item is processed again on the next run. The same thing
-                        // happens when the file copy fails below.
-                        if (!configuracion.tipo.Equals("LOCAL"))
-                        {
-                            return;
-                        }
-
                         auditoriaModelo.guardar(null, $"FACTURAS {programacionFactura.consecutivo} - antes de mover archivos");
                         if (!moverArchivosaRepositorio(documento))
                         {

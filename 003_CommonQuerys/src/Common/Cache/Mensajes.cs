@@ -15,7 +15,7 @@ namespace Common.Cache
             MessageBox.Show(mensaje, text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        /// <summary>Name of the database server of the branch connection (its Server= part), or the machine name.</summary>
+        /// <summary>Name of the database server of the branch connection (its Server= part; this machine's name when it is local), or the machine name.</summary>
         public static string getServerName(long idSucursal)
         {
             ConnectionStringSettings cadena = ConfigurationManager.ConnectionStrings[idSucursal.ToString()];
@@ -26,7 +26,8 @@ namespace Common.Cache
                     string[] valor = parte.Split('=');
                     if (valor.Length == 2 && (valor[0].Trim().ToLower() == "server" || valor[0].Trim().ToLower() == "data source"))
                     {
-                        return valor[1].Trim();
+                        string servidor = valor[1].Trim();
+                        return servidor == "127.0.0.1" || servidor.ToLower() == "localhost" ? System.Environment.MachineName : servidor;
                     }
                 }
             }
