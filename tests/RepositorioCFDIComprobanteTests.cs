@@ -61,6 +61,7 @@ namespace Pruebas
             Assert.Null(modelo.obtenerComprobante(500, EstatusCfdi.noTimbrada));
             Comprobante40 timbrado = repositorio.obtenerComprobantePorId(id, TipoConexion.LOCAL);
             Assert.Equal("A1B2", timbrado.TimbreFiscalDigital.UUID);
+            Assert.Equal(new[] { "A1B2" }, modelo.comprobanteElemento(500, TipoElemento.Remision));
             Assert.Equal(EstatusCfdi.EXITO, timbrado.estatus);
 
             modelo.guardarMensaje(new CfdiMensajes { idComprobante = id, idRemision = 500, serie = "F", folio = 1, codigoMensaje = "200", mensaje = "Timbrado", fecha = DateTime.Now, usuario = "ana" });

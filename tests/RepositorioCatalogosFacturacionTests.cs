@@ -25,7 +25,7 @@ namespace Pruebas
             Assert.True(modelo.catalogoMoneda(false).Columns.Contains("moneda"));
             Assert.True(modelo.catalogoUsoCfdi(false).Columns.Contains("usoCfdi"));
             DataTable regimenes = modelo.catalogoRegimenFiscal(true);
-            Assert.Equal(new object[] { "-1", "SELECCIONE..." }, new[] { regimenes.Rows[0]["regimenFiscal"], regimenes.Rows[0]["descripcion"] });
+            Assert.Equal(new object[] { "00", "SELECCIONE..." }, new[] { regimenes.Rows[0]["regimenFiscal"], regimenes.Rows[0]["descripcion"] });
             Assert.Equal("01", modelo.catalogoExportacion(true).Rows[1]["claveExportacion"]);
             Assert.Equal(-1, modelo.catalogoUnidad(true)[0].idUnidad);
             Assert.Equal("PIEZA", modelo.catalogoUnidad(false).Single(u => u.idUnidad == 1).unidad);

@@ -12,8 +12,9 @@ namespace DataAccess.Repositories
     public class RepositorioCatalogosFacturacion : RepositorioMaestro, IRepositorioCatalogosFacturacion
     {
         /// <summary>
-        /// A SAT catalog table whole, by its key; with esCombo a placeholder row (key "-1",
-        /// descripcion "SELECCIONE...") comes first. tabla and valor are the Modelo's own names.
+        /// A SAT catalog table whole, by its key; with esCombo a placeholder row (descripcion
+        /// "SELECCIONE...") comes first, under the key the screens refuse: "---" for the uso CFDI,
+        /// "00" for the others. tabla and valor are the Modelo's own names.
         /// </summary>
         public DataTable catalogo(string tabla, string valor, bool esCombo, TipoConexion tipoConexion)
         {
@@ -21,7 +22,7 @@ namespace DataAccess.Repositories
             if (esCombo)
             {
                 DataRow dr = dt.NewRow();
-                dr[valor] = "-1";
+                dr[valor] = valor == "usoCfdi" ? "---" : "00";
                 dr["descripcion"] = "SELECCIONE...";
                 dt.Rows.InsertAt(dr, 0);
             }

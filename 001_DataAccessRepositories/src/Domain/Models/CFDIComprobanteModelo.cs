@@ -31,9 +31,20 @@ namespace Domain.Models
             return repositorioCFDIComprobante.actualizarUuidComprobante(idComprobante, uuid, tipoConexion);
         }
 
+        /// <summary>
+        /// The element's stamped CONTPAQi documents (serie+folio#ruta#serie#folio) and, for a
+        /// remission, the UUID of its stamped CFDI (the name of its XML and PDF); null when none.
+        /// </summary>
         public List<string> comprobanteElemento(long idElemento, TipoElemento tipoElemento)
         {
-            return repositorioCFDIComprobante.comprobanteElemento(idElemento, tipoElemento, tipoConexion);
+            List<string> comprobantes = repositorioCFDIComprobante.comprobanteElemento(idElemento, tipoElemento, tipoConexion);
+            Comprobante40 timbrado = tipoElemento == TipoElemento.REMISION ? repositorioCFDIComprobante.obtenerComprobante(idElemento, EstatusCfdi.timbrada, tipoConexion) : null;
+            if (timbrado != null)
+            {
+                comprobantes = comprobantes ?? new List<string>();
+                comprobantes.Add(repositorioCFDIComprobante.obtenerComprobantePorId(timbrado.idComprobante, tipoConexion).TimbreFiscalDigital.UUID);
+            }
+            return comprobantes;
         }
 
         public int guardarConfiguracionContpaq(ConfiguracionContpaqi configuracion)
