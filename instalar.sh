@@ -1,7 +1,6 @@
 #!/usr/bin/env bash
 # Installs from Debian what the build, the tests and the program need and is missing: Mono, Xvfb,
-# MariaDB, CUPS with cups-pdf, wkhtmltopdf, and xdg-open (the files the program opens, such as a stamped
-# invoice's PDF).
+# MariaDB, CUPS with cups-pdf, and wkhtmltopdf.
 set -euo pipefail
 faltan=()
 command -v mono >/dev/null || faltan+=(mono-devel)
@@ -10,7 +9,6 @@ command -v mariadbd >/dev/null || command -v mysqld >/dev/null || faltan+=(maria
 command -v cupsd >/dev/null || faltan+=(cups)
 [ -e /usr/lib/cups/backend/cups-pdf ] || faltan+=(printer-driver-cups-pdf)
 command -v wkhtmltopdf >/dev/null || faltan+=(wkhtmltopdf)
-command -v xdg-open >/dev/null || faltan+=(xdg-utils)
 if [ ${#faltan[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${faltan[@]}" >/dev/null
