@@ -119,7 +119,8 @@ namespace Common.Utils
         #region correo
         /// <summary>
         /// Sends the mail through the SMTP server of the configuration, attaching the files that
-        /// exist. destinatario may hold several addresses separated by ';' or ','.
+        /// exist. destinatario may hold several addresses separated by ';', ',' or '*#*' (as the fiscal
+        /// data keeps them).
         /// </summary>
         public static bool enviarCorreo(string asunto, string cuerpo, string destinatario, List<string> archivos, ConfiguracionCorreo configuracionCorreo, bool mostrarMensajes, bool esHtml, bool copiaRemitente)
         {
@@ -129,7 +130,7 @@ namespace Common.Utils
                 using (SmtpClient cliente = new SmtpClient(configuracionCorreo.servidor, configuracionCorreo.puerto))
                 {
                     mensaje.From = new MailAddress(configuracionCorreo.correoRemitente, configuracionCorreo.nombreRemitente);
-                    foreach (string correo in (destinatario ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string correo in (destinatario ?? "").Split(new[] { ";", ",", "*#*" }, StringSplitOptions.RemoveEmptyEntries))
                         mensaje.To.Add(correo.Trim());
                     if (copiaRemitente)
                         mensaje.Bcc.Add(mensaje.From);
