@@ -29,13 +29,16 @@ namespace Common.Utils
             return conexiones;
         }
 
-        /// <summary>The branches of the connection catalog, but the central one (appSetting idSucursalInternet).</summary>
+        /// <summary>-1 none chosen (frmRegistrarNomina resets to it and refuses it), then the branches of the
+        /// connection catalog but the central one (appSetting idSucursalInternet).</summary>
         public static List<CatalogoGenerico> catalogoSucursales()
         {
             long idSucursalInternet;
             long.TryParse(ConfigurationManager.AppSettings["idSucursalInternet"], out idSucursalInternet);
-            return catalogoConexiones().Where(c => c.idSucursal != idSucursalInternet)
+            List<CatalogoGenerico> sucursales = catalogoConexiones().Where(c => c.idSucursal != idSucursalInternet)
                 .Select(c => new CatalogoGenerico { idCatalogoGenerico = c.idSucursal, descripcion = "SUCURSAL " + c.idSucursal }).ToList();
+            sucursales.Insert(0, new CatalogoGenerico { idCatalogoGenerico = -1, descripcion = "SELECCIONE..." });
+            return sucursales;
         }
 
         /// <summary>Payment modes of a shipment (envio.modoEnvio), as ConsultaEnvios names them.</summary>
@@ -61,7 +64,8 @@ namespace Common.Utils
         }
 
         /// <summary>Kinds of remission (remision.tipo): -1 none chosen (quotations; frmRemision refuses it
-        /// on issuing), 1-3 as frmConvertir offers them, 4 as frmPrincipal turns an invoiced conversion.</summary>
+        /// on issuing), 1-3 as frmConvertir offers them, 4 as frmPrincipal turns an invoiced conversion (named as
+        /// the payments board and ConsultaReporte name it: L#, no shipping charge).</summary>
         public static List<CatalogoTipoRemision> catalogoTipoRemision()
         {
             return new List<CatalogoTipoRemision>
@@ -70,7 +74,7 @@ namespace Common.Utils
                 new CatalogoTipoRemision { idTipo = 1, descripcion = "PEDIDO" },
                 new CatalogoTipoRemision { idTipo = 2, descripcion = "CRÉDITO" },
                 new CatalogoTipoRemision { idTipo = 3, descripcion = "NOTA SIN ENVÍO" },
-                new CatalogoTipoRemision { idTipo = 4, descripcion = "PRECIO YA CON DESCUENTO" }
+                new CatalogoTipoRemision { idTipo = 4, descripcion = "CLIENTE SE LO LLEVA" }
             };
         }
 
