@@ -1257,6 +1257,9 @@ namespace Presentation.Formularios
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1250, 720);
+            // In a tab smaller than this the form scrolls instead of folding the product grid away.
+            this.AutoScroll = true;
+            this.AutoScrollMinSize = new System.Drawing.Size(1250, 720);
             this.Controls.Add(this.lblTipoRemision);
             this.Controls.Add(this.cboTipoRemision);
             this.Controls.Add(this.lblCotizacion);
