@@ -17,7 +17,7 @@ namespace Pruebas
         public RepositorioReporteTests()
         {
             BaseDatos.Preparar("ticket", "productoticket", "producto", "linea", "remision", "productoremision", "flujoremision", "cliente", "persona", "devolucion",
-                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso", "diaextra");
+                "movimientonomina", "nomina", "empleado", "conceptonomina", "retirodiario", "retiro", "envio", "sucursal", "camion", "traspaso", "diaextra", "pago", "formapago");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ'),(2,'ANA','RUIZ','DIAZ')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cliente (idCliente, idPersona) values (1,1)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into linea (idLinea, descripcion) values (1,'OBRA')");
@@ -105,12 +105,50 @@ namespace Pruebas
         }
 
         [Fact]
+        public void losMaximosYMinimosVanBajoSuEncabezado()
+        {
+            BaseDatos.Preparar("productoclasificacion", "calendarioclasificacion", "unidadcompra");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into calendarioclasificacion (idCalendarioClasificacion, fechaInicial, fechaFinal) values (1,'2024-01-01','2024-01-11'); insert into unidadcompra values (1,'BULTO')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update producto set estatus=1, idUnidadCompra=1, minimo=5, maximo=40; insert into productoclasificacion (idCalendarioClasificacion, idSucursal, idProducto, clasificacion) values (1,1,1,'A')");
+            ReporteDTO filtro = filtros();
+            filtro.idCalendarioClasificacion = 1;
+            DataRow fila = modelo.reporteMaximosMinimos(filtro).reporte.Rows.Cast<DataRow>().Single();
+            Assert.Equal("5 40", Convert.ToDouble(fila["INVENTARIO MINIMO"]) + " " + Convert.ToDouble(fila["INVENTARIO MAXIMO"]));
+        }
+
+        /// <summary>As frmReporteMovimientos asks for them: the reason's movements with their contrary ones, in the columns it reads.</summary>
+        [Fact]
+        public void elReporteDeMovimientosTraeLasColumnasDeLaPantalla()
+        {
+            BaseDatos.Preparar("ajustealmacen");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ajustealmacen (identificador, consecutivo, idSucursal, idProducto, cantidad, idCatalogoMovimiento, tipo, fechaCreacion) values (5,1,1,1,10,1,1,now()),(5,2,1,1,3,2,2,now()),(5,3,1,1,10,1,2,now())");
+            ReporteDTO filtro = filtros();
+            filtro.tipo = 1;
+            filtro.idCatalogoMovimiento = 1;
+            DataTable tabla = modelo.reporteMovimientos(filtro).reporte;
+            Assert.Equal(new[] { "1 ENTRADA 10 CEMENTO", "3 SALIDA 10 CEMENTO" }, tabla.Rows.Cast<DataRow>().Select(r => r["CONSEC."] + " " + r["TIPO"] + " " + r["CANT."] + " " + r["PRODUCTO"]));
+            Assert.Empty(new[] { "idAjusteAlmacen", "DESCRIPCION", "idProducto", "idCatalogoMovimiento", "cantidadVenta", "productoReferenciado", "identificador", "idOrigen", "origen", "F. SOLICITUD", "Usuario" }
+                .Except(tabla.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+        }
+
+        [Fact]
         public void losRetirosSeBuscanPorElIdentificadorDelDia()
         {
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into retirodiario (identificador, montoActual, usuarioCreacion) values (@p0,300,'ANA'),(@p1,90,'ANA')",
                 int.Parse(DateTime.Today.ToString("yyMMdd")), int.Parse(DateTime.Today.AddDays(-9).ToString("yyMMdd")));
 
             Assert.Equal(new[] { "300" }, columna(modelo.reporteRetiros(filtros()), "montoNoRetirado").Select(m => decimal.Parse(m).ToString("0")).ToArray());
+        }
+
+        [Fact]
+        public void losCobrosSumanPorUsuarioYFormaDePagoLoCobradoMenosElCambioEnElRango()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into formapago (idFormaPago, descripcion) values (1,'EFECTIVO'),(2,'TARJETA')");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pago (idFormaPago, monto, cambio, usuarioReportar, fecha) values (1,500,0,'ANA',now()),(1,600,100,'ANA',@p0),(2,320,0,'ANA',now()),(1,100,10,'LUIS',now()),(1,90,0,'LUIS',@p1)",
+                DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-3));
+
+            ReporteDTO cobros = modelo.reporteCobros(filtros());
+            Assert.Equal(new[] { "ANA EFECTIVO 2 1000.00", "ANA TARJETA 1 320.00", "LUIS EFECTIVO 1 90.00" }, cobros.reporte.Rows.Cast<DataRow>().Select(r => string.Format("{0} {1} {2} {3}", r["usuario"], r["formaPago"], r["cobros"], r["total"])).ToArray());
         }
 
         [Fact]

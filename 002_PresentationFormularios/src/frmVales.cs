@@ -345,10 +345,10 @@ namespace Presentation.Formularios
         {
             //Origen
             cboOrigen.DataSource = Enum.GetValues(typeof(OrigenMovimientoFinanciero))
-          .OfType<OrigenMovimientoFinanciero>().Where(x => x != OrigenMovimientoFinanciero.EXPEDIENTE && x != OrigenMovimientoFinanciero.INTERCAMBIO).ToList();
+          .OfType<OrigenMovimientoFinanciero>().Distinct().Where(x => x != OrigenMovimientoFinanciero.EXPEDIENTE && x != OrigenMovimientoFinanciero.INTERCAMBIO).ToList();
             //Estatus
             cboEstatus.DataSource = Enum.GetValues(typeof(EstatusMovimientoFinanciero))
-          .OfType<EstatusMovimientoFinanciero>().ToList();
+          .OfType<EstatusMovimientoFinanciero>().Distinct().ToList();
         }
 
         /// <summary>

@@ -34,9 +34,15 @@ namespace Domain.Models
             return repositorioNomina.listaConceptosNomina(ocultarPercepciones, tipoConexion);
         }
 
+        /// <summary>
+        /// The vacation and sick-leave concepts after "000" (none chosen), which frmVacacionesIncapacidades
+        /// resets to and refuses.
+        /// </summary>
         public List<ConceptoNomina> listaConceptosVacaciones()
         {
-            return repositorioNomina.listaConceptosVacaciones(tipoConexion);
+            List<ConceptoNomina> conceptos = repositorioNomina.listaConceptosVacaciones(tipoConexion);
+            conceptos.Insert(0, new ConceptoNomina { codigoConcepto = ConceptoNomina.NO_VALIDO, descripcion = "SELECCIONE..." });
+            return conceptos;
         }
 
         public List<Nomina> listaNomina(long idSucursal, bool esDescargar, int identificador)
@@ -45,14 +51,14 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// MIGRAR sends the period's movements from the branch to the server; DESCARGA_CENTRAL brings
+        /// MIGRAR sends the period with its movements from the branch to the server; DESCARGA_CENTRAL brings
         /// the periods of week identificador of every other branch, with their movements, from the server.
         /// </summary>
         public bool migrarDescargarMovimientosNomina(Nomina nomina, long idSucursal, ModoMovimiento modoMovimiento, int identificador)
         {
             if (modoMovimiento == ModoMovimiento.MIGRAR)
             {
-                return repositorioNomina.copiarNomina(nomina.idNomina, false, TipoConexion.LOCAL, TipoConexion.SERVIDOR);
+                return repositorioNomina.copiarNomina(nomina.idNomina, true, TipoConexion.LOCAL, TipoConexion.SERVIDOR);
             }
             foreach (Nomina descargar in repositorioNomina.listaNomina(idSucursal, true, identificador, TipoConexion.SERVIDOR))
             {

@@ -27,10 +27,12 @@ namespace Domain.Models
                 repositorioPromocion.entityAdd(promocion, tipoConexion);
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                 repositorioPromocion.entityUpdate(promocion, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal);
         }
 
         /// <summary>
-        /// A new promotion is refused (0) when its base product already has an active one.
+        /// A new promotion is refused (0) when its base product already has an active one. The journal
+        /// entry is recorded under the saved promotion's id.
         /// </summary>
         public long guardar(Promocion promocion)
         {
@@ -41,7 +43,7 @@ namespace Domain.Models
                 return 0;
             else
                 id = repositorioPromocion.entityAdd(promocion, tipoConexion);
-            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal, id);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(promocion.movimientoSucursal, id > 0 ? promocion.idPromocion : 0);
             return id;
         }
 
