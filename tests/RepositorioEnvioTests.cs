@@ -1,3 +1,4 @@
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
@@ -7,18 +8,22 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Pruebas
 {
-    /// <summary>The shipments live in the central database: the Modelo goes there with NUBE.</summary>
+    /// <summary>The shipments live in the central database, whatever connection a screen names.</summary>
     public class RepositorioEnvioTests
     {
         private readonly EnvioModelo modelo = new EnvioModelo(TipoConexion.NUBE);
 
         public RepositorioEnvioTests()
         {
-            BaseDatos.Preparar("envio", "productoenvio", "remision", "sucursal", "producto", "cliente", "persona");
+            BaseDatos.Preparar("envio", "productoenvio", "remision", "flujoremision", "sucursal", "producto", "cliente", "persona");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'),(2,'NORTE')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, pagado) values (420240101000000001,7,1,1,1,0),(420240101000000002,8,2,1,2,1)");
         }
@@ -47,7 +52,7 @@ namespace Pruebas
 
             CatalogoEnvio recibido = Assert.Single(modelo.pedidosRecibidos(1, hoy, hoy));
             Assert.Equal(new object[] { 4L, "NORTE", 2L }, new object[] { recibido.idEnvio, recibido.origen, recibido.idSucursal });
-            Assert.Empty(new EnvioModelo().pedidosRecibidos(1, hoy, hoy));
+            Assert.Equal(4L, Assert.Single(new EnvioModelo(TipoConexion.Local).pedidosRecibidos(1, hoy, hoy)).idEnvio);
         }
 
         [Fact]
@@ -110,6 +115,38 @@ namespace Pruebas
             Assert.Equal(0, modelo.buscarEnviosCobro(3, DateTime.Today, DateTime.Today).Rows.Count);
         }
 
+        [Fact]
+        public void laFilaRecibidaDelTableroDeFrentesAbreLaPantallaDelEnvio()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno, tipoPersona) values (1,'JUAN','PEREZ','LOPEZ','F'); insert into cliente (idCliente, idPersona) values (1,1)");
+            envio(4, 8, 2, 1, 1, DateTime.Now, DateTime.Today);
+            UsuarioLoginCache.permisos = new List<string>();
+            List<string> abiertas = new List<string>();
+            using (frmEnviosEnviadosRecibidos tablero = new frmEnviosEnviadosRecibidos())
+            {
+                // Closes the window the double click opens (a modal one), as the user would.
+                EventHandler cerrar = (s, e) =>
+                {
+                    Form abierta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != tablero && f.Visible);
+                    if (abierta == null) return;
+                    abiertas.Add(abierta.Name + ": " + abierta.Controls.Find("lblFolioRemision", true).FirstOrDefault()?.Text);
+                    abierta.Close();
+                };
+                tablero.Show();
+                // The board's own search runs on load; a double click waits for it to end.
+                for (DateTime limite = DateTime.Now.AddSeconds(10); tablero.Controls.Find("imgCargar", true)[0].Visible && DateTime.Now < limite; )
+                    Application.DoEvents();
+                DataGridView recibidas = (DataGridView)tablero.Controls.Find("dgvRecibidas", true)[0];
+                recibidas.DataSource = modelo.pedidosRecibidos(1, DateTime.Today, DateTime.Today);
+                recibidas.CurrentCell = recibidas.Rows[0].Cells[1];
+                Application.Idle += cerrar;
+                typeof(frmEnviosEnviadosRecibidos).GetMethod("dgvRecibidas_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tablero, new object[] { recibidas, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                Application.Idle -= cerrar;
+            }
+            Assert.Equal(new[] { "frmEnvios: 00008" }, abiertas);
+        }
+
         private static Envio nuevo(TipoEnvio tipo, FlujoPedido estatus)
         {
             return new Envio
@@ -133,7 +170,11 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into producto (idProducto, descripcion) values (5,'CEMENTO')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, apellidoPaterno, apellidoMaterno) values (1,'JUAN','PEREZ','LOPEZ')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into cliente (idCliente, idPersona) values (1,1)");
-            long idEnvio = modelo.guardar(nuevo(TipoEnvio.Local, FlujoPedido.Capturado));
+            // frmEnvios sends a remission of this branch that the central base does not have yet.
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal) values (420240101000000003,9,1,1,1); insert into flujoremision (idRemision, numeroViaje) values (420240101000000003,1)");
+            Envio frente = nuevo(TipoEnvio.Local, FlujoPedido.Capturado);
+            frente.remision = new RemisionModelo().buscar(new RemisionDTO { idRemision = 420240101000000003 });
+            long idEnvio = new EnvioModelo(TipoConexion.Local).guardar(frente);
             Assert.True(idEnvio > 0);
             Envio guardado = modelo.obtenerInformacionEnvio(idEnvio);
             Assert.Equal(new object[] { FlujoPedido.Capturado, 1, 2L, "CEMENTO" }, new object[] { guardado.estatus, guardado.numeroViaje, guardado.sucursalDestino.idSucursal, guardado.productosEnvio.Single().descripcion });
@@ -142,6 +183,10 @@ namespace Pruebas
             Assert.NotEqual(idEnvio, idCobro);
             DataRow cobro = modelo.buscarEnviosCobro(1, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { idCobro, "Por Cobrar" }, new object[] { Convert.ToInt64(cobro["idEnvio"]), cobro["estatus"] });
+            // The kind each screen compares: the Remisiones Sucursal tab opens deRemision, the Frentes board sends PEDIDO to the remission window.
+            Assert.Equal(new[] { TipoEnvio.deRemision, TipoEnvio.PEDIDO }, modelo.pedidosEnviados(1, DateTime.Today, DateTime.Today).OrderBy(e => e.idEnvio).Select(e => e.tipo).ToArray());
+            Assert.NotEqual(TipoEnvio.PEDIDO, guardado.tipo);
+            Assert.Equal((int)FlujoPedido.Frente + " 2", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(estatus, ' ', idSucursalFrente) from flujoremision"));
         }
 
         [Fact]
@@ -168,6 +213,10 @@ namespace Pruebas
             envio(1, 7, 1, 2, 2, DateTime.Now, DateTime.Today, 10);
             Assert.True(modelo.cambiarEstatusPago(new Envio { idEnvio = 1, estatus = FlujoPedido.Pagado, usuarioPago = "ANA", fechaPago = DateTime.Now }));
             Assert.Equal("ANA", modelo.obtenerInformacionEnvio(1).usuarioPago);
+            // A frente paid at the destination keeps the stage of its trip, so it can still be delivered.
+            envio(2, 7, 1, 2, 1, DateTime.Now, DateTime.Today, 4);
+            Assert.True(modelo.cambiarEstatusPago(new Envio { idEnvio = 2, tipo = TipoEnvio.Frente, estatus = FlujoPedido.Pagado, usuarioPago = "ANA", fechaPago = DateTime.Now }));
+            Assert.Equal(new object[] { FlujoPedido.EN_RUTA, "ANA" }, new object[] { modelo.obtenerInformacionEnvio(2).estatus, modelo.obtenerInformacionEnvio(2).usuarioPago });
 
             Envio cobro = modelo.obtenerInformacionEnvio(1);
             cobro.estatus = FlujoPedido.ELIMINADO;
