@@ -5,7 +5,6 @@ using Domain.Models;
 using Presentation.Formularios;
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -31,12 +30,6 @@ namespace Pruebas
             UsuarioLoginCache.username = "prueba";
             UsuarioLoginCache.permisos = new List<string> { "VEN_TICKETS_PAGAR" };
             UsuarioLoginCache.tipoEquipo = new TipoEquipo { tipoEquipo = new TipoEquipo.CatalogoTipoEquipo { idTipo = (int)TipoEquipoEnum.PuntoVenta } };
-            // frmPagar reads recordatorioRetiro, which the program's configuration has and the tests' lacks:
-            // added to the configuration Mono has loaded.
-            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Configuration configuracion = (Configuration)sistema.GetType().GetProperty("Configuration", Instancia).GetValue(sistema, null);
-            if (configuracion.AppSettings.Settings["recordatorioRetiro"] == null)
-                configuracion.AppSettings.Settings.Add("recordatorioRetiro", "0");
             new ValeModelo().guardar(new Vale { origen = OrigenMovimientoFinanciero.REMISION, idOrigen = 1, fechaOrigen = DateTime.Today, montoVale = 150, concepto = "DEVOLUCION",
                 estatus = EstatusMovimientoFinanciero.EMITIDO, sucursal = UsuarioLoginCache.sucursalActual, identificador = "MTZ", fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
         }

@@ -184,7 +184,8 @@ namespace Pruebas
             RemisionDTO remision = modelo.guardar(nueva(AccionesRemision.RegistrarRemision));
             Thread.Sleep(20);
             RemisionDTO cotizacion = modelo.guardar(nueva(AccionesRemision.COTIZACION));
-            var lista = modelo.listaPresupuestosRemisiones(new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.NoIdentificado }).ToList();
+            // Both are listed; saved in the same second, their order is not fixed.
+            var lista = modelo.listaPresupuestosRemisiones(new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.NoIdentificado }).OrderByDescending(x => x.consecutivo).ToList();
             Assert.Equal(new[] { remision.idRemision, cotizacion.idRemision }, lista.Select(x => x.idRemision));
             Assert.True(lista[0].consecutivo > 0);
             Assert.Equal(0, lista[1].consecutivo);
