@@ -816,6 +816,7 @@ CREATE TABLE formapago (
   requiereReferencia tinyint(1) DEFAULT 0,
   PRIMARY KEY (idFormaPago)
 );
+INSERT INTO formapago (idFormaPago, descripcion, requiereReferencia) VALUES (1, 'EFECTIVO', 0), (2, 'TARJETA', 1), (3, 'TRANSFERENCIA', 1), (9, 'VALE', 1);
 
 CREATE TABLE impresionsucursal (
   idSucursal bigint NOT NULL,

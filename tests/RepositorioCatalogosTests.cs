@@ -1,6 +1,8 @@
 using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
+using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -14,10 +16,10 @@ namespace Pruebas
         }
 
         [Fact]
-        public void lasFormasDePagoDicenSiPidenReferencia()
+        public void lasFormasDePagoDelEsquemaDicenSiPidenReferencia()
         {
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into formapago (idFormaPago, descripcion, requiereReferencia) values (2,'TARJETA',1),(1,'EFECTIVO',0)");
-            Assert.Equal(new[] { "1 EFECTIVO False", "2 TARJETA True" }, new FormaPagoModelo().catalogo().Select(f => string.Join(" ", f.idFormaPago, f.descripcion, f.requiereReferencia)));
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "esquema.sql")).Single(l => l.StartsWith("INSERT INTO formapago")));
+            Assert.Equal(new[] { "1 EFECTIVO False", "2 TARJETA True", "3 TRANSFERENCIA True", "9 VALE True" }, new FormaPagoModelo().catalogo().Select(f => string.Join(" ", f.idFormaPago, f.descripcion, f.requiereReferencia)));
         }
 
         [Fact]
