@@ -102,12 +102,16 @@ namespace Pruebas
         }
 
         [Fact]
-        public void guardarUnoNuevoLeDaIdYLoHaceSuPropiaReferenciaYUnoExistenteSeActualiza()
+        public void guardarUnoNuevoLoDaDeAltaActivoEnLaSucursalConSuMovimientoYUnoExistenteSeActualiza()
         {
+            BaseDatos.Preparar("movimientosucursal");
             ProductoModelo modelo = new ProductoModelo();
-            long idProducto = modelo.guardar(new Producto { codigoInterno = "ARE", descripcion = "ARENA", precioVenta = 300, estatus = "1" });
+            long idProducto = modelo.guardar(new Producto { codigoInterno = "ARE", descripcion = "ARENA", precioVenta = 300, ubicacion = new Ubicacion { idUbicacion = 3 },
+                movimientoSucursal = new MovimientoSucursal { codigoModelo = 20, idSucursalOrigen = 1 } });
             Assert.StartsWith("20", idProducto.ToString());
             Assert.Equal(idProducto, modelo.productoVenta("ARE").productoReferencia);
+            Assert.Contains(idProducto + " ARE [A1]-PASILLO", modelo.catalogo(false).Select(c => c.idProducto + " " + c.codigoInterno + " " + c.zona));
+            Assert.Equal(1L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and codigoModelo=20 and estatus=0", idProducto));
 
             Producto producto = modelo.productoPorId(7, 1);
             producto.precioVenta = 130;

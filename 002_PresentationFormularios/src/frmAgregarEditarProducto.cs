@@ -1,5 +1,6 @@
 using Common.Cache;
 using Common.Entities;
+using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Windows.Forms;
@@ -7,19 +8,20 @@ using System.Windows.Forms;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// New or existing product: code, description and sale price; inicializar returns true when it was
-    /// saved.
+    /// New or existing product: code, description, sale price and (a new one's) location; saved with its
+    /// journal entry; inicializar returns true when it was saved.
     /// </summary>
     public class frmAgregarEditarProducto : frmDialogo
     {
         private TextBox txtCodigo;
         private TextBox txtDescripcion;
         private TextBox txtPrecioVenta;
+        private ComboBox cboUbicacion;
         private ProductoModelo productoModelo = new ProductoModelo();
         private Producto producto;
         private bool guardado;
 
-        public frmAgregarEditarProducto() : base("Producto", 410, 175)
+        public frmAgregarEditarProducto() : base("Producto", 410, 210)
         {
             InitializeComponent();
         }
@@ -32,6 +34,9 @@ namespace Presentation.Formularios
             txtCodigo.Text = producto.codigoInterno;
             txtDescripcion.Text = producto.descripcion;
             txtPrecioVenta.Text = producto.precioVenta.ToString("N2");
+            cboUbicacion.DataSource = new UbicacionModelo().catalogo(false);
+            cboUbicacion.Enabled = idProducto == 0;
+            if (idProducto > 0) { cboUbicacion.SelectedValue = producto.ubicacion.idUbicacion; }
             ShowDialog(owner);
             return guardado;
         }
@@ -47,6 +52,10 @@ namespace Presentation.Formularios
             producto.codigoInterno = txtCodigo.Text.Trim().ToUpper();
             producto.descripcion = txtDescripcion.Text.Trim().ToUpper();
             producto.precioVenta = precioVenta;
+            if (producto.idProducto == 0) { producto.ubicacion = (Ubicacion)cboUbicacion.SelectedItem; }
+            producto.movimientoSucursal = new MovimientoSucursal { tipoMovimiento = producto.idProducto == 0 ? TipoMovimiento.INSERTAR : TipoMovimiento.ACTUALIZACION, codigoModelo = int.Parse(producto.CODIGO_MODELO),
+                descripcion = (producto.idProducto == 0 ? "Registro" : "Modificación") + " de Producto", idSucursalOrigen = UsuarioLoginCache.sucursalActual.idSucursal,
+                usuarioCreacion = UsuarioLoginCache.username, usuarioModificacion = UsuarioLoginCache.username, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now };
             guardado = productoModelo.guardar(producto) > 0;
             if (guardado) { Close(); }
         }
@@ -59,7 +68,9 @@ namespace Presentation.Formularios
             this.txtDescripcion = agregarCampo(new TextBox { Name = "txtDescripcion" }, 130, 250);
             agregarEtiqueta("lblPrecioVenta", "Precio venta");
             this.txtPrecioVenta = agregarCampo(new TextBox { Name = "txtPrecioVenta" }, 130, 120);
-            agregarBoton("btnGuardar", "&Guardar", 280, 130, this.btnGuardar_Click);
+            agregarEtiqueta("lblUbicacion", "Ubicación");
+            this.cboUbicacion = agregarCampo(new ComboBox { Name = "cboUbicacion", DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "textMostrar", ValueMember = "idUbicacion" }, 130, 250);
+            agregarBoton("btnGuardar", "&Guardar", 280, 165, this.btnGuardar_Click);
         }
     }
 }

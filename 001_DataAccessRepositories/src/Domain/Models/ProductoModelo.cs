@@ -64,18 +64,26 @@ namespace Domain.Models
 
         /// <summary>
         /// A new product (idProducto 0) gets an id, refers to itself unless it names another product,
-        /// and is inserted; an existing one is updated. Returns the id, or 0.
+        /// and is inserted active with its row for the signed-in branch, at its location; an existing
+        /// one is updated. The journal entry it carries is recorded under the id. Returns the id, or 0.
         /// </summary>
         public long guardar(Producto producto)
         {
+            long id;
             if (producto.idProducto == 0)
             {
                 producto.idProducto = repositorioProducto.nuevoIdProducto(producto, tipoConexion);
                 if (producto.productoReferencia == null)
                     producto.productoReferencia = new Producto { idProducto = producto.idProducto };
-                return repositorioProducto.guardarProducto(producto, tipoConexion);
+                producto.estatus = "1";
+                id = repositorioProducto.guardarProducto(producto, tipoConexion);
+                if (id > 0)
+                    repositorioProducto.guardarProductoSucursal(new ProductoSucursal { idProducto = id, idSucursal = UsuarioLoginCache.sucursalActual.idSucursal, estatus = producto.estatus, ubicacion = producto.ubicacion, fechaModificacion = DateTime.Now }, tipoConexion);
             }
-            return repositorioProducto.actualizarProducto(producto, tipoConexion);
+            else
+                id = repositorioProducto.actualizarProducto(producto, tipoConexion);
+            new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(producto.movimientoSucursal, id);
+            return id;
         }
 
         /// <summary>A product's image; null when it has none.</summary>
