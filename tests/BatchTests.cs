@@ -6,6 +6,7 @@ using Domain.Models;
 using Presentation.Formularios;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -48,6 +49,25 @@ namespace Pruebas
             new ValeModelo().guardar(vale);
             correr("migrar", 1);
             Assert.Equal("1 1", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat((select count(*) from vale where idVale=@p0),' ',count(*)) from movimientosucursal where idEntidad=@p0 and modoMovimiento=1 and estatus=1", vale.idVale));
+        }
+
+        [Fact]
+        public void unProductoNuevoSubeConSuFilaDeSucursalYOtraSucursalLoBajaUnaVezEnDosCorridas()
+        {
+            BaseDatos.Preparar("producto", "productosucursal", "ubicacion", "paquete");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into ubicacion values (3,'A1','PASILLO')");
+            UsuarioLoginCache.parametrosActivos.Add(Parametros.AFECTAR_INTERNET_PRODUCTOS);
+            long id = new ProductoModelo().guardar(new Producto { codigoInterno = "ARE", descripcion = "ARENA", ubicacion = new Ubicacion { idUbicacion = 3 },
+                movimientoSucursal = new MovimientoSucursal { codigoModelo = 20, idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now } });
+            correr("migrar", 1);
+            Assert.Equal("1 3", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat(idSucursal,' ',idUbicacion) from productosucursal where idProducto=@p0", id));
+
+            // Branch 2's own base: this base without branch 1's rows.
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "delete from producto; delete from productosucursal; delete from movimientosucursal");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 2 };
+            correr("descargar", 2);
+            Assert.Equal("1 1", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(count(*),' ',(select count(*) from movimientosucursal where idEntidad=@p0 and estatus=2)) from productosucursal where idProducto=@p0", id));
+            Assert.Equal(new[] { id }, new ProductoModelo().catalogo(false).Select(c => c.idProducto));
         }
 
         [Fact]

@@ -63,15 +63,19 @@ namespace DataAccess.Repositories
             };
         }
 
-        /// <summary>A product with its row for the branch, or null when it has none there.</summary>
+        /// <summary>A product with its row for the branch (also as productoSucursal), or null when it has none there.</summary>
         public Producto productoPorId(long idProducto, long idSucursal, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
             parameters = new List<MySqlParameter> { new MySqlParameter("@idProducto", idProducto), new MySqlParameter("@idSucursal", idSucursal) };
             DataTable dt = ExecuteReaderParameters(consultaProducto.obtenerProductoPorId().ToString(), tipoConexion);
             if (dt.Rows.Count == 0) return null;
             DataRow dr = dt.Rows[0];
+            // B.fechaModificacion, the second column of that name, is filled as fechaModificacion1.
+            ProductoSucursal productoSucursal = new ProductoSucursal { idProducto = idProducto, idSucursal = Convert.ToInt64(dr["idSucursal"]), reorden = Convert.ToDouble(dr["reorden"]), existencia = Convert.ToDouble(dr["existencia"]),
+                ubicacion = new Ubicacion { idUbicacion = Convert.ToInt64(dr["idUbicacion"]) }, clasificacion = dr["clasificacion"].ToString(), estatus = dr["estatus"].ToString(), fechaModificacion = Convert.ToDateTime(dr["fechaModificacion1"]), promedioVentaDiario = Convert.ToDouble(dr["promedioVentaDiario"]) };
             return new Producto
             {
+                productoSucursal = productoSucursal,
                 idProducto = Convert.ToInt64(dr["idProducto"]),
                 codigoInterno = dr["codigoInterno"].ToString(),
                 codigoBarra = dr["codigoBarra"].ToString(),
