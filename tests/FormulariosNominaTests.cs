@@ -78,6 +78,26 @@ namespace Pruebas
         }
 
         [Fact]
+        public void unUniformeGuardaElProductoDeSuCodigoYUnCodigoDesconocidoSeRechaza()
+        {
+            BaseDatos.Preparar("uniforme", "producto");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto, codigoInterno, estatus) values (5,'CHALECO',1)");
+            using (frmAgregarEditarUniforme forma = new frmAgregarEditarUniforme())
+            {
+                forma.GetType().GetField("uniforme", Privado).SetValue(forma, new Uniforme { estatus = EstatusEntidad.ACTIVO });
+                ((TextBox)campo(forma, "txtCodigo")).Text = "ch-m";
+                ((TextBox)campo(forma, "txtDescripcion")).Text = "chaleco m";
+                ((TextBox)campo(forma, "txtCosto")).Text = "120";
+                ((TextBox)campo(forma, "txtCodigoProducto")).Text = "NOEXISTE";
+                Assert.Equal("El producto especificado no existe", Assert.Single(avisos(() => llamar(forma, "btnGuardar_Click", null, EventArgs.Empty))));
+                ((TextBox)campo(forma, "txtCodigoProducto")).Text = "chaleco";
+                llamar(forma, "btnGuardar_Click", null, EventArgs.Empty);
+            }
+            Uniforme leido = new Domain.Models.UniformeModelo().uniformePorCodigo("CH-M");
+            Assert.Equal("5 CHALECO", leido.idProducto + " " + leido.codigoProducto);
+        }
+
+        [Fact]
         public void unPrestamoACuatroSemanasTieneCuatroPagosYSinPeriodoSeRechaza()
         {
             using (frmPrestamoEmpleado forma = new frmPrestamoEmpleado())

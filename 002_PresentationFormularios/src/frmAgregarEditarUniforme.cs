@@ -8,18 +8,19 @@ using System.Windows.Forms;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// New (ACTIVO) or existing uniform (read again, so its product and status are kept): code (not another
-    /// uniform's), description and cost; inicializar returns true when it was saved.
+    /// New (ACTIVO) or existing uniform (read again, so its status is kept): code (not another uniform's),
+    /// description, cost and the code of its product (an active product's); inicializar returns true when it was saved.
     /// </summary>
     public class frmAgregarEditarUniforme : frmDialogo
     {
         private TextBox txtCodigo;
         private TextBox txtDescripcion;
         private TextBox txtCosto;
+        private TextBox txtCodigoProducto;
         private Uniforme uniforme;
         private bool guardado;
 
-        public frmAgregarEditarUniforme() : base("Uniforme", 410, 175)
+        public frmAgregarEditarUniforme() : base("Uniforme", 410, 210)
         {
             InitializeComponent();
         }
@@ -33,6 +34,7 @@ namespace Presentation.Formularios
             txtCodigo.Text = this.uniforme.codigo;
             txtDescripcion.Text = this.uniforme.descripcion;
             txtCosto.Text = this.uniforme.costo.ToString("N2");
+            txtCodigoProducto.Text = this.uniforme.codigoProducto;
             ShowDialog(owner);
             return guardado;
         }
@@ -40,9 +42,15 @@ namespace Presentation.Formularios
         private void btnGuardar_Click(object sender, EventArgs e)
         {
             double costo = 0;
-            if (txtCodigo.Text.Trim().Length == 0 || txtDescripcion.Text.Trim().Length == 0 || !double.TryParse(txtCosto.Text, out costo))
+            if (txtCodigo.Text.Trim().Length == 0 || txtDescripcion.Text.Trim().Length == 0 || !double.TryParse(txtCosto.Text, out costo) || txtCodigoProducto.Text.Trim().Length == 0)
             {
-                Mensajes.alert("Favor de especificar el código, la descripción y el costo", Text);
+                Mensajes.alert("Favor de especificar el código, la descripción, el costo y el código del producto", Text);
+                return;
+            }
+            ProductoVenta producto = new ProductoModelo().productoVenta(txtCodigoProducto.Text.Trim().ToUpper());
+            if (producto == null)
+            {
+                Mensajes.alert("El producto especificado no existe", Text);
                 return;
             }
             Uniforme mismoCodigo = new UniformeModelo().uniformePorCodigo(txtCodigo.Text.Trim().ToUpper());
@@ -54,6 +62,7 @@ namespace Presentation.Formularios
             uniforme.codigo = txtCodigo.Text.Trim().ToUpper();
             uniforme.descripcion = txtDescripcion.Text.Trim().ToUpper();
             uniforme.costo = costo;
+            uniforme.idProducto = producto.idProducto;
             uniforme.usuarioModificacion = UsuarioLoginCache.username;
             uniforme.fechaModificacion = DateTime.Now;
             guardado = new UniformeModelo().guardar(uniforme) > 0;
@@ -68,7 +77,9 @@ namespace Presentation.Formularios
             this.txtDescripcion = agregarCampo(new TextBox { Name = "txtDescripcion" }, 130, 250);
             agregarEtiqueta("lblCosto", "Costo");
             this.txtCosto = agregarCampo(new TextBox { Name = "txtCosto" }, 130, 120);
-            agregarBoton("btnGuardar", "&Guardar", 280, 130, this.btnGuardar_Click);
+            agregarEtiqueta("lblCodigoProducto", "Cód. Producto");
+            this.txtCodigoProducto = agregarCampo(new TextBox { Name = "txtCodigoProducto" }, 130, 250);
+            agregarBoton("btnGuardar", "&Guardar", 280, 165, this.btnGuardar_Click);
         }
     }
 }
