@@ -1,5 +1,6 @@
 using Common.Cache;
 using Common.Entities;
+using Common.Objetos;
 using Common.ValueObjects;
 using Domain.Models;
 using Presentation.Formularios;
@@ -83,6 +84,10 @@ namespace Pruebas
             Vale usado = new ValeModelo().buscarPorReferencia("MTZ-1");
             Assert.Equal(EstatusMovimientoFinanciero.UTILIZADO, usado.estatus);
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and tipoMovimiento=1", usado.idVale)));
+            // Redeemed, as the vouchers report names it; its origin keeps it, so frmVales refuses a second voucher there.
+            ReporteDTO reporte = new ReporteModelo().reporteVales(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today });
+            Assert.Equal("CANJEADO", reporte.reporte.Rows.Cast<System.Data.DataRow>().Single(r => r["consecutivo"].ToString() == "MTZ-1")["estatus"]);
+            Assert.True(new ValeModelo().validarValeExistente(1));
 
             Assert.Equal(0, pagarTicket(12));
             Assert.False(new TicketModelo().buscarTicket(new Ticket { idTicket = 12 }).pagado);

@@ -75,7 +75,7 @@ namespace Pruebas
             Assert.Equal(vale.idVale, modelo.validarValeExistente(10, OrigenMovimientoFinanciero.REMISION).idVale);
             Assert.Null(modelo.validarValeExistente(10, OrigenMovimientoFinanciero.TICKET));
 
-            vale.estatus = (EstatusMovimientoFinanciero)2;
+            vale.estatus = EstatusMovimientoFinanciero.CANCELADO;
             vale.sucursalEstatus = new Sucursal { idSucursal = 1 };
             Assert.Equal(1, modelo.guardar(vale));
             Assert.False(modelo.validarValeExistente(10));
