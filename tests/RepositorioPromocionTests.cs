@@ -1,9 +1,12 @@
 using Common.Cache;
 using Common.Entities;
+using Common.Objetos;
 using Common.ValueObjects;
 using DataAccess.Repositories;
 using Domain.Models;
 using System;
+using System.Data;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -40,7 +43,11 @@ namespace Pruebas
         {
             Promocion promocion = nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now, DateTime.Now.AddDays(3));
             Assert.Equal(1, repositorio.entityAdd(promocion, TipoConexion.Default));
-            Assert.Equal(2, repositorio.entityAdd(nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(1), DateTime.Now.AddDays(3)), TipoConexion.Default));
+            Promocion porcentaje = nuevaPromocion(EstatusPromocion.VIGENTE, DateTime.Now.AddDays(1), DateTime.Now.AddDays(3));
+            porcentaje.tipoPromocion = TipoPromocion.PORCENTAJE_EN_COMPRA;
+            Assert.Equal(2, repositorio.entityAdd(porcentaje, TipoConexion.Default));
+            // The promotions report names the types frmPromociones saves.
+            Assert.Equal(new[] { "DOS_POR_UNO", "PORCENTAJE" }, new ReporteModelo().reportePromociones(new ReporteDTO(), 1).reporte.Rows.Cast<DataRow>().Select(r => r["tipoPromocion"].ToString()));
             Assert.StartsWith("39", promocion.idPromocion.ToString());
 
             Assert.Equal(promocion.idPromocion, Assert.Single(modelo.buscarPromocionProducto(7)).idPromocion);
