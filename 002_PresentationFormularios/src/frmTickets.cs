@@ -103,7 +103,10 @@ namespace Presentation.Formularios
         private void btnConvertir_Click(object sender, EventArgs e)
         {
             if (productos.Count == 0 || iOpenerCoversion == null) { return; }
+            int formasAbiertas = Application.OpenForms.Count;
             iOpenerCoversion.convertirElemento(productos.ToList());
+            // Nothing opened (Escape in the conversion dialog): the ticket stays.
+            if (Application.OpenForms.Count == formasAbiertas) { return; }
             limpiarControlesCerrarSesion();
             if (iOpenerPrincipal != null && txtCodigo != null) { iOpenerPrincipal.seleccionarControl(txtCodigo); }
         }
