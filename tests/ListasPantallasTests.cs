@@ -25,7 +25,7 @@ namespace Pruebas
 
         public ListasPantallasTests()
         {
-            BaseDatos.Preparar("remision", "flujoremision", "cliente", "persona", "domicilio", "colonia", "municipio", "sucursal");
+            BaseDatos.Preparar("remision", "flujoremision", "cliente", "persona", "domicilio", "colonia", "municipio", "sucursal", "remisionsucursal");
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
             UsuarioLoginCache.username = "ANA";
             UsuarioLoginCache.permisos = new List<string> { "VEN_REM_GEN_REM", "VEN_FLU_ENTREGADO" };
@@ -56,6 +56,21 @@ namespace Pruebas
                 Assert.False((bool)typeof(frmRemision).GetMethod("validaciones", Instancia).Invoke(forma, new object[] { AccionesRemision.GUARDAR }));
                 tipo.SelectedValue = 4;
                 Assert.Equal(4, tipo.SelectedValue);
+            }
+        }
+
+        [Fact]
+        public void laCuentaDeRemisionesSucursalEsLaDeLasFilasListadas()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'); insert into remisionsucursal (idRemision, consecutivo, cliente, fecha, sucursalOrigen) values (1,5,'LUIS',now(),1),(2,6,'ANA',now(),1)");
+            using (frmRemisionesSucursal forma = new frmRemisionesSucursal())
+            {
+                forma.Show();
+                Label registros = (Label)forma.Controls.Find("lblNumeroRegistros", true)[0];
+                // The search runs on a worker; writing the count is its last step.
+                for (DateTime limite = DateTime.Now.AddSeconds(10); registros.Text != "2" && DateTime.Now < limite; )
+                    Application.DoEvents();
+                Assert.Equal(new[] { "2", "2" }, new[] { registros.Text, ((DataGridView)forma.Controls.Find("dgvPedidos", true)[0]).Rows.Count.ToString() });
             }
         }
 

@@ -22,7 +22,7 @@ namespace Pruebas
 
         public RepositorioEnvioTests()
         {
-            BaseDatos.Preparar("envio", "productoenvio", "remision", "flujoremision", "sucursal", "producto", "cliente", "persona");
+            BaseDatos.Preparar("envio", "productoenvio", "remision", "flujoremision", "sucursal", "producto", "cliente", "persona", "domicilio", "colonia", "municipio", "estado", "pais");
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'),(2,'NORTE')");
             BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, pagado) values (420240101000000001,7,1,1,1,0),(420240101000000002,8,2,1,2,1)");
@@ -147,6 +147,78 @@ namespace Pruebas
             Assert.Equal(new[] { "frmEnvios: 00008" }, abiertas);
         }
 
+        [Fact]
+        public void laRemisionAbiertaDesdeElEnvioSeImprimeYCuentaLaImpresion()
+        {
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into persona (idPersona, nombre, tipoPersona) values (1,'JUAN','F'); insert into cliente (idCliente, idPersona) values (1,1); insert into producto (idProducto, codigoInterno, descripcion) values (5,'C1','CEMENTO')");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into productoenvio (idProductoenvio, idEnvio, idProducto, cantidad, cantidadEnviar, precio, total) values (1,1,5,3,3,10,30)");
+            envio(1, 7, 1, 2, 1, DateTime.Now, DateTime.Today);
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "update remision set fechaEntrega=now(), fechaCreacion=now(), idDomicilio=1; insert into domicilio (idDomicilio, idColonia, idMunicipio, idEstado, idPais, activa) values (1,1,1,1,1,1); insert into colonia (idColonia, idMunicipio, descripcion) values (1,1,'CENTRO'); insert into municipio (idMunicipio, descripcion) values (1,'GDL'); insert into estado values (1,'JAL',1); insert into pais values (1,'MEX')");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 2 };
+            UsuarioLoginCache.permisos = new List<string> { "VEN_REM_IMPRIMIR" };
+            UsuarioLoginCache.impresoras = new List<ConfiguracionImpresoras> { new ConfiguracionImpresoras { elementoImpresion = "impresoraRemision", nombreImpresora = "PDF", numeroCopias = NumeroCopias.UNA } };
+            // As frmEnvios' Ver opens it.
+            Envio recibido = modelo.obtenerInformacionEnvio(1);
+            recibido.remision.productosRemision = recibido.productosEnvio;
+            int impresiones = -1;
+            using (frmRemision forma = new frmRemision())
+            using (Timer mensajes = new Timer { Interval = 100 })
+            {
+                mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                mensajes.Start();
+                EventHandler imprimir = null;
+                imprimir = (s, e) =>
+                {
+                    Application.Idle -= imprimir;
+                    typeof(frmRemision).GetMethod("btnImprimir_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(forma, new object[] { forma, EventArgs.Empty });
+                    impresiones = recibido.remision.numeroImpresion;
+                    forma.Close();
+                };
+                Application.Idle += imprimir;
+                forma.inicializarEnvio(recibido, null);
+            }
+            Assert.Equal(1, impresiones);
+        }
+
+        [Fact]
+        public void seEnviaParteDeUnaLineaYNoMasDeLoVendido()
+        {
+            Envio parcial = new Envio { remision = new Remision { productosRemision = new List<ProductoRemision> { new ProductoRemision { idProducto = 5, cantidad = 10, precio = 153.7 } } } };
+            int rechazos = 0;
+            bool aceptado;
+            using (frmProductosEnvio forma = new frmProductosEnvio())
+            using (Timer mensajes = new Timer { Interval = 100 })
+            {
+                mensajes.Tick += (s, e) =>
+                {
+                    Form mensaje = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (mensaje == null) return;
+                    rechazos++;
+                    mensaje.Close();
+                };
+                mensajes.Start();
+                EventHandler teclear = null;
+                teclear = (s, e) =>
+                {
+                    Application.Idle -= teclear;
+                    DataGridView productos = (DataGridView)forma.Controls.Find("dgvProductos", true)[0];
+                    productos.CurrentCell = productos.Rows[0].Cells["cantidadEnviar"];
+                    // The user types in the cell and accepts: 11 of 10 sold is refused, 5 is sent.
+                    foreach (string cantidad in new[] { "11", "5" })
+                    {
+                        if (productos.BeginEdit(true)) productos.EditingControl.Text = cantidad;
+                        ((Button)forma.Controls.Find("btnAceptar", true)[0]).PerformClick();
+                    }
+                };
+                Application.Idle += teclear;
+                aceptado = forma.inicializar(parcial, null);
+            }
+            Assert.True(aceptado);
+            Assert.Equal(1, rechazos);
+            Assert.Equal(5, parcial.productosEnvio.Single().cantidadEnviar);
+            Assert.Equal(768.5, parcial.total, 2);
+        }
+
         private static Envio nuevo(TipoEnvio tipo, FlujoPedido estatus)
         {
             return new Envio
@@ -187,6 +259,31 @@ namespace Pruebas
             Assert.Equal(new[] { TipoEnvio.deRemision, TipoEnvio.PEDIDO }, modelo.pedidosEnviados(1, DateTime.Today, DateTime.Today).OrderBy(e => e.idEnvio).Select(e => e.tipo).ToArray());
             Assert.NotEqual(TipoEnvio.PEDIDO, guardado.tipo);
             Assert.Equal((int)FlujoPedido.Frente + " 2", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(estatus, ' ', idSucursalFrente) from flujoremision"));
+
+            // The branch keeps its own copy under the same id, so its payments board leaves the shipped remission out.
+            Assert.Equal(idEnvio + " " + idCobro + " 2", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(group_concat(distinct A.idEnvio order by A.idEnvio separator ' '), ' ', count(B.idEnvio)) from envio A left join productoenvio B on B.idEnvio=A.idEnvio"));
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal) values (420240101000000004,10,1,1,1)");
+            List<string> tablero = new ReporteModelo().reportePedidosTableroPagos(new ReporteDTO()).reporte.Rows.Cast<DataRow>().Select(r => r["referencia"].ToString()).ToList();
+            Assert.Contains("R#10", tablero);
+            Assert.DoesNotContain("R#9", tablero);
+        }
+
+        [Fact]
+        public void elTableroDeFrentesCopiaLaCancelacionDeUnEnvioEnviadoALaCopiaDeLaSucursal()
+        {
+            envio(3, 7, 1, 2, 1, DateTime.Now, DateTime.Today, (int)FlujoPedido.CANCELADO);
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "update envio set motivoCancelacion='ERROR', usuarioCancelacion='ANA'");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, descripcion) values (1,'MATRIZ'); insert into envio (idEnvio, idRemision, consecutivo, idSucursalOrigen, idSucursalDestino, tipo, estatus) values (3,420240101000000001,7,1,2,1,0)");
+            UsuarioLoginCache.permisos = new List<string> { "VEN_ENV_FRENTES" };
+            Func<object> copia = () => BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(estatus, ' ', motivoCancelacion, ' ', usuarioCancelacion) from envio");
+            using (frmEnviosEnviadosRecibidos tablero = new frmEnviosEnviadosRecibidos())
+            {
+                // The board's own search, on load, copies the cancellations it lists.
+                tablero.Show();
+                for (DateTime limite = DateTime.Now.AddSeconds(10); !"6 ERROR ANA".Equals(copia()) && DateTime.Now < limite; )
+                    Application.DoEvents();
+            }
+            Assert.Equal("6 ERROR ANA", copia());
         }
 
         [Fact]

@@ -255,12 +255,14 @@ namespace DataAccess.Repositories
         }
 
         /// <summary>
-        /// Inserts the shipment as its trip 1 with its products; returns the new idEnvio.
+        /// Inserts the shipment as its trip 1 with its products, under envio.idEnvio when it has one;
+        /// returns its idEnvio.
         /// </summary>
         public long guardar(Envio envio, TipoConexion tipoConexion)
         {
             parameters = new List<MySqlParameter>
             {
+                new MySqlParameter("@idEnvio", envio.idEnvio),
                 new MySqlParameter("@idRemision", envio.remision.idRemision),
                 new MySqlParameter("@consecutivo", envio.remision.consecutivo),
                 new MySqlParameter("@fechaEntrega", envio.fechaEntrega),
@@ -281,8 +283,8 @@ namespace DataAccess.Repositories
                 new MySqlParameter("@usuarioModificacion", envio.usuarioModificacion),
                 new MySqlParameter("@fechaModificacion", envio.fechaModificacion)
             };
-            long idEnvio = Convert.ToInt64(ExecuteReaderParameters($"insert into {Tablas.ENVIO} (idRemision,consecutivo,fechaEntrega,idSucursalOrigen,tipo,modoEnvio,total,abono,restante,montosCeros,idSucursalDestino,envia,comentarios,estatus,numeroImpresion,usuarioCreacion,fechaCreacion,usuarioModificacion,fechaModificacion,numeroViaje) " +
-                "values (@idRemision,@consecutivo,@fechaEntrega,@idSucursalOrigen,@tipo,@modoEnvio,@total,@abono,@restante,@montosCeros,@idSucursalDestino,@envia,@comentarios,@estatus,@numeroImpresion,@usuarioCreacion,@fechaCreacion,@usuarioModificacion,@fechaModificacion,1); select last_insert_id() as idEnvio", tipoConexion).Rows[0]["idEnvio"]);
+            long idEnvio = Convert.ToInt64(ExecuteReaderParameters($"insert into {Tablas.ENVIO} (idEnvio,idRemision,consecutivo,fechaEntrega,idSucursalOrigen,tipo,modoEnvio,total,abono,restante,montosCeros,idSucursalDestino,envia,comentarios,estatus,numeroImpresion,usuarioCreacion,fechaCreacion,usuarioModificacion,fechaModificacion,numeroViaje) " +
+                "values (@idEnvio,@idRemision,@consecutivo,@fechaEntrega,@idSucursalOrigen,@tipo,@modoEnvio,@total,@abono,@restante,@montosCeros,@idSucursalDestino,@envia,@comentarios,@estatus,@numeroImpresion,@usuarioCreacion,@fechaCreacion,@usuarioModificacion,@fechaModificacion,1); select if(@idEnvio>0,@idEnvio,last_insert_id()) as idEnvio", tipoConexion).Rows[0]["idEnvio"]);
             foreach (ProductoRemision producto in envio.productosEnvio ?? Enumerable.Empty<ProductoRemision>())
             {
                 parameters = new List<MySqlParameter>

@@ -201,7 +201,7 @@ namespace Presentation.Formularios
                 // write. Any other call on envioModelo made before line 204 also goes to the local
                 // database.
                 envioModelo.tipoConexion = TipoConexion.LOCAL;
-                envio = envioModelo.obtenerInformacionEnvio(item.idEnvio);
+                envio = envioModelo.obtenerCopiaLocal(item.idEnvio);
 
                 if (envio != null)
                 {

@@ -54,6 +54,12 @@ namespace Presentation.Formularios
             Close();
         }
 
+        /// <summary>Only the quantity to send is typed (the binding leaves every column read-only under Mono).</summary>
+        private void dgvProductos_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn columna in dgvProductos.Columns) { columna.ReadOnly = columna.DataPropertyName != "cantidadEnviar"; }
+        }
+
         private void InitializeComponent()
         {
             this.btnAceptar = new Button();
@@ -81,6 +87,7 @@ namespace Presentation.Formularios
             this.dgvProductos.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgvProductos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvProductos.MultiSelect = false;
+            this.dgvProductos.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvProductos_DataBindingComplete);
             // 
             // frmProductosEnvio
             // 

@@ -468,6 +468,7 @@ namespace Presentation.Formularios
         {
             this.envio = envio;
             vieneDeEnvio = true;
+            remisionModelo = new RemisionModelo();
 
             envioDTO.idEnvio = envio.idEnvio;
             envioDTO.idRemision = envio.remision.idRemision;

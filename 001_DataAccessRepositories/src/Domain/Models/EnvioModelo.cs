@@ -94,9 +94,10 @@ namespace Domain.Models
             repositorioEnvio.cambiarEstatus(envio, tipoConexion);
         }
 
+        /// <summary>The Frentes board (cancelarPedidoEnviado) copies a cancellation onto this branch's own copy.</summary>
         public int cancelarEnvio(Envio envio)
         {
-            return repositorioEnvio.cambiarEstatus(envio, tipoConexion);
+            return repositorioEnvio.cambiarEstatus(envio, envio.cancelarPedidoEnviado ? TipoConexion.LOCAL : tipoConexion);
         }
 
         public long enviarParaCobro(Envio envio)
@@ -107,7 +108,8 @@ namespace Domain.Models
         /// <summary>
         /// Saves the shipment with its remission's header, which the central database gets the
         /// first time the remission is sent (RepositorioRemision.guardar writes only the header
-        /// there); a frente is recorded on the remission's flow at this branch.
+        /// there); a frente is recorded on the remission's flow at this branch. This branch also keeps
+        /// a copy under the same id, where its own reads look for it (the payments board).
         /// </summary>
         public long guardar(Envio envio)
         {
@@ -115,6 +117,11 @@ namespace Domain.Models
             if (remisionCentral.buscar(new RemisionDTO { idRemision = envio.remision.idRemision }) == null)
                 remisionCentral.guardar(envio.remision);
             long idEnvio = repositorioEnvio.guardar(envio, tipoConexion);
+            if (idEnvio > 0)
+            {
+                envio.idEnvio = idEnvio;
+                repositorioEnvio.guardar(envio, TipoConexion.LOCAL);
+            }
             if (idEnvio > 0 && envio.tipo == TipoEnvio.Frente)
                 new RemisionModelo().updateFlujoPedido(new FlujoRemision { idRemision = envio.remision.idRemision, estatus = FlujoPedido.Frente, idSucursalFrente = envio.sucursalDestino.idSucursal });
             return idEnvio;
@@ -133,6 +140,12 @@ namespace Domain.Models
         public Envio obtenerInformacionEnvio(long idEnvio)
         {
             return conCliente(repositorioEnvio.obtenerInformacionEnvio(idEnvio, tipoConexion));
+        }
+
+        /// <summary>This branch's own copy of a shipment it made; null when it has none.</summary>
+        public Envio obtenerCopiaLocal(long idEnvio)
+        {
+            return repositorioEnvio.obtenerInformacionEnvio(idEnvio, TipoConexion.LOCAL);
         }
 
         /// <summary>The shipment's remission gets its whole client (person and addresses), its delivery address and the branch that was paid.</summary>

@@ -25,8 +25,12 @@ namespace Common.Delegados
                 return;
             if (destino.InvokeRequired)
             {
+                // The grid is refilled before the caller goes on, so the rows it counts next are there.
+                Action cambio = () => modificarControles(opcion, control, control2, etiqueta, texto, pedidos, remisiones);
                 if (destino.IsHandleCreated)
-                    destino.BeginInvoke(new Action(() => modificarControles(opcion, control, control2, etiqueta, texto, pedidos, remisiones)));
+                {
+                    if (opcion == 4) destino.Invoke(cambio); else destino.BeginInvoke(cambio);
+                }
                 return;
             }
             switch (opcion)
