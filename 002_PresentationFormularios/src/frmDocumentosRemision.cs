@@ -34,7 +34,8 @@ namespace Presentation.Formularios
 
         private void btnEnviar_Click(object sender, EventArgs e)
         {
-            List<string> archivos = lstDocumentos.CheckedItems.Cast<string>().ToList();
+            string rutaComprobantes = new CatalogosFacturacionModelo().emisorCfdi(UsuarioLoginCache.sucursalActual.idSucursal).rutaComprobantes;
+            List<string> archivos = lstDocumentos.CheckedItems.Cast<string>().SelectMany(uuid => new[] { rutaComprobantes + uuid + ".xml", rutaComprobantes + uuid + ".pdf" }).ToList();
             if (archivos.Count == 0 || txtCorreo.Text.Trim().Length == 0) { Mensajes.alert("Favor de seleccionar los documentos y el correo", Text); return; }
             Cursor.Current = Cursors.WaitCursor;
             bool enviado = Common.Utils.Utils.enviarCorreo(string.Format("Comprobantes de la remisión {0}", consecutivo), "Se anexan los comprobantes fiscales.", txtCorreo.Text.Trim(), archivos, new ConfiguracionModelo().configuracionCorreo("001"), true, false, false);

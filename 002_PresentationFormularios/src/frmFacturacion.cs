@@ -520,7 +520,6 @@ namespace Presentation.Formularios
                         // which is the naming enviarCorreo expects.
                         File.Move(pathXml, emisorComprobante.rutaComprobantes + comprobanteNuevo.TimbreFiscalDigital.UUID + ".xml");
                         File.Move(rutaBase + nombreArchivo, emisorComprobante.rutaComprobantes + nombreArchivo);
-                        Process.Start(emisorComprobante.rutaComprobantes + nombreArchivo);
                         //FIN RAZOR
 
                         btnFacturar.Visible = false;
@@ -528,6 +527,7 @@ namespace Presentation.Formularios
                         btnEnviar.Visible = true;
                         // The flag is cleared so that a new invoice is not treated as a recovery.
                         existeDocumentoFallido = false;
+                        Process.Start(emisorComprobante.rutaComprobantes + nombreArchivo);
                     }
                     else
                     {
