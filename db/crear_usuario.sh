@@ -10,7 +10,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 base=sucursal
 # The user's branch defaults to this machine's (idSucursal in App.config); its sucursal row is made
-# when missing, since signing in reads the branch from it.
+# when missing, since signing in reads the branch from it, with the printed header (impresionsucursal)
+# and the configuracionsucursal keys the prints read, where missing.
 idSucursal=$(grep -oP 'key="idSucursal" value="\K[0-9]+' 002_PresentationFormularios/src/App.config || echo 0)
 while [ $# -gt 0 ]; do
   case "$1" in
@@ -51,6 +52,15 @@ INSERT INTO usuario (idUsuario, username, password, salt, nombre, atiende, idSuc
   VALUES (@id, @u, SHA2(CONCAT(@salt, @p), 256), @salt, @u, @u, $idSucursal, 1, 'crear_usuario.sh', NOW());
 DELETE FROM permisousuario WHERE idUsuario = @id;
 INSERT IGNORE INTO sucursal (idSucursal, abreviatura, descripcion) VALUES ($idSucursal, 'SUC$idSucursal', 'Sucursal $idSucursal');
+INSERT IGNORE INTO impresionsucursal (idSucursal, titulo, subTitulo, direccion, municipio, rfc) VALUES ($idSucursal, 'Sucursal $idSucursal', '', '', '', '');
+INSERT IGNORE INTO configuracionsucursal (idSucursal, codigo, valor) VALUES
+  ($idSucursal, 'textoImpresionTitulo', 'Sucursal $idSucursal'), ($idSucursal, 'textoImpresionRfc', ''),
+  ($idSucursal, 'textoImpresionCalleNumero', ''), ($idSucursal, 'textoImpresionColoniaCp', ''),
+  ($idSucursal, 'textoImpresionMunicipio', ''), ($idSucursal, 'textoImpresionTelefonos', ''),
+  ($idSucursal, 'textoImpresionUrlPedidoEnLinea', ''), ($idSucursal, 'textoImpresionFacebook', ''),
+  ($idSucursal, 'textoImpresionSucursal', 'Sucursal $idSucursal'), ($idSucursal, 'impresionTicket1', 'Sucursal $idSucursal'),
+  ($idSucursal, 'impresionTicket2', ''), ($idSucursal, 'impresionTicket3', ''), ($idSucursal, 'impresionTicket4', ''),
+  ($idSucursal, 'impresionTicket5', ''), ($idSucursal, 'impresionTicket6', ''), ($idSucursal, 'impresionTicket7', '');
 $( [ -n "$valores" ] && echo "INSERT INTO permisousuario (idUsuario, codigo) VALUES $valores;" )
 SQL
 echo "usuario $usuario creado en $base con ${#codigos[@]} permisos"

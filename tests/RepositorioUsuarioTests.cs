@@ -2,7 +2,9 @@ using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
+using Presentation.Informes;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using Xunit;
@@ -13,7 +15,7 @@ namespace Pruebas
     {
         public RepositorioUsuarioTests()
         {
-            BaseDatos.Preparar("usuario", "permisousuario", "sucursal", "configuracionsucursal", "estado");
+            BaseDatos.Preparar("usuario", "permisousuario", "sucursal", "configuracionsucursal", "estado", "impresionsucursal");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into sucursal (idSucursal, abreviatura, descripcion, idEstado) values (1,'MTZ','MATRIZ',15),(2,'NTE','NORTE',15)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into estado (idEstado, descripcion) values (15,'MEXICO')");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into configuracionsucursal (idSucursal, codigo, valor) values (1,'impresionTicket1','MATRIZ CENTRO'),(2,'impresionTicket1','NORTE')");
@@ -44,6 +46,24 @@ namespace Pruebas
             Assert.Equal("MATRIZ", UsuarioLoginCache.sucursalActual.descripcion);
             Assert.Equal("MEXICO", UsuarioLoginCache.sucursalActual.estado.descripcion);
             Assert.Equal("MATRIZ CENTRO", UsuarioLoginCache.sucursalActual.configuracion.valoresConfiguracion["impresionTicket1"]);
+        }
+
+        /// <summary>
+        /// On a branch with no row, the plain row the script makes comes with the printed header and the
+        /// values the slips read: a return prints on a thermal and on a plain-text printer (the cups-pdf queue).
+        /// </summary>
+        [Fact]
+        public void laSucursalQueHaceElScriptTraeLoQueLeenLasImpresiones()
+        {
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "delete from sucursal; delete from configuracionsucursal");
+            crearUsuario("CAJERO", "clave1");
+
+            Assert.True(new UsuarioModelo().iniciarSesion("CAJERO", "clave1"));
+            ImpresionSucursal impresionSucursal = new ImpresionSucursalModelo().datosImpresionSucursal(1);
+            Assert.Equal(new[] { "Sucursal 1", "SUC1" }, new[] { impresionSucursal.titulo, impresionSucursal.abreviatura });
+            Devolucion devolucion = new Devolucion { consecutivo = 1, numeroImpresion = 1, atiende = "ANA", productosDevolucion = new List<ProductoDevolucion>() };
+            ImpresionTicket.impresionDevolucion(new ConfiguracionImpresoras { esTermica = true, nombreImpresora = "PDF" }, devolucion);
+            ImpresionTicket.impresionDevolucion(new ConfiguracionImpresoras { esTermica = false, nombreImpresora = "PDF" }, devolucion);
         }
 
         [Fact]
