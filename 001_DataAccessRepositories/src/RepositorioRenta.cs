@@ -43,6 +43,7 @@ namespace DataAccess.Repositories
                 total = double.Parse(fila["total"].ToString()),
                 usuarioPago = fila["usuarioPago"].ToString(),
                 cliente = new Cliente { idCliente = long.Parse(fila["idCliente"].ToString()) },
+                domicilio = new Domicilio { idDomicilio = long.Parse(fila["idDomicilio"].ToString()) },
                 sucursal = new Sucursal { idSucursal = long.Parse(fila["idSucursal"].ToString()) },
                 productosRenta = new List<ProductoRenta>()
             };

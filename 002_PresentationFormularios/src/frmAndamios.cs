@@ -64,7 +64,9 @@ namespace Presentation.Formularios
             renta.cliente = new ClienteModelo().clientePorId(renta.cliente.idCliente) ?? renta.cliente;
             Persona persona = renta.cliente.persona == null ? null : new PersonaModelo().personaPorId(renta.cliente.persona.idPersona);
             string cliente = persona == null ? "" : string.Format("{0} {1} {2}", persona.nombre, persona.apellidoPaterno, persona.apellidoMaterno);
-            ImpresionReporte.imprimir(new ImpresionRemision(), Impresiones.informacionRemision(renta, "ANDAMIO", cliente, "", "", "", false, "", false, null, UsuarioLoginCache.impresionSucursal, null), Text);
+            Domicilio domicilio = new DomicilioModelo().domicilioPorId(renta.domicilio.idDomicilio);
+            string direccion = domicilio == null ? "" : string.Format("{0} #{1}, {2}, {3}, {4}", domicilio.calle, domicilio.numero, domicilio.colonia.descripcion, domicilio.municipio.descripcion, domicilio.colonia.codigoPostal);
+            ImpresionReporte.imprimir(new ImpresionRemision(), Impresiones.informacionRemision(renta, "ANDAMIO", cliente, direccion, domicilio?.entrecalles ?? "", domicilio?.referencias ?? "", false, "", false, null, UsuarioLoginCache.impresionSucursal, domicilio), Text);
         }
 
         private void InitializeComponent()

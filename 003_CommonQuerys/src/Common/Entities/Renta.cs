@@ -15,6 +15,7 @@ namespace Common.Entities
         public Cliente cliente { get; set; }
         public string comentarios { get; set; }
         public int consecutivo { get; set; }
+        public Domicilio domicilio { get; set; }
         public bool envioExpress { get; set; }
         public EstatusVentas estatus { get; set; }
         public bool esTransferencia { get; set; }
