@@ -71,6 +71,41 @@ namespace Pruebas
         }
 
         [Fact]
+        public void unPrecioCambiadoEnLaSucursal2DeUnProductoDeLa1SubeConSuFilaYLlegaALa1()
+        {
+            BaseDatos.Preparar("producto", "productosucursal");
+            UsuarioLoginCache.parametrosActivos.Add(Parametros.AFECTAR_INTERNET_PRODUCTOS);
+            foreach (string baseDatos in new[] { BaseDatos.SUCURSAL, BaseDatos.CENTRAL })
+                BaseDatos.Ejecutar(baseDatos, "insert into producto (idProducto, codigoInterno, precioVenta, productoReferencia, estatus) values (7,'TUB4',85,7,1); insert into productosucursal (idProducto, idSucursal, estatus) values (7,@p0,1)", baseDatos == BaseDatos.SUCURSAL ? 2 : 1);
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 2 };
+            new ProductoModelo().actualizarPrecioProducto(7, 87.5, 0, new MovimientoSucursal { codigoModelo = 20, tipoMovimiento = TipoMovimiento.ACTUALIZACION, idSucursalOrigen = 2, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
+            correr("migrar", 1);
+
+            // Branch 1's own base.
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update producto set precioVenta=85; update productosucursal set idSucursal=1; delete from movimientosucursal");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            correr("descargar", 2);
+            Assert.Equal(87.5, new ProductoModelo().productoVenta("TUB4").precioVenta);
+        }
+
+        [Fact]
+        public void unPrecioCambiadoEnLaSucursal1LlegaALa2ConSuExistenciaYUbicacion()
+        {
+            BaseDatos.Preparar("producto", "productosucursal");
+            UsuarioLoginCache.parametrosActivos.Add(Parametros.AFECTAR_INTERNET_PRODUCTOS);
+            foreach (string baseDatos in new[] { BaseDatos.SUCURSAL, BaseDatos.CENTRAL })
+                BaseDatos.Ejecutar(baseDatos, "insert into producto (idProducto, codigoInterno, precioVenta, productoReferencia, existencia, idUbicacion, estatus) values (8,'PANT01',185.5,8,5,1,1); insert into productosucursal (idProducto, idSucursal, existencia, idUbicacion, estatus) values (8,1,5,1,1)");
+            new ProductoModelo().actualizarPrecioProducto(8, 190, 0, new MovimientoSucursal { codigoModelo = 20, tipoMovimiento = TipoMovimiento.ACTUALIZACION, idSucursalOrigen = 1, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now });
+            correr("migrar", 1);
+
+            // Branch 2's own base.
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "update producto set precioVenta=185.5, existencia=30, idUbicacion=2; update productosucursal set idSucursal=2, existencia=30, idUbicacion=2; delete from movimientosucursal");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 2 };
+            correr("descargar", 2);
+            Assert.Equal("190.0000 30 2 30 2", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(A.precioVenta,' ',A.existencia,' ',A.idUbicacion,' ',B.existencia,' ',B.idUbicacion) from producto A join productosucursal B on B.idProducto=A.idProducto where B.idSucursal=2"));
+        }
+
+        [Fact]
         public void unMovimientoDescargadoSeAplicaUnaVezEnDosCorridas()
         {
             saldoConMovimiento(BaseDatos.CENTRAL, 340, 1, 2, 1);

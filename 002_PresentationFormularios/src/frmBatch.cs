@@ -1000,10 +1000,10 @@ namespace Presentation.Formularios
 
                     productoModelo.tipoConexion = modoMovimiento == ModoMovimiento.SUCURSAL ? TipoConexion.INTERNET : TipoConexion.LOCAL;
                     producto.movimientoSucursal = movimientoSucursal;
-                    // This flag is set only for a new product that comes from the central
-                    // database. It relies on productoSucursal having been filled in just above,
-                    // which always happens in INTERNET mode.
-                    if (modoMovimiento == ModoMovimiento.INTERNET && movimientoSucursal.tipoMovimiento == TipoMovimiento.ALTA)
+                    // This flag is set only for an update from the central database, which keeps
+                    // this branch's stock, location and reorder point. It relies on productoSucursal
+                    // having been filled in just above, which always happens in INTERNET mode.
+                    if (modoMovimiento == ModoMovimiento.INTERNET && movimientoSucursal.tipoMovimiento == TipoMovimiento.ACTUALIZACION)
                     {
                         producto.vieneDeActualizacionInternet = true;
                         producto.productoSucursal.vieneDeActualizacionInternet = true;

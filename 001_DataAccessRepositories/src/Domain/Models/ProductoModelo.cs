@@ -43,7 +43,8 @@ namespace Domain.Models
 
         /// <summary>
         /// Inserts (INSERTAR) or updates (ACTUALIZACION) the product row and, when it carries one, its
-        /// branch row; an image movement carries no row. The movement it carries is recorded.
+        /// branch row (inserted when missing; an update from central keeps the local one); an image
+        /// movement carries no row. The movement it carries is recorded.
         /// </summary>
         public void guardaMigradoDescargado(Producto producto, TipoMovimiento tipoMovimiento)
         {
@@ -56,8 +57,8 @@ namespace Domain.Models
             else if (tipoMovimiento == TipoMovimiento.ACTUALIZACION)
             {
                 repositorioProducto.actualizarProducto(producto, tipoConexion);
-                if (producto.productoSucursal != null)
-                    repositorioProducto.actualizarProductoSucursal(producto.productoSucursal, tipoConexion);
+                if (producto.productoSucursal != null && !producto.productoSucursal.vieneDeActualizacionInternet && repositorioProducto.actualizarProductoSucursal(producto.productoSucursal, tipoConexion) == 0)
+                    repositorioProducto.guardarProductoSucursal(producto.productoSucursal, tipoConexion);
             }
             new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(producto.movimientoSucursal);
         }
