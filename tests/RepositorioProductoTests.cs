@@ -102,14 +102,19 @@ namespace Pruebas
         }
 
         [Fact]
-        public void guardarUnoNuevoLoDaDeAltaActivoEnLaSucursalConSuMovimientoYUnoExistenteSeActualiza()
+        public void guardarUnoNuevoLoDaDeAltaActivoEnLaSucursalConSuMovimientoYUnoExistenteSeActualizaPeroNoConElCodigoDeOtro()
         {
             BaseDatos.Preparar("movimientosucursal");
             ProductoModelo modelo = new ProductoModelo();
-            long idProducto = modelo.guardar(new Producto { codigoInterno = "ARE", descripcion = "ARENA", precioVenta = 300, ubicacion = new Ubicacion { idUbicacion = 3 },
+            long idProducto = modelo.guardar(new Producto { codigoInterno = "ARE", descripcion = "ARENA", precioVenta = 300, ubicacion = new Ubicacion { idUbicacion = 3 }, aplicaIva = true,
                 movimientoSucursal = new MovimientoSucursal { codigoModelo = 20, idSucursalOrigen = 1 } });
             Assert.StartsWith("20", idProducto.ToString());
             Assert.Equal(idProducto, modelo.productoVenta("ARE").productoReferencia);
+            Assert.Equal(41.38, modelo.productoVenta("ARE").iva, 2);
+            Assert.Equal("prueba 1 02 002 Tasa 0.16", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat_ws(' ',usuarioCreacion,date(fechaCreacion)=curdate(),objImpuesto,impuesto,tipoFactor,tasaCuota) from producto where idProducto=@p0", idProducto));
+            // A code another active product has (CEM) is refused, saving nothing.
+            Assert.Equal(0, modelo.guardar(new Producto { codigoInterno = "CEM", descripcion = "OTRO", ubicacion = new Ubicacion { idUbicacion = 3 }, movimientoSucursal = new MovimientoSucursal { codigoModelo = 20 } }));
+            Assert.Equal(1L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from producto where codigoInterno='CEM'"));
             Assert.Contains(idProducto + " ARE [A1]-PASILLO", modelo.catalogo(false).Select(c => c.idProducto + " " + c.codigoInterno + " " + c.zona));
             Assert.Equal(1L, BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from movimientosucursal where idEntidad=@p0 and codigoModelo=20 and estatus=0", idProducto));
 

@@ -12,9 +12,9 @@ namespace DataAccess.Repositories
     public class RepositorioCatalogosFacturacion : RepositorioMaestro, IRepositorioCatalogosFacturacion
     {
         /// <summary>
-        /// A SAT catalog table whole, by its key; with esCombo a placeholder row (descripcion
+        /// A SAT (or product) catalog table whole, by its key; with esCombo a placeholder row (descripcion
         /// "SELECCIONE...") comes first, under the key the screens refuse: "---" for the uso CFDI,
-        /// "00" for the others. tabla and valor are the Modelo's own names.
+        /// "00" (0 for a numeric key) for the others. tabla and valor are the Modelo's own names.
         /// </summary>
         public DataTable catalogo(string tabla, string valor, bool esCombo, TipoConexion tipoConexion)
         {

@@ -1,10 +1,12 @@
 using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
+using Common.Objetos;
 using Common.ValueObjects;
 using DataAccess.Repositories;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.IO;
 
@@ -64,18 +66,28 @@ namespace Domain.Models
 
         /// <summary>
         /// A new product (idProducto 0) gets an id, refers to itself unless it names another product,
-        /// and is inserted active with its row for the signed-in branch, at its location; an existing
-        /// one is updated. The journal entry it carries is recorded under the id. Returns the id, or 0.
+        /// and is inserted active, made by the signed-in user now, with its row for the signed-in branch,
+        /// at its location; an existing one is updated. Its invoice taxes follow aplicaIva (IVA 16% or 0%).
+        /// The journal entry it carries is recorded under the id. Returns the id, or 0 (nothing saved)
+        /// when another active product has its code.
         /// </summary>
         public long guardar(Producto producto)
         {
-            long id;
+            long id = repositorioProducto.buscarIdProducto(producto.codigoInterno, tipoConexion);
+            if (id > 0 && id != producto.idProducto)
+                return 0;
+            producto.objImpuesto = "02";
+            producto.impuesto = "002";
+            producto.tipoFactor = "Tasa";
+            producto.tasaCuota = producto.aplicaIva ? 0.16 : 0;
             if (producto.idProducto == 0)
             {
                 producto.idProducto = repositorioProducto.nuevoIdProducto(producto, tipoConexion);
                 if (producto.productoReferencia == null)
                     producto.productoReferencia = new Producto { idProducto = producto.idProducto };
                 producto.estatus = "1";
+                producto.usuarioCreacion = UsuarioLoginCache.username;
+                producto.fechaCreacion = DateTime.Now;
                 id = repositorioProducto.guardarProducto(producto, tipoConexion);
                 if (id > 0)
                     repositorioProducto.guardarProductoSucursal(new ProductoSucursal { idProducto = id, idSucursal = UsuarioLoginCache.sucursalActual.idSucursal, estatus = producto.estatus, ubicacion = producto.ubicacion, fechaModificacion = DateTime.Now }, tipoConexion);
@@ -84,6 +96,24 @@ namespace Domain.Models
                 id = repositorioProducto.actualizarProducto(producto, tipoConexion);
             new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(producto.movimientoSucursal, id);
             return id;
+        }
+
+        /// <summary>idLinea, descripcion.</summary>
+        public DataTable catalogoLinea(bool esCombo)
+        {
+            return new RepositorioCatalogosFacturacion().catalogo(Tablas.LINEA, "idLinea", esCombo, tipoConexion);
+        }
+
+        /// <summary>idSubLinea, descripcion.</summary>
+        public DataTable catalogoSublinea(bool esCombo)
+        {
+            return new RepositorioCatalogosFacturacion().catalogo(Tablas.SUBLINEA, "idSubLinea", esCombo, tipoConexion);
+        }
+
+        /// <summary>idUnidadCompra, descripcion.</summary>
+        public DataTable catalogoUnidadCompra(bool esCombo)
+        {
+            return new RepositorioCatalogosFacturacion().catalogo(Tablas.UNIDAD_COMPRA, "idUnidadCompra", esCombo, tipoConexion);
         }
 
         /// <summary>A product's image; null when it has none.</summary>
