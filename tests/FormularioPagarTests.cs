@@ -1,4 +1,5 @@
 using Common.Cache;
+using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
@@ -102,6 +103,70 @@ namespace Pruebas
             Assert.Equal(2, pagarTicket(11, 1, "60"));
             Assert.Equal(new[] { "40.0000", "60.0000" }, new PagoModelo().pagosElemento(11).Rows.Cast<System.Data.DataRow>().Select(r => r["monto"].ToString()));
             Assert.True(new TicketModelo().buscarTicket(new Ticket { idTicket = 11 }).pagado);
+        }
+
+        [Fact]
+        public void elDialogoDePagoDelTableroQuedaDesechadoAlCerrarse()
+        {
+            frmPagar dialogo = null;
+            using (frmTableroPagos tablero = new frmTableroPagos())
+            using (Timer cerrar = new Timer { Interval = 100 })
+            {
+                cerrar.Tick += (s, e) => { dialogo = Application.OpenForms.OfType<frmPagar>().FirstOrDefault(f => f.Visible) ?? dialogo; dialogo?.Close(); };
+                cerrar.Start();
+                typeof(frmTableroPagos).GetMethod("abrirVentanaPagos", Instancia).Invoke(tablero, new object[] { new PictureBox { Tag = "T#5#2024-03-07#100#1#0#11" }, null });
+            }
+            Assert.True(dialogo.IsDisposed);
+        }
+
+        [Fact]
+        public void laRemisionQueDevuelvePagarSeImprimeConLosTelefonosDeSuDomicilio()
+        {
+            BaseDatos.Preparar("remision", "productoremision", "producto", "domicilio", "colonia", "municipio", "estado", "pais");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idDomicilio, idSucursal, impreso, total) values (1,1,1,3,1,1,100); insert into producto (idProducto, descripcion) values (5,'CEMENTO'); insert into productoremision (idRemision, idProducto, cantidad) values (1,5,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into domicilio (idDomicilio, calle, idColonia, idMunicipio, idEstado, idPais, telefono, celular, activa) values (3,'HIDALGO',1,1,1,1,'3311','3322',1); insert into colonia (idColonia, idMunicipio, descripcion) values (1,1,'CENTRO'); insert into municipio (idMunicipio, descripcion) values (1,'GDL'); insert into estado values (1,'JAL',1); insert into pais values (1,'MEX')");
+            Remision pagada;
+            using (frmPagar pagar = new frmPagar())
+            using (Timer cerrar = new Timer { Interval = 100 })
+            {
+                cerrar.Tick += (s, e) => pagar.Close();
+                cerrar.Start();
+                pagada = pagar.pagar(new RemisionModelo().buscar(new RemisionDTO { idRemision = 1 }), null, null);
+            }
+            // As "Imp. alternativa" prints it.
+            System.Data.DataRow datos = Common.Utils.Impresiones.informacionRemision(pagada, "CLIENTE SE LO LLEVA", "", "", "", "", false, "", false, null, new ImpresionSucursal(), pagada.domicilio).Tables[0].Rows[0];
+            Assert.Equal(new object[] { "HIDALGO", "3311", "3322" }, new[] { pagada.domicilio.calle, datos["telefono"], datos["celular"] });
+        }
+
+        [Fact]
+        public void unaRemisionEnviadaYPagadaEnSuDestinoNoSeAgregaEnSuOrigen()
+        {
+            BaseDatos.Preparar("remision", "productoremision");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idSucursal, impreso, total) values (1,1,1,1,1,7685),(2,2,1,1,1,100)");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idSucursal, impreso, pagado, sucursalPago) values (1,1,1,1,1,1,2),(2,2,1,1,1,0,0)");
+            List<int> agregadas = null;
+            using (frmPagar pagar = new frmPagar())
+            using (Timer agregar = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 })
+            {
+                mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                // Agregar → Remisión, as the cashier types 1 and then 2 in the open dialog.
+                agregar.Tick += (s, e) =>
+                {
+                    if (!pagar.Visible)
+                        return;
+                    agregar.Stop();
+                    TextBox remision = (TextBox)typeof(frmPagar).GetField("txtRemisionAgregar", Instancia).GetValue(pagar);
+                    foreach (int consecutivo in new[] { 1, 2 })
+                        typeof(frmPagar).GetMethod("buscarElemento", Instancia).Invoke(pagar, new object[] { Elemento.Remision, consecutivo, remision });
+                    agregadas = ((List<CatalogoElementosPago>)typeof(frmPagar).GetField("elementosPagar", Instancia).GetValue(pagar))
+                        .Where(x => x.elemento == Elemento.Remision).Select(x => x.consecutivo).ToList();
+                    pagar.Close();
+                };
+                agregar.Start();
+                mensajes.Start();
+                pagar.pagar(new TicketModelo().buscarTicket(new Ticket { idTicket = 11 }), null);
+            }
+            Assert.Equal(new[] { 2 }, agregadas);
         }
     }
 }

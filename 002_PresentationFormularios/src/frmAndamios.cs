@@ -54,7 +54,7 @@ namespace Presentation.Formularios
         private void btnPagar_Click(object sender, EventArgs e)
         {
             if (renta == null) { return; }
-            new frmPagar().pagar(renta, null, this);
+            using (frmPagar frmPagar = new frmPagar()) { frmPagar.pagar(renta, null, this); }
             buscar();
         }
 

@@ -1097,6 +1097,7 @@ namespace Presentation.Formularios
                 {
                     frmPagar forma = new frmPagar();
                     forma.cargarPagosFrente(envio.remision, pagosPorConsolidado, this);
+                    forma.Dispose();
                 }
             }
         }

@@ -1855,7 +1855,8 @@ namespace Presentation.Formularios
                 });
                 if (remision != null)
                 {
-                    if (remision.pagado)
+                    // A shipped remission paid at its destination is paid in the central record only.
+                    if (remision.pagado || new RemisionModelo { tipoConexion = TipoConexion.INTERNET }.buscar(new RemisionDTO { idRemision = remision.idRemision })?.pagado == true)
                     {
                         Mensajes.alert("La Remisión especificada ya está pagada. Favor de validar.", this.Text);
                         txtConsecutivo.SelectAll();

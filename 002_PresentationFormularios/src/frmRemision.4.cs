@@ -145,6 +145,7 @@ namespace Presentation.Formularios
             if (pagoDeOtraSucursal)
             {
                 frmPagar.verPagos(remision,pagosOtraSucursal,this);
+                frmPagar.Dispose();
             }
             else
             {
@@ -163,6 +164,7 @@ namespace Presentation.Formularios
                 }
 
                 remision = frmPagar.pagar(remision, envio, this);
+                frmPagar.Dispose();
 
                 if(envio != null && envio.tipo == TipoEnvio.MAST)
                 {

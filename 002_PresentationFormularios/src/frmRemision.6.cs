@@ -483,6 +483,7 @@ namespace Presentation.Formularios
             {
                 frmImpresionAlternativa frm = new frmImpresionAlternativa();
                 this.remision = frm.inicializar(remision, txtCliente.Text, txtDireccion.Text, txtEntrecalles.Text, txtReferencias.Text, envio, vieneDeEnvio, envioDTO, this);
+                frm.Dispose();
             }
             else
                 Mensajes.alert("No se tiene una remisión válida", Text);

@@ -269,6 +269,7 @@ namespace Presentation.Formularios
                             bandera = frmPagar.pagarTablero(remision, null, this);
                             break;
                     }
+                    frmPagar.Dispose();
 
                     // The board is reloaded only when the payment dialog reports success, so a
                     // cancelled payment leaves the list as it was.

@@ -27,12 +27,15 @@ namespace Domain.Models
             }
         }
 
-        /// <summary>The remission with its whole client (person and addresses); null when there is none.</summary>
+        /// <summary>The remission with its whole client (person and addresses) and its whole address; null when there is none.</summary>
         public Remision buscar(RemisionDTO remisionDTO)
         {
             Remision remision = repositorioRemision.buscar(remisionDTO, tipoConexion);
             if (remision != null)
+            {
                 remision.cliente = new ClienteModelo { tipoConexion = tipoConexion }.clientePorId(remision.cliente.idCliente) ?? remision.cliente;
+                remision.domicilio = new DomicilioModelo { tipoConexion = tipoConexion }.domicilioPorId(remision.domicilio.idDomicilio) ?? remision.domicilio;
+            }
             return remision;
         }
 
