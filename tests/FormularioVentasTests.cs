@@ -110,5 +110,50 @@ namespace Pruebas
                 Assert.Equal("301.50", campo<TextBox>(remision, "txtTotal").Text);
             }
         }
+
+        [Fact]
+        public void elRegaloDeUnaPromocionDaSuCantidadPorJuegoCompletoConSuPrecioDeCompra()
+        {
+            BaseDatos.Preparar("productosucursal");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productosucursal (idProducto, idSucursal) values (10,1)");
+            new PromocionModelo().guardar(new Promocion
+            {
+                codigo = "P2", descripcion = "VARILLA REGALA CEMENTO", descripcionLarga = "Compras 10 y te damos 2 gratis", inicioVigencia = DateTime.Now, finVigencia = DateTime.Now, estatus = EstatusPromocion.VIGENTE,
+                tipoPromocion = TipoPromocion.REGALAME_BASE, productoBase = new Producto { idProducto = 11 }, cantidadProductoBase = 10, productoPromocion = new Producto { idProducto = 10 }, cantidadProductoPromocion = 2,
+                sucursalAlta = UsuarioLoginCache.sucursalActual, fechaCreacion = DateTime.Now, usuarioCreacion = "prueba", fechaModificacion = DateTime.Now
+            });
+            using (frmRemision remision = new frmRemision
+            {
+                listaProductos = new List<ProductoVenta> { new ProductoModelo().productoVenta("VAR") },
+                catalogoTipoRemision = new CatalogoTipoRemision { idTipo = 3 }, vieneTransformado = true
+            })
+            {
+                remision.Show();
+                DataGridView productos = campo<DataGridView>(remision, "dgvProductos");
+                productos.CurrentCell = productos.Rows[0].Cells[2];
+                productos.CurrentCell.Value = 10;
+                responder<frmSeleccionarPromocion>("btnSeleccionar_Click",
+                    () => typeof(frmRemision).GetMethod("dgvProductos_CellEndEdit", Instancia).Invoke(remision, new object[] { productos, new DataGridViewCellEventArgs(2, 0) }));
+
+                // One set of 10 VAR: the promotion's 2 CEM at 0.00, with CEM's purchase price where guardar reads it.
+                DataGridViewCellCollection regalo = productos.Rows[1].Cells;
+                Assert.Equal(new object[] { "CEM", 2.0, "0.00", 200.0 }, new object[] { regalo[1].Value, Convert.ToDouble(regalo[2].Value), regalo[4].Value, Convert.ToDouble(regalo[18].Value) });
+            }
+        }
+
+        [Fact]
+        public void unValeDeRemisionBuscaLaRemisionPorSuFolio()
+        {
+            BaseDatos.Preparar("remision", "vale");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idCliente, idSucursal, total) values (420240101000000001,1,3,1,1,1640)");
+            using (frmVales vales = new frmVales())
+            {
+                vales.Show();
+                campo<ComboBox>(vales, "cboOrigen").SelectedItem = OrigenMovimientoFinanciero.REMISION;
+                campo<TextBox>(vales, "txtConsecutivoElemento").Text = "1";
+                typeof(frmVales).GetMethod("buscarConsecutivoOrigen", Instancia).Invoke(vales, null);
+                Assert.Equal("1,640.00", campo<TextBox>(vales, "txtMontoOrigen").Text);
+            }
+        }
     }
 }

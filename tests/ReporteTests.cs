@@ -75,5 +75,39 @@ namespace Pruebas
                 impresos = Directory.GetFiles(salida, "*.pdf").Where(f => File.GetLastWriteTime(f) >= antes && new FileInfo(f).Length > 0).ToArray();
             Assert.NotEmpty(impresos);
         }
+
+        /// <summary>Reporte de Vales: Vales, Montos and Vales again in one window, each read to its last column; each grid shows its own query's columns and rows, and paints without error.</summary>
+        [Fact]
+        public void cadaConsultaDelReporteMuestraSusColumnas()
+        {
+            BaseDatos.Preparar("vale", "pago");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into vale (idVale, consecutivo, identificador, origen, montoVale, fechaCreacion) values (1,1,'SUC1',2,150,now())");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pago (idPago, idElemento, idFormaPago, monto, cambio, elemento, fecha) values (1,42,9,150,0,1,now())");
+            Exception error = null;
+            ThreadExceptionEventHandler anotar = (s, e) => error = e.Exception;
+            System.Windows.Forms.Application.ThreadException += anotar;
+            try
+            {
+                using (frmReporteVales reporte = new frmReporteVales())
+                {
+                    reporte.Show();
+                    System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)reporte.Controls["dgvReporte"];
+                    foreach (var (boton, columnas) in new[] { ("btnVales", 11), ("btnMontos", 2), ("btnVales", 11) })
+                    {
+                        ((System.Windows.Forms.Button)reporte.Controls[boton]).PerformClick();
+                        grid.Refresh();
+                        System.Windows.Forms.Application.DoEvents();
+                        Assert.Null(error);
+                        Assert.Equal(new[] { columnas, 1 }, new[] { grid.Columns.Count, grid.Rows.Count });
+                        grid.CurrentCell = grid.Rows[0].Cells[columnas - 1];
+                    }
+                    Assert.Equal("REMISION", grid.Rows[0].Cells["origen"].Value);
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.Application.ThreadException -= anotar;
+            }
+        }
     }
 }

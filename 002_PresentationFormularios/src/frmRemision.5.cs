@@ -153,9 +153,9 @@ namespace Presentation.Formularios
                                 {
                                     // Both values are truncated to integers before dividing, so
                                     // only complete sets count. For example, 7 pieces with a base
-                                    // of 3 gives 2 free units. A base quantity below 1 would make
-                                    // this a division by zero.
-                                    int cantidadAgregarPromocion = (Convert.ToInt32(cantidadVendida) / Convert.ToInt32(promocionSeleccionada.cantidadProductoBase));
+                                    // of 3 gives 2 sets, each worth the promotion's quantity. A base
+                                    // quantity below 1 would make this a division by zero.
+                                    double cantidadAgregarPromocion = (Convert.ToInt32(cantidadVendida) / Convert.ToInt32(promocionSeleccionada.cantidadProductoBase)) * promocionSeleccionada.cantidadProductoPromocion;
                                     // The gift row has zero price and amount and carries the
                                     // promotion consecutive and id in columns 15 and 16. Column 17
                                     // holds the free product id, which eliminarPromocionesProducto
@@ -179,7 +179,8 @@ namespace Presentation.Formularios
                                         "a",
                                         promocionSeleccionada.consecutivo,
                                         promocionSeleccionada.idPromocion,
-                                        promocionSeleccionada.productoPromocion.idProducto
+                                        promocionSeleccionada.productoPromocion.idProducto,
+                                        produtoPromocion.precioCompra
                             });
 
                                     // The added row is the last one; it is made read-only so the

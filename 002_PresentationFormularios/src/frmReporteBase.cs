@@ -102,6 +102,10 @@ namespace Presentation.Formularios
         protected void mostrar(ReporteDTO reporteDTO)
         {
             Cursor.Current = Cursors.WaitCursor;
+            // Mono keeps the old query's horizontal scroll over the next one's columns: the grid goes
+            // back to its first cell, and its old binding is cleared, before a new one.
+            if (dgvReporte.Rows.Count > 0) dgvReporte.CurrentCell = dgvReporte.Rows[0].Cells[0];
+            dgvReporte.DataSource = null;
             dgvReporte.DataSource = reporteDTO != null ? reporteDTO.reporte : null;
             Cursor.Current = Cursors.Default;
             if (dgvReporte.Rows.Count == 0)

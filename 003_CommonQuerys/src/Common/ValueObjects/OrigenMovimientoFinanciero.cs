@@ -7,15 +7,15 @@ namespace Common.ValueObjects
         Ticket = TICKET,
         TICKET = 1,
         TICKET_VENTA = TICKET,
-        REMISION = 2,
+        SUCURSAL = REMISION,
         Remision = REMISION,
-        COTIZACION_VENTA = 3,
+        REMISION = 2,
         Cotizacion = COTIZACION_VENTA,
+        COTIZACION_VENTA = 3,
         ENVIO = 4,
         Devolucion = 5,
         PagoConsolidado = 6,
         INTERCAMBIO = 7,
-        EXPEDIENTE = 8,
-        SUCURSAL = 9
+        EXPEDIENTE = 8
     }
 }
