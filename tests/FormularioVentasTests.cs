@@ -98,12 +98,7 @@ namespace Pruebas
                 catalogoTipoRemision = new CatalogoTipoRemision { idTipo = 3 }, vieneTransformado = true
             })
             {
-                remision.Show();
-                DataGridView productos = campo<DataGridView>(remision, "dgvProductos");
-                productos.CurrentCell = productos.Rows[0].Cells[2];
-                productos.CurrentCell.Value = 3;
-                responder<frmSeleccionarPromocion>("btnSeleccionar_Click",
-                    () => typeof(frmRemision).GetMethod("dgvProductos_CellEndEdit", Instancia).Invoke(remision, new object[] { productos, new DataGridViewCellEventArgs(2, 0) }));
+                DataGridView productos = venderConPromocion(remision, 3);
 
                 // 120.50 less 20 a piece: 100.50, 60.00 off, 301.50 for the three.
                 Assert.Equal(new[] { "100.50", "60.00", "301.50" }, new[] { 4, 13, 6 }.Select(c => productos.Rows[0].Cells[c].Value.ToString()));
@@ -128,17 +123,24 @@ namespace Pruebas
                 catalogoTipoRemision = new CatalogoTipoRemision { idTipo = 3 }, vieneTransformado = true
             })
             {
-                remision.Show();
-                DataGridView productos = campo<DataGridView>(remision, "dgvProductos");
-                productos.CurrentCell = productos.Rows[0].Cells[2];
-                productos.CurrentCell.Value = 10;
-                responder<frmSeleccionarPromocion>("btnSeleccionar_Click",
-                    () => typeof(frmRemision).GetMethod("dgvProductos_CellEndEdit", Instancia).Invoke(remision, new object[] { productos, new DataGridViewCellEventArgs(2, 0) }));
+                DataGridView productos = venderConPromocion(remision, 10);
 
                 // One set of 10 VAR: the promotion's 2 CEM at 0.00, with CEM's purchase price where guardar reads it.
                 DataGridViewCellCollection regalo = productos.Rows[1].Cells;
                 Assert.Equal(new object[] { "CEM", 2.0, "0.00", 200.0 }, new object[] { regalo[1].Value, Convert.ToDouble(regalo[2].Value), regalo[4].Value, Convert.ToDouble(regalo[18].Value) });
             }
+        }
+
+        /// <summary>Shows the remission, sets its first line's quantity and takes the promotion offered.</summary>
+        private static DataGridView venderConPromocion(frmRemision remision, int cantidad)
+        {
+            remision.Show();
+            DataGridView productos = campo<DataGridView>(remision, "dgvProductos");
+            productos.CurrentCell = productos.Rows[0].Cells[2];
+            productos.CurrentCell.Value = cantidad;
+            responder<frmSeleccionarPromocion>("btnSeleccionar_Click",
+                () => typeof(frmRemision).GetMethod("dgvProductos_CellEndEdit", Instancia).Invoke(remision, new object[] { productos, new DataGridViewCellEventArgs(2, 0) }));
+            return productos;
         }
 
         [Fact]
