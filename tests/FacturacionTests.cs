@@ -96,8 +96,8 @@ namespace Pruebas
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into pais values (1,'MEXICO'); insert into estado values (14,'JALISCO',1); insert into municipio values (39,'GUADALAJARA',14); insert into ciudad values (1,'GUADALAJARA',14)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into datosfiscales (idDatosFiscales,idCliente,nombreRazonSocial,rfc,idPais,idEstado,idMunicipio,idCiudad,codigoPostal,correo,regimenFiscal,usoCfdi) " +
                 "values (1,4,'JUAN PEREZ','XAXX010101000',1,14,39,1,'45000','juan@example.com*#**#*','616','S01')");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto,codigoInterno,descripcion,codigoFiscal,idUnidad,objImpuesto,impuesto,tipoFactor,tasaCuota) values (3,'CEM','CEMENTO','30111601',1,'02','002','Tasa',0.16)");
-            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productoremision (idRemision,idProducto,cantidad,precio,importe,iva,subtotal,total) values (7,3,1,116,116,16,100,116)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into producto (idProducto,codigoInterno,descripcion,codigoFiscal,idUnidad,objImpuesto,impuesto,tipoFactor,tasaCuota) values (3,'CEM','CEMENTO','30111601',1,'02','002','Tasa',0.16),(4,'TUB','TUBO','40142000',1,'02','002','Tasa',0)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into productoremision (idRemision,idProducto,cantidad,precio,importe,iva,subtotal,total) values (7,3,1,116,116,16,100,116),(7,4,2,25,50,0,50,50)");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into cfdifoliocomprobante values (1,'A',0)");
             bool[] estado = null;
             using (Servidor pac = new Servidor("timbrado"))
@@ -126,6 +126,10 @@ namespace Pruebas
             string uuid = (string)BaseDatos.Valor(BaseDatos.SUCURSAL, "select UUID from cfdicomprobante where idRemision=7");
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor(BaseDatos.SUCURSAL, "select count(*) from cfdicomprobante")));
             Assert.True(File.Exists(carpeta + uuid + ".xml") && File.Exists(carpeta + uuid + ".pdf"));
+            // The document's taxes: one line for each rate the concepts carry.
+            System.Xml.Linq.XNamespace cfdi = "http://www.sat.gob.mx/cfd/4";
+            Assert.Equal(new[] { "100.0000 0.160000 16.0000", "50.0000 0.000000 0.0000" }, System.Xml.Linq.XDocument.Load(carpeta + uuid + ".xml").Root.Element(cfdi + "Impuestos").Descendants(cfdi + "Traslado")
+                .Select(t => string.Join(" ", new[] { "Base", "TasaOCuota", "Importe" }.Select(a => (string)t.Attribute(a)))));
         }
 
         /// <summary>The documents dialog mails the XML and the PDF named by each chosen UUID, from the emitter's folder.</summary>

@@ -56,6 +56,37 @@ namespace Pruebas
             }
         }
 
+        /// <summary>
+        /// The screen's shipment is the one saved for its remission: Enviar closed without saving leaves
+        /// none for Pagar, and one saved for remission 1 is gone once remission 2 is opened by its number.
+        /// </summary>
+        [Fact]
+        public void elEnvioQuePagarRecibeEsElGuardadoParaLaRemisionAbierta()
+        {
+            BaseDatos.Preparar("envio");
+            Common.Cache.UsuarioLoginCache.sucursalActual = new Common.Entities.Sucursal { idSucursal = 1 };
+            Common.Entities.Remision remision = new Common.Entities.Remision
+            {
+                idRemision = 1, consecutivo = 1, sucursal = new Common.Entities.Sucursal { idSucursal = 1 }, tipo = new Common.Catalogs.CatalogoTipoRemision { idTipo = 1 },
+                cliente = new Common.Entities.Cliente { persona = new Common.Entities.Persona { nombre = "JUAN", tipoPersona = new Common.Catalogs.CatalogoTipoPersona { tipoPersona = "M" } } }
+            };
+            FieldInfo envio = typeof(frmRemision).GetField("envio", Instancia);
+            using (frmRemision forma = new frmRemision())
+            using (Timer cerrar = new Timer { Interval = 100 })
+            {
+                cerrar.Tick += (s, e) => Application.OpenForms.OfType<frmEnvios>().FirstOrDefault(f => f.Visible)?.Close();
+                forma.Show();
+                cerrar.Start();
+                typeof(frmRemision).GetField("remision", Instancia).SetValue(forma, remision);
+                typeof(frmRemision).GetMethod("enviar", Instancia).Invoke(forma, null);
+                Assert.Null(envio.GetValue(forma));
+
+                envio.SetValue(forma, new Common.Entities.Envio { remision = remision });
+                typeof(frmRemision).GetMethod("nueva", Instancia).Invoke(forma, new object[] { "", "2", false, true, false });
+                Assert.Null(envio.GetValue(forma));
+            }
+        }
+
         // The form, every control under it and every component field of the form.
         private static IEnumerable<Component> componentes(frmRemision forma)
         {

@@ -123,16 +123,16 @@ namespace Pruebas
                 catalogoTipoRemision = new CatalogoTipoRemision { idTipo = 3 }, vieneTransformado = true
             })
             {
-                DataGridView productos = venderConPromocion(remision, 10);
+                DataGridView productos = venderConPromocion(remision, 19.6);
 
-                // One set of 10 VAR: the promotion's 2 CEM at 0.00, with CEM's purchase price where guardar reads it.
+                // 19.6 VAR is one complete set of 10: the promotion's 2 CEM at 0.00, with CEM's purchase price where guardar reads it.
                 DataGridViewCellCollection regalo = productos.Rows[1].Cells;
                 Assert.Equal(new object[] { "CEM", 2.0, "0.00", 200.0 }, new object[] { regalo[1].Value, Convert.ToDouble(regalo[2].Value), regalo[4].Value, Convert.ToDouble(regalo[18].Value) });
             }
         }
 
         /// <summary>Shows the remission, sets its first line's quantity and takes the promotion offered.</summary>
-        private static DataGridView venderConPromocion(frmRemision remision, int cantidad)
+        private static DataGridView venderConPromocion(frmRemision remision, double cantidad)
         {
             remision.Show();
             DataGridView productos = campo<DataGridView>(remision, "dgvProductos");

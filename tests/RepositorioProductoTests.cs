@@ -122,6 +122,7 @@ namespace Pruebas
             producto.precioVenta = 130;
             Assert.Equal(7, modelo.guardar(producto));
             Assert.Equal(130, modelo.productoVenta("CEM").precioVenta);
+            Assert.Equal("prueba 1", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat_ws(' ',usuarioModificacion,date(fechaModificacion)=curdate()) from producto where idProducto=7"));
         }
 
         [Fact]

@@ -337,8 +337,8 @@ namespace Presentation.Formularios
 
             comprobante.Impuestos = cfdiImpuestos;
 
-            // The document-level traslados are built for every pairing of the distinct Impuesto
-            // values with the distinct TipoFactor values.
+            // The document-level traslados are built for every Impuesto, TipoFactor and TasaOCuota
+            // that the lines carry.
             List<string> listaImpuestos = trasladosListado.Select(x => x.Impuesto).Distinct().ToList();
             List<string> tipoFactor = trasladosListado.Select(x => x.TipoFactor).Distinct().ToList();
             List<ComprobanteImpuestosTraslado40> trasladosPadreListado = new List<ComprobanteImpuestosTraslado40>();
@@ -346,17 +346,17 @@ namespace Presentation.Formularios
             {
                 ComprobanteImpuestosTraslado40 trasladoPadre = null;
                 foreach (string factor in tipoFactor)
+                foreach (decimal tasa in trasladosListado.Where(x => x.Impuesto == impuesto && x.TipoFactor == factor).Select(x => x.TasaOCuota).Distinct())
                 {
                     trasladoPadre = new ComprobanteImpuestosTraslado40();
-                    // For each pairing, Base and Importe are summed across the matching lines.
-                    // TasaOCuota is taken from the first match. Example: two lines with the same
-                    // Impuesto and TipoFactor, bases 100 and 50 and importes 16 and 8, give Base
-                    // 150 and Importe 24.
-                    trasladoPadre.Base = trasladosListado.Where<ComprobanteConceptoImpuestosTraslado40>(x => x.Impuesto == impuesto && x.TipoFactor == factor).Select(x => x.Base).Sum();
+                    // For each rate, Base and Importe are summed across the matching lines.
+                    // Example: two lines with the same Impuesto, TipoFactor and TasaOCuota, bases
+                    // 100 and 50 and importes 16 and 8, give Base 150 and Importe 24.
+                    trasladoPadre.Base = trasladosListado.Where<ComprobanteConceptoImpuestosTraslado40>(x => x.Impuesto == impuesto && x.TipoFactor == factor && x.TasaOCuota == tasa).Select(x => x.Base).Sum();
                     trasladoPadre.Impuesto = impuesto;
                     trasladoPadre.TipoFactor = factor;
-                    trasladoPadre.TasaOCuota = trasladosListado.Where<ComprobanteConceptoImpuestosTraslado40>(x => x.Impuesto == impuesto && x.TipoFactor == factor).Select(x => x.TasaOCuota).FirstOrDefault();
-                    trasladoPadre.Importe = trasladosListado.Where<ComprobanteConceptoImpuestosTraslado40>(x => x.Impuesto == impuesto && x.TipoFactor == factor).Select(x => x.Importe).Sum();
+                    trasladoPadre.TasaOCuota = tasa;
+                    trasladoPadre.Importe = trasladosListado.Where<ComprobanteConceptoImpuestosTraslado40>(x => x.Impuesto == impuesto && x.TipoFactor == factor && x.TasaOCuota == tasa).Select(x => x.Importe).Sum();
                     trasladosPadreListado.Add(trasladoPadre);
                 }
             }

@@ -71,6 +71,10 @@ namespace Presentation.Formularios
             domicilio = null;
             remision = null;
             cliente = null;
+            // A shipment made on this screen belongs to the remission it was made for; a screen
+            // opened from a shipment keeps its own.
+            if (!vieneDeEnvio)
+                envio = null;
             txtCliente.Tag = null;
             txtDireccion.Tag = null;
             btnCotizar.Enabled = false;
@@ -667,13 +671,14 @@ namespace Presentation.Formularios
             }
             // A new shipment needs a saved note (idRemision above 0).
             if (remision!=null && remision.idRemision>0) {
-                envio=new Common.Entities.Envio{
+                var envioNuevo=new Common.Entities.Envio{
                     remision=remision
                 };
-                long idEnvio=formulario.inicializar(envio, this);
-                // After a shipment is created, the flow is read back for the current trip number
-                // so the status reflects ENVIO.
+                long idEnvio=formulario.inicializar(envioNuevo, this);
+                // After a shipment is created, the screen keeps it for this remission, and the flow
+                // is read back for the current trip number so the status reflects ENVIO.
                 if (idEnvio > 0) {                    
+                    envio = envioNuevo;
                     remision.flujo = remisionModelo.obtenerFlujoRemision(remision.idRemision, numeroViaje);
                     cargarFlujo(FlujoPedido.ENVIO);
                 }

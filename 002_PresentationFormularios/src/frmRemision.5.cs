@@ -155,7 +155,7 @@ namespace Presentation.Formularios
                                     // only complete sets count. For example, 7 pieces with a base
                                     // of 3 gives 2 sets, each worth the promotion's quantity. A base
                                     // quantity below 1 would make this a division by zero.
-                                    double cantidadAgregarPromocion = (Convert.ToInt32(cantidadVendida) / Convert.ToInt32(promocionSeleccionada.cantidadProductoBase)) * promocionSeleccionada.cantidadProductoPromocion;
+                                    double cantidadAgregarPromocion = ((int)cantidadVendida / (int)promocionSeleccionada.cantidadProductoBase) * promocionSeleccionada.cantidadProductoPromocion;
                                     // The gift row has zero price and amount and carries the
                                     // promotion consecutive and id in columns 15 and 16. Column 17
                                     // holds the free product id, which eliminarPromocionesProducto

@@ -68,9 +68,9 @@ namespace Domain.Models
         /// <summary>
         /// A new product (idProducto 0) gets an id, refers to itself unless it names another product,
         /// and is inserted active, made by the signed-in user now, with its row for the signed-in branch,
-        /// at its location; an existing one is updated. Its invoice taxes follow aplicaIva (IVA 16% or 0%).
-        /// The journal entry it carries is recorded under the id. Returns the id, or 0 (nothing saved)
-        /// when another active product has its code.
+        /// at its location; an existing one is updated, changed by the signed-in user now. Its invoice
+        /// taxes follow aplicaIva (IVA 16% or 0%). The journal entry it carries is recorded under the id.
+        /// Returns the id, or 0 (nothing saved) when another active product has its code.
         /// </summary>
         public long guardar(Producto producto)
         {
@@ -94,7 +94,11 @@ namespace Domain.Models
                     repositorioProducto.guardarProductoSucursal(new ProductoSucursal { idProducto = id, idSucursal = UsuarioLoginCache.sucursalActual.idSucursal, estatus = producto.estatus, ubicacion = producto.ubicacion, fechaModificacion = DateTime.Now }, tipoConexion);
             }
             else
+            {
+                producto.usuarioModificacion = UsuarioLoginCache.username;
+                producto.fechaModificacion = DateTime.Now;
                 id = repositorioProducto.actualizarProducto(producto, tipoConexion);
+            }
             new MovimientoSucursalModelo { tipoConexion = tipoConexion }.registrar(producto.movimientoSucursal, id);
             return id;
         }

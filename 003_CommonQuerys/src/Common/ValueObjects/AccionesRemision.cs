@@ -8,8 +8,9 @@ namespace Common.ValueObjects
         Guardando = GUARDAR,
         COTIZA = 2,
         COTIZACION = COTIZA,
-        EDICION = 3,
-        EDICION_COTIZACION_ORIGINAL = 4,
+        // The main window names a tab "REM n" for these two: a remission saved and one opened by its number.
+        EDICION = GUARDAR,
+        EDICION_COTIZACION_ORIGINAL = BUSCARREMISION,
         ActualizarCotizacion = 5,
         BUSCARREMISION = 6,
         Buscando = BUSCARREMISION,
