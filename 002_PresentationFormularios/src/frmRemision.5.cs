@@ -106,14 +106,14 @@ namespace Presentation.Formularios
                         {
                             double cantidadPiezasPromocion = 0;
                             List<long> idProductos = new List<long>();
-                            foreach (DataGridViewRow fila in dgvProductos.Rows)
+                            foreach (DataGridViewRow fila in dgvProductos.Rows.Cast<DataGridViewRow>().ToList())
                             {
                                 // Column 16 holds the promotion id for each row, so this finds
                                 // rows that an earlier run of this promotion added.
                                 if (fila.Cells[16].Value.ToString().Equals(promocionSeleccionada.idPromocion.ToString()))
                                 {
-                                    // Removing rows while enumerating the same collection changes
-                                    // it during the loop.
+                                    // The loop runs over a copy of the rows, so removing one
+                                    // doesn't change what it enumerates.
                                     dgvProductos.Rows.Remove(fila);
                                 }
                             }
@@ -228,7 +228,7 @@ namespace Presentation.Formularios
                 // The link is cleared before the loop so the current row no longer matches its own
                 // free-product id.
                 dgvProductos.CurrentRow.Cells[17].Value = "0";
-                foreach (DataGridViewRow item in dgvProductos.Rows)
+                foreach (DataGridViewRow item in dgvProductos.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     // A row is treated as the free item when both its product id and its column 17
                     // equal the linked id, which is how gift rows are built in
@@ -387,6 +387,8 @@ namespace Presentation.Formularios
 
                     remision.estatus = EstatusVentas.REMISION;
                     btnGenerarRemision.Enabled = false;
+                    if (verBotonCerrar)
+                        iOpenerPrincipalRemision.setTabName(Tag.ToString(), AccionesRemision.GUARDAR, txtConsecutivo.Text);
                     btnCambiarDatos.Visible = !remision.impreso && UsuarioLoginCache.permisos.Contains("VEN_REM_MODIF_DATOS");
                 }
                 else
