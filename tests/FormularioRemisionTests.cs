@@ -1,3 +1,6 @@
+using Common.Cache;
+using Common.Catalogs;
+using Common.Entities;
 using Presentation.Formularios;
 using System;
 using System.Collections.Generic;
@@ -64,11 +67,11 @@ namespace Pruebas
         public void elEnvioQuePagarRecibeEsElGuardadoParaLaRemisionAbierta()
         {
             BaseDatos.Preparar("envio");
-            Common.Cache.UsuarioLoginCache.sucursalActual = new Common.Entities.Sucursal { idSucursal = 1 };
-            Common.Entities.Remision remision = new Common.Entities.Remision
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            Remision remision = new Remision
             {
-                idRemision = 1, consecutivo = 1, sucursal = new Common.Entities.Sucursal { idSucursal = 1 }, tipo = new Common.Catalogs.CatalogoTipoRemision { idTipo = 1 },
-                cliente = new Common.Entities.Cliente { persona = new Common.Entities.Persona { nombre = "JUAN", tipoPersona = new Common.Catalogs.CatalogoTipoPersona { tipoPersona = "M" } } }
+                idRemision = 1, consecutivo = 1, sucursal = new Sucursal { idSucursal = 1 }, tipo = new CatalogoTipoRemision { idTipo = 1 },
+                cliente = new Cliente { persona = new Persona { nombre = "JUAN", tipoPersona = new CatalogoTipoPersona { tipoPersona = "M" } } }
             };
             FieldInfo envio = typeof(frmRemision).GetField("envio", Instancia);
             using (frmRemision forma = new frmRemision())
@@ -81,7 +84,7 @@ namespace Pruebas
                 typeof(frmRemision).GetMethod("enviar", Instancia).Invoke(forma, null);
                 Assert.Null(envio.GetValue(forma));
 
-                envio.SetValue(forma, new Common.Entities.Envio { remision = remision });
+                envio.SetValue(forma, new Envio { remision = remision });
                 typeof(frmRemision).GetMethod("nueva", Instancia).Invoke(forma, new object[] { "", "2", false, true, false });
                 Assert.Null(envio.GetValue(forma));
             }
