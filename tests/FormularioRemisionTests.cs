@@ -90,6 +90,60 @@ namespace Pruebas
             }
         }
 
+        /// <summary>
+        /// Copiar takes the freight line off the copy, and Incidencias → Yes takes off every incident row;
+        /// the totals are those of the rows left.
+        /// </summary>
+        [Fact]
+        public void copiarQuitaElFleteYEliminarIncidenciasLasQuitaTodas()
+        {
+            using (frmRemision forma = new frmRemision())
+            using (Timer si = new Timer { Interval = 100 })
+            {
+                si.Tick += (s, e) =>
+                {
+                    Form mensaje = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (mensaje != null) mensaje.DialogResult = DialogResult.Yes;
+                };
+                DataGridView productos = lineas(forma, "CEM", "999999", "999999999", "999999999");
+                si.Start();
+                typeof(frmRemision).GetMethod("btnCopiar_Click", Instancia).Invoke(forma, new object[] { forma, EventArgs.Empty });
+                Assert.Equal(new[] { "CEM", "999999999", "999999999" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                typeof(frmRemision).GetMethod("eliminarIncidencia", Instancia).Invoke(forma, null);
+                Assert.Equal(new[] { "CEM" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                Assert.Equal("100.00", ((TextBox)typeof(frmRemision).GetField("txtTotal", Instancia).GetValue(forma)).Text);
+            }
+        }
+
+        /// <summary>A quantity typed as 0 and ended with Return removes that line once the grid has moved on.</summary>
+        [Fact]
+        public void unaCantidadCeroConEnterQuitaLaLinea()
+        {
+            using (frmRemision forma = new frmRemision())
+            {
+                DataGridView productos = lineas(forma, "CEM", "VAR");
+                productos.Focus();
+                productos.CurrentCell = productos.Rows[0].Cells[2];
+                productos.BeginEdit(true);
+                productos.EditingControl.Text = "0";
+                typeof(DataGridView).GetMethod("ProcessEnterKey", Instancia).Invoke(productos, new object[] { Keys.Enter });
+                Application.DoEvents();
+                Assert.Equal(new[] { "VAR" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                Assert.Equal("100.00", ((TextBox)typeof(frmRemision).GetField("txtTotal", Instancia).GetValue(forma)).Text);
+            }
+        }
+
+        // Shows the screen with one editable line of 100.00 (cells as buscarProducto fills them) per code.
+        private static DataGridView lineas(frmRemision forma, params string[] codigos)
+        {
+            forma.Show();
+            DataGridView productos = (DataGridView)typeof(frmRemision).GetField("dgvProductos", Instancia).GetValue(forma);
+            productos.ReadOnly = false;
+            foreach (string codigo in codigos)
+                productos.Rows.Add(1, codigo, 1, codigo, "100.00", "13.79", "100.00", 0, 1, "100.00", "0.00", "0", "0", "0.00", "a", "0", "0", "0", 0);
+            return productos;
+        }
+
         // The form, every control under it and every component field of the form.
         private static IEnumerable<Component> componentes(frmRemision forma)
         {

@@ -140,15 +140,19 @@ namespace Pruebas
             }
         }
 
-        /// <summary>Shows the remission, sets its first line's quantity and takes the promotion offered.</summary>
+        /// <summary>Shows the remission, types its first line's quantity, ends the edit with Return and takes the promotion offered.</summary>
         private static DataGridView venderConPromocion(frmRemision remision, double cantidad)
         {
             remision.Show();
             DataGridView productos = campo<DataGridView>(remision, "dgvProductos");
             productos.CurrentCell = productos.Rows[0].Cells[2];
-            productos.CurrentCell.Value = cantidad;
-            responder<frmSeleccionarPromocion>("btnSeleccionar_Click",
-                () => typeof(frmRemision).GetMethod("dgvProductos_CellEndEdit", Instancia).Invoke(remision, new object[] { productos, new DataGridViewCellEventArgs(2, 0) }));
+            responder<frmSeleccionarPromocion>("btnSeleccionar_Click", () =>
+            {
+                productos.BeginEdit(true);
+                productos.EditingControl.Text = cantidad.ToString();
+                typeof(DataGridView).GetMethod("ProcessEnterKey", Instancia).Invoke(productos, new object[] { Keys.Enter });
+                Application.DoEvents();
+            });
             return productos;
         }
 

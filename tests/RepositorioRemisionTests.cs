@@ -168,7 +168,12 @@ namespace Pruebas
         [Fact]
         public void lasCotizacionesSeListanPorFechaYEstatusYSeConviertenEnRemision()
         {
-            long id = modelo.guardar(nueva(AccionesRemision.COTIZACION)).idRemision;
+            Remision guardada = nueva(AccionesRemision.COTIZACION);
+            long id = modelo.guardar(guardada).idRemision;
+            // Saved again after Modificar, the quotation is updated in place with its new lines.
+            guardada.productosRemision = guardada.productosRemision.Skip(1).ToList();
+            Assert.Equal(id, modelo.guardar(guardada).idRemision);
+            Assert.Equal(new[] { "VARILLA" }, modelo.buscar(new RemisionDTO { idRemision = id }).productosRemision.Select(x => x.descripcion));
             RemisionDTO filtro = new RemisionDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, estatus = EstatusVentas.POR_CONFIRMAR };
             Assert.Equal(new[] { id }, repositorio.listaPresupuestosRemisiones(filtro, TipoConexion.Local).Select(x => x.idRemision));
             filtro.estatus = EstatusVentas.Pagado;

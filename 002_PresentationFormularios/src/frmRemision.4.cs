@@ -694,10 +694,12 @@ namespace Presentation.Formularios
                 bool esValido = true;
                 DataGridViewRow fila = dgvProductos.CurrentRow;
 
-                // Entering 0 in the quantity column (2) deletes the row.
+                // Entering 0 in the quantity column (2) deletes the row. The grid is still ending the
+                // edit and moves on to the next cell afterwards, so the row is removed once it has,
+                // with the edited row made current again for eliminarFila.
                 if (esNumero && n == 0 && dgvProductos.CurrentCell.ColumnIndex == 2)
                 {
-                    eliminarFila(dgvProductos.CurrentRow);
+                    BeginInvoke(new MethodInvoker(() => { dgvProductos.CurrentCell = fila.Cells[2]; eliminarFila(fila); }));
                 }
                 else if (!esNumero && n == 0)
                 {
@@ -720,7 +722,9 @@ namespace Presentation.Formularios
                 // removes the promotion: the "*****" marker is stripped from the description, the
                 // discount and the color flag are reset, and the original price from column 9 is
                 // restored. For example, a quantity of 3 at a price of 10.00 gives an amount of
-                // 30.00. The promotions are then run again for that product with the new quantity.
+                // 30.00. The promotions are then run again for that product with the new quantity,
+                // once the grid has moved on (they replace gift rows), on the edited row made current
+                // again.
                 if (esValido && e.ColumnIndex == 2 && int.Parse(fila.Cells[11].Value.ToString()) > 0)
                 {
                     //En caso de promocion, cambiar precios, tanto a numeros del tipo double, como el import total por fila
@@ -730,8 +734,14 @@ namespace Presentation.Formularios
                     fila.Cells[14].Style.BackColor = fila.Cells[15].Style.BackColor;
                     fila.Cells[4].Value = fila.Cells[9].Value;
                     fila.Cells[6].Value = (n * double.Parse(fila.Cells[4].Value.ToString())).ToString("N2");
-                    int con = procesarPromociones(long.Parse(fila.Cells[0].Value.ToString()), n);
-                    Utils.cambiarImporte(fila, 2, 4, 5, 6);
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        dgvProductos.CurrentCell = fila.Cells[2];
+                        int con = procesarPromociones(long.Parse(fila.Cells[0].Value.ToString()), n);
+                        Utils.cambiarImporte(fila, 2, 4, 5, 6);
+                        Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13);
+                        validarEnvios();
+                    }));
                 }
 
                 Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13);

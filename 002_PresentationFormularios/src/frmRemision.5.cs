@@ -871,12 +871,13 @@ namespace Presentation.Formularios
 
         private void eliminarEnvioActual()
         {
-            foreach (DataGridViewRow fila in dgvProductos.Rows)
+            foreach (DataGridViewRow fila in dgvProductos.Rows.Cast<DataGridViewRow>().ToList())
             {
                 // Rows with these internal codes are the shipping charge lines.
                 if (fila.Cells["colCodigo"].Value.ToString() == "9999999" || fila.Cells["colCodigo"].Value.ToString() == "999999" || fila.Cells["colCodigo"].Value.ToString() == "99999999")
                 {
-                    // eliminarFila removes from the same collection being enumerated.
+                    // The loop runs over a copy of the rows, so removing one doesn't change what it
+                    // enumerates.
                     eliminarFila(fila);
                 }
             }

@@ -66,9 +66,9 @@ namespace Presentation.Formularios
                 if (MessageBox.Show(string.Format("Existen {0} incidencias agregadas ¿desea eliminarlas?.", numeroIncidencias), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     return;
 
-                // Rows are removed while this loop enumerates dgvProductos.Rows. After a removal,
-                // later rows shift down.
-                foreach (DataGridViewRow fila in dgvProductos.Rows)
+                // The loop runs over a copy of the rows, so removing one doesn't change what it
+                // enumerates.
+                foreach (DataGridViewRow fila in dgvProductos.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     if (fila.Cells["colCodigo"].Value.ToString() == "999999999")
                     {

@@ -11,7 +11,8 @@ namespace Common.ValueObjects
         // The main window names a tab "REM n" for these two: a remission saved and one opened by its number.
         EDICION = GUARDAR,
         EDICION_COTIZACION_ORIGINAL = BUSCARREMISION,
-        ActualizarCotizacion = 5,
+        // Saving a quotation (Gen./Act. Cotización): the repository updates one that already has an id.
+        ActualizarCotizacion = COTIZA,
         BUSCARREMISION = 6,
         Buscando = BUSCARREMISION,
         BUSCARCOTIZACION = 7,
