@@ -129,13 +129,8 @@ namespace Pruebas
                 DataGridViewCellCollection regalo = productos.Rows[1].Cells;
                 Assert.Equal(new object[] { "CEM", 2.0, "0.00", 200.0 }, new object[] { regalo[1].Value, Convert.ToDouble(regalo[2].Value), regalo[4].Value, Convert.ToDouble(regalo[18].Value) });
 
-                // Changed to 20, the gift row is replaced by one of two sets (an error's message box is closed).
-                using (Timer mensajes = new Timer { Interval = 100 })
-                {
-                    mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
-                    mensajes.Start();
-                    venderConPromocion(remision, 20);
-                }
+                // Changed to 20, the gift row is replaced by one of two sets.
+                venderConPromocion(remision, 20);
                 Assert.Equal(new[] { "VAR 20", "CEM 4" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
             }
         }

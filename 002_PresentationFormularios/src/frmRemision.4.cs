@@ -739,8 +739,7 @@ namespace Presentation.Formularios
                         dgvProductos.CurrentCell = fila.Cells[2];
                         int con = procesarPromociones(long.Parse(fila.Cells[0].Value.ToString()), n);
                         Utils.cambiarImporte(fila, 2, 4, 5, 6);
-                        Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13);
-                        validarEnvios();
+                        validarEnvios(true);
                     }));
                 }
 
