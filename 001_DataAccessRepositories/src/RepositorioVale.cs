@@ -251,9 +251,8 @@ namespace DataAccess.Repositories
 
                     this.insertProductoVale.Append(string.Join(",", listProducts));
                     this.insertProductoVale.Append(";");
-                    // The product lines always go through the MariaDB connection, whatever
-                    // tipoConexion was passed for the header.
-                    res = this.ExecuteNonQuery(insertProductoVale.ToString(), TipoConexion.MariaDB);
+                    // The product lines go through the same connection as the header.
+                    res = this.ExecuteNonQuery(insertProductoVale.ToString(), tipoConexion);
                 }
                 res = vale.consecutivo;
             }
