@@ -146,20 +146,21 @@ namespace Presentation.Formularios
             domicilio.esEmpresa = chkEsEmpresa.Checked;
             // Contact fields are stored trimmed and in upper case; the address fields above are
             // only trimmed.
-            domicilio.cliente = txtClienteContacto.Text.Trim().ToUpper();
-            domicilio.telefono = txtTelefono.Text.Trim().ToUpper();
-            domicilio.celular = txtCelular.Text.Trim().ToUpper();
-            domicilio.recibe = txtRecibe.Text.Trim().ToUpper();
+            domicilio.cliente = domicilioTmp.esPrincipal == 1 ? domicilioTmp.cliente : txtClienteContacto.Text.Trim().ToUpper();
+            domicilio.telefono = domicilioTmp.esPrincipal == 1 ? domicilioTmp.telefono : txtTelefono.Text.Trim().ToUpper();
+            domicilio.celular = domicilioTmp.esPrincipal == 1 ? domicilioTmp.celular : txtCelular.Text.Trim().ToUpper();
+            domicilio.recibe = domicilioTmp.esPrincipal == 1 ? domicilioTmp.recibe : txtRecibe.Text.Trim().ToUpper();
             // The sync record is built with the id from before saving. With id 0 it reads
             // "Registro de Domicilio"; with an existing id it becomes a Sincronizar movement
             // reading "Modificación de Domicilio".
             domicilio.movimientoSucursal = this.movimientoSucursalInicializar(domicilio.idDomicilio, domicilio.CODIGO_MODELO, "Domicilio");
 
-            // The returned id overwrites the field; any value of 0 or below is treated as a failed
-            // save and leaves the dialog open.
-            idDomicilio = domicilioModelo.guardar(domicilio);
-            if (idDomicilio > 0)
+            // The returned id overwrites the field on success; any value of 0 or below is treated
+            // as a failed save and leaves the dialog open.
+            var idGuardado = domicilioModelo.guardar(domicilio);
+            if (idGuardado > 0)
             {
+                idDomicilio = idGuardado;
                 // The audit text combines the window title, which names the customer and whether
                 // this was a new or edited address, with the saved id.
                 new Domain.Models.AuditoriaModelo().guardar(null, string.Format("{0} - {1}.", Text, idDomicilio), "");
