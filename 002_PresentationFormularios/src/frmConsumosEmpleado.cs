@@ -141,7 +141,7 @@ namespace Presentation.Formularios
             // Passing false lets a loaded record fill the header without reloading the grid.
             if (buscarConsumos)
             {
-                this.buscarConsumos(empleado.idEmpleado, empleado.sucursal.idSucursal);
+                this.buscarConsumos(empleado.idEmpleado, empleado.sucursal != null ? empleado.sucursal.idSucursal : UsuarioLoginCache.sucursalActual.idSucursal);
             }
 
         }
@@ -579,10 +579,10 @@ namespace Presentation.Formularios
             // controls, and the date and period events recalculate those dates; setting them
             // afterwards keeps the stored values.
             cambiarEstatus(consumo.estatus); //Lo manado antes de poner los valores de las fechas ya que se calculan
-            dtFechaInicio.Value = consumo.fechaInicio;
-            dtFechaFin.Value = consumo.fechaFin;
             chkNominaActual.Enabled = false;
             chkNominaActual.Checked = false;
+            dtFechaInicio.Value = consumo.fechaInicio;
+            dtFechaFin.Value = consumo.fechaFin;
 
             if (consumo.productos != null && consumo.productos.Count() > 0)
             {
@@ -969,6 +969,12 @@ namespace Presentation.Formularios
                 frmRemisiones.vieneTransformado = true; //para que se pueda activar el transformado
                 frmRemisiones.catalogoTipoRemision = new Common.Catalogs.CatalogoTipoRemision() { idTipo = 2 };
 
+                if (empleado == null)
+                {
+                    Mensajes.mostrarOcultarMensaje(true, lblEstatus, "No se ha seleccionado ningun empleado", Color.DarkRed);
+                    return;
+                }
+
                 // An employee with no linked client gets one created and saved on the spot before
                 // a sales note can be chosen.
                 if (empleado.empleadoCliente == null)
@@ -1137,7 +1143,7 @@ namespace Presentation.Formularios
                 {
                     Mensajes.alert("La remisión se encuentra cancelada, no se puede continar con el proceso.", this.Text);
                 }
-                else if (objRemision.cliente.idCliente != empleado.empleadoCliente.idCliente)
+                else if (empleado.empleadoCliente == null || objRemision.cliente.idCliente != empleado.empleadoCliente.idCliente)
                 {
                     Mensajes.alert("El cliente de la remisión no corresponde al empleado.", this.Text);
                 }
