@@ -361,6 +361,7 @@ namespace Presentation.Formularios
             txtComentarios.Text = "";
             txtMontoSeleccionado.Text = "0.00";
             montoSeleccionado = 0;
+            remision = null;
             btnRefrescar.Enabled = false;
 
             // Guardar is re-enabled only for origin NA. Other origins wait for a successful
@@ -439,7 +440,7 @@ namespace Presentation.Formularios
                 sb.Append("==>Especificar una Sucursal Origen\n");
             }
 
-            if (esEntero && folio == 0)
+            if (!esEntero || folio == 0)
             {
                 sb.Append("==>Un Folio mayor a cero\n");
             }
@@ -566,6 +567,7 @@ namespace Presentation.Formularios
 
         private void cboOrigen_SelectedIndexChanged(object sender, EventArgs e)
         {
+            remision = null;
             cboSucursal.Enabled = false;
             txtMontoOrigen.Text = "0.00";
             txtMontoFavor.Text = "0.00";
@@ -676,6 +678,14 @@ namespace Presentation.Formularios
                     dgvMovimientos.DataSource = credito.movimientos;
                     txtCreditoMaximo.Text = credito.creditoMaximo.ToString("N");
                     txtMontoDisponible.Text = (credito.creditoActual < 0 ? (credito.creditoMaximo - Math.Abs(credito.creditoActual)) : (credito.creditoMaximo + credito.creditoActual)).ToString("N2");
+                }
+                else
+                {
+                    txtSaldoActual.Text = "0.00";
+                    txtSaldoActual.Tag = "0";
+                    dgvMovimientos.DataSource = null;
+                    txtCreditoMaximo.Text = "0.00";
+                    txtMontoDisponible.Text = "0.00";
                 }
                 // The customer Tag is set even when no credit exists, so Guardar can create the
                 // first credit record for this customer.
