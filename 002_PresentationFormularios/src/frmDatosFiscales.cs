@@ -586,7 +586,7 @@ namespace Presentation.Formularios
             if (cboRegimenFiscalReceptor.Items.Count == 0)
             {
                 Common.Cache.Mensajes.alert("No se pudo obtener el catalogo de Régimen Fiscal, favor de validar o intentar nuevamente.", this.Text);
-                this.Close();
+                this.Load += (s, ev) => this.Close();
             }
         }
 
@@ -599,16 +599,19 @@ namespace Presentation.Formularios
                 txtTelefono.Text = cliente.telefono;
                 txtCorreo.Text = cliente.correo;
                 txtRfc.Text = cliente.persona.rfc;
-                // Assumes a main address exists. With none marked, FirstOrDefault gives null and
-                // the lines below throw.
+                // With no main address marked, FirstOrDefault gives null and the address fields
+                // are left empty.
                 domicilioPrincipalCliente = cliente.persona.domicilios.Where(i => i.esPrincipal == 1).FirstOrDefault();
 
-                cboPais.SelectedValue = domicilioPrincipalCliente.pais.idPais;
-                cboEstado.SelectedValue = domicilioPrincipalCliente.estado.idEstado;
-                cboMunicipio.SelectedValue = domicilioPrincipalCliente.municipio.idMunicipio;
-                // This selects by idColonia, while the list loaded by postal code uses
-                // descriptions as values.
-                cboColonia.SelectedValue = domicilioPrincipalCliente.colonia.idColonia;
+                if (domicilioPrincipalCliente != null)
+                {
+                    cboPais.SelectedValue = domicilioPrincipalCliente.pais.idPais;
+                    cboEstado.SelectedValue = domicilioPrincipalCliente.estado.idEstado;
+                    cboMunicipio.SelectedValue = domicilioPrincipalCliente.municipio.idMunicipio;
+                    // This selects by idColonia, while the list loaded by postal code uses
+                    // descriptions as values.
+                    cboColonia.SelectedValue = domicilioPrincipalCliente.colonia.idColonia;
+                }
 
                 // F builds the name from first name plus both surnames; any other type uses nombre
                 // alone.
@@ -617,9 +620,12 @@ namespace Presentation.Formularios
                 else
                     txtNombreRazonSocial.Text = string.Format("{0}", cliente.persona.nombre);
 
-                txtCodigoPostal.Text = domicilioPrincipalCliente.colonia.codigoPostal;
-                txtCalle.Text = domicilioPrincipalCliente.calle;
-                txtNumeroExterior.Text = domicilioPrincipalCliente.numero;
+                if (domicilioPrincipalCliente != null)
+                {
+                    txtCodigoPostal.Text = domicilioPrincipalCliente.colonia.codigoPostal;
+                    txtCalle.Text = domicilioPrincipalCliente.calle;
+                    txtNumeroExterior.Text = domicilioPrincipalCliente.numero;
+                }
             }
             else
             {
