@@ -234,6 +234,7 @@ namespace Presentation.Formularios
             validarDatosNecesarios();
 
             regreso = envioModelo.enviarParaCobro(envio);
+            envioModelo.tipoConexion = TipoConexion.SERVIDOR;
             // After a successful send the list is reloaded so the new row shows. The button is
             // disabled either way, so another try needs a new search.
             if (regreso > 0)
