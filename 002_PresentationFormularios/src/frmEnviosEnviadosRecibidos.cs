@@ -25,9 +25,9 @@ namespace Presentation.Formularios
 
         EnvioModelo envioModelo = new EnvioModelo(TipoConexion.NUBE);
 
-        List<CatalogoEnvio> pedidosEnviados;
+        List<CatalogoEnvio> pedidosEnviados = new List<CatalogoEnvio>();
         List<CatalogoEnvio> pedidosEnviadosCancelados = new List<CatalogoEnvio>();
-        List<CatalogoEnvio> pedidosRecibidos;
+        List<CatalogoEnvio> pedidosRecibidos = new List<CatalogoEnvio>();
 
         Envio envio;
 
@@ -195,34 +195,39 @@ namespace Presentation.Formularios
 
         private void procesarPedidosEnviadosCancelados()
         {
-            foreach (var item in pedidosEnviadosCancelados)
+            try
             {
-                // The shared envioModelo is switched to the local database for each lookup and
-                // write. Any other call on envioModelo made before line 204 also goes to the local
-                // database.
-                envioModelo.tipoConexion = TipoConexion.LOCAL;
-                envio = envioModelo.obtenerCopiaLocal(item.idEnvio);
-
-                if (envio != null)
+                foreach (var item in pedidosEnviadosCancelados)
                 {
-                    // A shipment is only written when the local copy is not yet cancelled. Running
-                    // this again is harmless, and a missing local record is skipped.
-                    if (envio.estatus != FlujoPedido.CANCELADO)
+                    // The shared envioModelo is switched to the local database for each lookup and
+                    // write. Any other call on envioModelo made before line 204 also goes to the local
+                    // database.
+                    envioModelo.tipoConexion = TipoConexion.LOCAL;
+                    envio = envioModelo.obtenerCopiaLocal(item.idEnvio);
+
+                    if (envio != null)
                     {
-                        envio.estatus = FlujoPedido.CANCELADO;
-                        envio.fechaCancelacion = item.fechaCancelacion;
-                        envio.usuarioCancelacion = item.usuarioCancelacion;
-                        envio.motivoCancelacion = item.motivoCancelacion;
-                        envio.cancelarPedidoEnviado = true;
-                        envioModelo.cancelarEnvio(envio);
+                        // A shipment is only written when the local copy is not yet cancelled. Running
+                        // this again is harmless, and a missing local record is skipped.
+                        if (envio.estatus != FlujoPedido.CANCELADO)
+                        {
+                            envio.estatus = FlujoPedido.CANCELADO;
+                            envio.fechaCancelacion = item.fechaCancelacion;
+                            envio.usuarioCancelacion = item.usuarioCancelacion;
+                            envio.motivoCancelacion = item.motivoCancelacion;
+                            envio.cancelarPedidoEnviado = true;
+                            envioModelo.cancelarEnvio(envio);
+                        }
                     }
                 }
             }
-
-            // This restores the cloud connection that every other method expects. If cancelarEnvio
-            // throws, the model stays on LOCAL.
-            envio = null;
-            envioModelo.tipoConexion = TipoConexion.NUBE;
+            finally
+            {
+                // This restores the cloud connection that every other method expects, even if
+                // cancelarEnvio throws.
+                envio = null;
+                envioModelo.tipoConexion = TipoConexion.NUBE;
+            }
         }
 
        
@@ -254,6 +259,9 @@ namespace Presentation.Formularios
             // made before the search started.
             dFrentes.asyncrona = dFrentes.llamadaBuscarFrentes.BeginInvoke(new AsyncCallback((res) =>
             {
+                Exception error = null;
+                try { dFrentes.llamadaBuscarFrentes.EndInvoke(res); }
+                catch (Exception ex) { error = ex; }
                 dFrentes.modificarControles(1, null, null, imgCargar, null);
                 dFrentes.modificarControles(2, null, null, imgCargar, btnRefrescar);
                 dFrentes.modificarControles(2, null, null, imgCargar, btnImprimir);
@@ -261,6 +269,7 @@ namespace Presentation.Formularios
                 dFrentes.modificarControles(2, null, null, imgCargar, txtFechaInicio);
                 dFrentes.modificarControles(2, null, null, imgCargar, txtFechaFin);
                 buscandoFrentes = false;
+                if (error != null) { BeginInvoke(new Action(() => MessageBox.Show("No se pudo obtener la información: " + error.Message))); }
 
             }), null);
         }
@@ -656,8 +665,9 @@ namespace Presentation.Formularios
                 miPageSetting.PrinterSettings.Copies = (short)configuracion.numeroCopias;
                 frentesEntradaSalidaImpresion.PrintToPrinter(printerSettings, miPageSetting, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("No se pudo imprimir la información: " + ex.Message, this.Text);
             }
         }
 
