@@ -210,6 +210,11 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
         }
 
+        public void Close()
+        {
+            datos = null;
+        }
+
         public void Dispose()
         {
             datos = null;

@@ -229,6 +229,7 @@ namespace Presentation.Formularios
                 remision.numeroImpresion--;
                 return "";
             }
+            ImpresionRemision ticketCompraReport = null;
             try
             {
                 //Imprimiendo
@@ -237,7 +238,7 @@ namespace Presentation.Formularios
 
                 PrinterSettings printerSettings = new PrinterSettings();
 
-                ImpresionRemision ticketCompraReport = new ImpresionRemision();
+                ticketCompraReport = new ImpresionRemision();
 
                 ticketCompraReport.SetDataSource(remisionDataSet);
 
@@ -360,6 +361,14 @@ namespace Presentation.Formularios
                 // Undoes the increment made before building the data set. The audit record written
                 // before printing stays in place.
                 remision.numeroImpresion--;
+            }
+            finally
+            {
+                if (ticketCompraReport != null)
+                {
+                    ticketCompraReport.Close();
+                    ticketCompraReport.Dispose();
+                }
             }
             Cursor.Current = Cursors.Default;
             return "";
