@@ -217,7 +217,7 @@ namespace Presentation.Formularios
                     {
                         if (Listas.productosEnvio().Contains(productoRemision.codigoInterno))
                         {
-                            return;
+                            continue;
                         }
                         if (productosEnviados != null)
                         {
@@ -688,7 +688,7 @@ namespace Presentation.Formularios
                     impresionDocumento.PrintOptions.PrinterName = config.nombreImpresora;
                     // Each page group is sent as its own print job, covering one page from that
                     // page number to the same page number.
-                    List<int> paginasImprimir = traspaso.productosTraspaso.Select(x => x.agrupadorPagina).Distinct().ToList();
+                    List<int> paginasImprimir = traspasoImpresion.productosTraspaso.Select(x => x.agrupadorPagina).Distinct().ToList();
                     foreach (int item in paginasImprimir)
                     {
                         errores.Append(string.Format("03-Impresion hoja {0} - ",item));
@@ -1108,7 +1108,7 @@ namespace Presentation.Formularios
                     impresionDocumento.PrintOptions.PrinterName = config.nombreImpresora;
                     errores.Append("11-Agrupador de pagina");
                     #region [If]
-                            foreach (int item in remision.productosRemision.Select(x => x.agrupadorPagina).Distinct().ToList())
+                            foreach (int item in remisionImprimir.productosRemision.Select(x => x.agrupadorPagina).Distinct().ToList())
                             {
                                 errores.Append(string.Format("12-Impresión {0} de {1}", item, config.numeroCopias));
                                 impresionDocumento.PrintToPrinter((int)config.numeroCopias, true, item, item);
