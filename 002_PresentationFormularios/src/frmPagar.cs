@@ -432,12 +432,12 @@ namespace Presentation.Formularios
                     if (resultado && item.contieneFrente)
                     {
                         RemisionModelo remisionFrente = new RemisionModelo() { tipoConexion = TipoConexion.SyratraSucursalDestino };
-                        resultado = remisionFrente.pagar(item.idElemento, UsuarioLoginCache.username, UsuarioLoginCache.sucursalActual.idSucursal, EstatusVentas.Pagado, item.elemento, item.tipoElemento, false);
+                        resultado = remisionFrente.pagar(item.idElemento, UsuarioLoginCache.username, UsuarioLoginCache.sucursalActual.idSucursal, estatusVentas, item.elemento, item.tipoElemento, false);
 
                         // si se paga el frente, entonces hay que cerrar el envio
 
                         (_, _, bool parcialbidadExiste, _, long idEnvio) = validarEnvioExistente(TipoEnvio.normal, item.idElemento, item.consecutivo, item.idSucursalElemento);
-                        if (parcialbidadExiste)
+                        if (parcialbidadExiste && estatusVentas == EstatusVentas.Pagado)
                         {
                             new EnvioModelo().cambiarEstatusPago(new Envio()
                             {
@@ -458,17 +458,21 @@ namespace Presentation.Formularios
                 }
                 else if (item.elemento == Common.ValueObjects.Elemento.PedidoMaterial || item.elemento== Common.ValueObjects.Elemento.PedidoExclusivo)
                 {
-                    // Uses the Envio passed to pagar. The shipment must be marked paid before the
-                    // destination delivery note is paid.
-                    envio.usuarioPago = UsuarioLoginCache.username;
-                    envio.fechaPago = DateTime.Now;
-                    envio.estatus = FlujoPedido.Pagado;
-                    resultado = new EnvioModelo().cambiarEstatusPago(envio);
+                    // Uses the Envio passed to pagar. On a full payment, the shipment must be
+                    // marked paid before the destination delivery note is paid.
+                    resultado = true;
+                    if (estatusVentas == EstatusVentas.Pagado)
+                    {
+                        envio.usuarioPago = UsuarioLoginCache.username;
+                        envio.fechaPago = DateTime.Now;
+                        envio.estatus = FlujoPedido.Pagado;
+                        resultado = new EnvioModelo().cambiarEstatusPago(envio);
+                    }
 
                     if (resultado)
                     {
                         RemisionModelo remisionFrente = new RemisionModelo() { tipoConexion = TipoConexion.SyratraSucursalDestino };
-                        resultado = remisionFrente.pagar(item.idElemento, UsuarioLoginCache.username, UsuarioLoginCache.sucursalActual.idSucursal, EstatusVentas.Pagado, item.elemento, item.tipoElemento, false);
+                        resultado = remisionFrente.pagar(item.idElemento, UsuarioLoginCache.username, UsuarioLoginCache.sucursalActual.idSucursal, estatusVentas, item.elemento, item.tipoElemento, false);
                         if (resultado)
                         {
                             envio.remision.usuarioPago = UsuarioLoginCache.username;
@@ -524,12 +528,12 @@ namespace Presentation.Formularios
                     }
                     else
                     {
-                        // If it is not a ticket, the delivery-note fields are used. For any other
-                        // single element kind, remision may be null.
+                        // If it is not a ticket, the rental fields are used when a rental is being
+                        // paid, otherwise the delivery-note fields.
                         vale.origen = elemento == Common.ValueObjects.Elemento.Ticket ? OrigenMovimientoFinanciero.Ticket : OrigenMovimientoFinanciero.Remision;
-                        vale.fechaOrigen = elemento == Common.ValueObjects.Elemento.Ticket ? ticket.fechaCreacion : remision.fechaCreacion;
-                        vale.consecutivoOrigen = elemento == Common.ValueObjects.Elemento.Ticket ? ticket.consecutivo : remision.consecutivo;
-                        vale.idOrigen = elemento == Common.ValueObjects.Elemento.Ticket ? ticket.idTicket : remision.idRemision;
+                        vale.fechaOrigen = elemento == Common.ValueObjects.Elemento.Ticket ? ticket.fechaCreacion : renta != null ? renta.fechaCreacion : remision.fechaCreacion;
+                        vale.consecutivoOrigen = elemento == Common.ValueObjects.Elemento.Ticket ? ticket.consecutivo : renta != null ? renta.consecutivo : remision.consecutivo;
+                        vale.idOrigen = elemento == Common.ValueObjects.Elemento.Ticket ? ticket.idTicket : renta != null ? renta.idRenta : remision.idRemision;
                         vale.concepto = $"Cambio del pago de [{ vale.origen.ToString()}-{vale.consecutivoOrigen}] mediante vale";
                     }
                     
@@ -1176,7 +1180,7 @@ namespace Presentation.Formularios
                             idElemento = envio.remision.idRemision,
                             consecutivo = envio.remision.consecutivo,
                             monto = envio.remision.total,
-                            elemento = Common.ValueObjects.Elemento.Remision,
+                            elemento = elemento,
                             fecha = envio.remision.fechaCreacion,
                             tipoElemento = (TipoElemento)envio.remision.tipo.idTipo,
                             esOrigen = 1,
@@ -1809,7 +1813,7 @@ namespace Presentation.Formularios
             {
                 txtRemisionAgregar.Text = "";
                 // Tickets are searched only for today's date and the current branch.
-                ticket = new Ticket()
+                Ticket ticket = new Ticket()
                 {
                     consecutivo = consecutivo,
                     idSucursal = UsuarioLoginCache.sucursalActual.idSucursal,
