@@ -457,10 +457,10 @@ namespace Presentation.Formularios
                     // the stored start and end win over any recalculation triggered by the earlier
                     // assignments.
                     cambiarEstatus(prestamo.estatus);
-                    dtFechaInicio.Value = prestamo.fechaInicio;
-                    dtFechaFin.Value = prestamo.fechaFin;
                     chkNominaActual.Enabled = true;
                     chkNominaActual.Checked = false;
+                    dtFechaInicio.Value = prestamo.fechaInicio;
+                    dtFechaFin.Value = prestamo.fechaFin;
                 }
                 else
                 {
@@ -658,7 +658,10 @@ namespace Presentation.Formularios
                 }
             }
 
-            calcularInicioFin();
+            if (prestamo == null)
+            {
+                calcularInicioFin();
+            }
         }
 
         private Common.Objetos.ProcesoDiasPeriodoNomina cargarPeriodoNomina()
