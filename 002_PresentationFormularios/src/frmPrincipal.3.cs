@@ -343,8 +343,8 @@ namespace Presentation.Formularios
                         Common.Cache.UsuarioLoginCache.VERSION_APP = updates.CurrentlyInstalledVersion.Version.ToString();
                         if (updates.ReleasesToApply.Any())
                         {
-                            // Only the highest pending release is offered and downloaded.
-                            // ApplyReleases still receives the full update info.
+                            // Only the highest pending release is offered, but all pending
+                            // releases are downloaded. ApplyReleases still receives the full update info.
                             var lastVersion = updates.ReleasesToApply.OrderBy(x => x.Version).Last();
                             if (MessageBox.Show( "Existe una nueva versión de la Aplicación.\n" +
                                                 "Versión Actual:[" + updates.CurrentlyInstalledVersion.Version.ToString()+"]\n" +
@@ -360,7 +360,7 @@ namespace Presentation.Formularios
                                 // turns the menu back on.
                                 habilitaDeshabilita(false);
                                 Cursor.Current = Cursors.WaitCursor;
-                                await mgr.DownloadReleases(new[] { lastVersion });
+                                await mgr.DownloadReleases(updates.ReleasesToApply);
                                 await mgr.ApplyReleases(updates);
                                 await mgr.UpdateApp();
                                 MessageBox.Show("La Aplicación se ha actualizado. Es requerido el reincio de la aplicación.\n\n"+
