@@ -204,7 +204,7 @@ namespace Presentation.Formularios
                 if (!double.TryParse(valorNuevo.ToString().Trim(), out valorNuevoDouble) || valorNuevoDouble == 0) { dgvProductos.CurrentCell.Value = dgvProductos.CurrentCell.Tag; resultado = false; }
                 // Saving the same number again is not a change, so no update and no audit entry
                 // are made; for example 12.50 to 12.5 is skipped.
-                if (double.Parse(valorNuevo.ToString()) == double.Parse(dgvProductos.CurrentCell.Tag.ToString())) { resultado = false; }
+                else if (valorNuevoDouble == double.Parse(dgvProductos.CurrentCell.Tag.ToString())) { resultado = false; }
             }
             else { dgvProductos.CurrentCell.Value = dgvProductos.CurrentCell.Tag; resultado = false; }
 
