@@ -618,6 +618,7 @@ namespace Presentation.Formularios
                         txtPorcentajePromocion.Enabled      = true;
                         break;
                 }
+                descripcionPromocion();
                 
             }
             else
@@ -633,6 +634,7 @@ namespace Presentation.Formularios
                 txtProductoPromocion.Text           = producto.descripcion;
                 txtProductoPromocion.Tag            = producto.idProducto.ToString();
                 txtCantidadProductoPromocion.Enabled= true;
+                descripcionPromocion();
             }
             else
             {
