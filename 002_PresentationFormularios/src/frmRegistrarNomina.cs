@@ -16,6 +16,7 @@ namespace Presentation.Formularios
         private Nomina nomina = null;
         private List<Nomina> listadoNominas = null;
         private bool buscando = false;
+        private string idNominaCargada = null;
 
         #endregion
         public frmRegistrarNomina()
@@ -163,7 +164,12 @@ namespace Presentation.Formularios
                 {
                     // Migration runs against the current user's branch before the status is saved
                     // as PROCESO_MIGRADO.
-                    nominaModelo.migrarDescargarMovimientosNomina(nomina, Common.Cache.UsuarioLoginCache.sucursalActual.idSucursal, Common.ValueObjects.ModoMovimiento.MIGRAR,-1);
+                    if (!nominaModelo.migrarDescargarMovimientosNomina(nomina, Common.Cache.UsuarioLoginCache.sucursalActual.idSucursal, Common.ValueObjects.ModoMovimiento.MIGRAR,-1))
+                    {
+                        Cursor.Current = Cursors.Default;
+                        Common.Cache.Mensajes.alert("Ocurrió un error al migrar la información.", this.Text);
+                        return;
+                    }
                 }                
             }
             long resultado = nominaModelo.guardar(nomina);
@@ -289,11 +295,11 @@ namespace Presentation.Formularios
 
         private void procesar(Common.ValueObjects.EstatusNomina estatusNomina, string accion)
         {
-            if (dgvNominas.CurrentRow != null)
+            if (dgvNominas.CurrentRow != null && nomina != null && dgvNominas.CurrentRow.Cells[0].Value.ToString().Equals(idNominaCargada))
             {
                 // Cells 4 and 5 are the branch text and the status by column order. The dates
-                // shown come from the pickers, not from the grid row.
-                if (MessageBox.Show(string.Format("¿Confirma que desea {2} la Nómina con periodo {0} - {1} de la sucursal {3} con estatus {4} ?.", dtFechaInicio.Value.ToShortDateString(), dtFechaFin.Value.ToShortDateString(), accion, dgvNominas.CurrentRow.Cells[4].Value.ToString(), dgvNominas.CurrentRow.Cells[5].Value.ToString()), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                // shown are those of the loaded period, which is the one the action applies to.
+                if (MessageBox.Show(string.Format("¿Confirma que desea {2} la Nómina con periodo {0} - {1} de la sucursal {3} con estatus {4} ?.", nomina.fechaInicio.ToShortDateString(), nomina.fechaFin.ToShortDateString(), accion, dgvNominas.CurrentRow.Cells[4].Value.ToString(), dgvNominas.CurrentRow.Cells[5].Value.ToString()), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                 { return; }
                 guardar(estatusNomina, accion, dgvNominas.CurrentRow.Cells[3].Value.ToString());
             }
@@ -321,6 +327,7 @@ namespace Presentation.Formularios
                 // an EstatusNomina name.
                 Common.ValueObjects.EstatusNomina estatus = Common.Utils.Utils.ParseEnum<Common.ValueObjects.EstatusNomina>(dgvNominas.CurrentRow.Cells[5].Value.ToString());
                 nomina = nominaModelo.nominaPorId(long.Parse(dgvNominas.CurrentRow.Cells[0].Value.ToString()));
+                idNominaCargada = dgvNominas.CurrentRow.Cells[0].Value.ToString();
                 txtSemana.Text = dgvNominas.CurrentRow.Cells[1].Value.ToString();
                 // Taking the tag from the loaded period keeps the week identifier aligned with the
                 // chosen row instead of the pickers.
