@@ -162,6 +162,9 @@ namespace Presentation.Formularios
             // desconocido means nothing is loaded; validaciones compares against it, so picking
             // desconocido as the new stage is rejected as unchanged.
             estatusActual = FlujoPedido.desconocido;
+            envio = null;
+            remision = null;
+            traspaso = null;
             cboEstatus.SelectedItem = FlujoPedido.desconocido;
             // validacionConsecutivo is used as a scratch out-parameter by several TryParse calls,
             // so its value is only meaningful right after each one.
@@ -349,10 +352,13 @@ namespace Presentation.Formularios
                     cboEstatus.Enabled = true;
                     txtNumeroViaje.Enabled = true;
                     imgEstatus.Image = Resources.envio;
-                    // Reads remision even when a frente or traspaso is loaded, so remision must be
-                    // set for this stage.
-                    lblCintaVacia.Text = "No entregado - [" + remision.flujo.fechaNoEntregado.ToString() + "]";
-                    lblCintaVacia.Visible = true;
+                    // The date is read from remision, so the banner is only shown when a remision
+                    // is loaded.
+                    if (remision != null)
+                    {
+                        lblCintaVacia.Text = "No entregado - [" + remision.flujo.fechaNoEntregado.ToString() + "]";
+                        lblCintaVacia.Visible = true;
+                    }
                     break;
             }
 
