@@ -99,7 +99,7 @@ namespace Presentation.Formularios
 
         private void validarCobroEnvio()
         {
-            if (aplicarFlete && !cboTipoRemision.SelectedValue.ToString().Equals("3"))
+            if (aplicarFlete && !cboTipoRemision.SelectedValue.ToString().Equals("3") && !Utils.remisionTieneEnvio(dgvProductos))
             {
                 // Shipping product code: Sunday replaces the default, and express replaces both.
                 string codigoProductoEnvio = "999999";
