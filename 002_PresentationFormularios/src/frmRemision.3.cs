@@ -202,7 +202,7 @@ namespace Presentation.Formularios
                 {
                     Cursor.Current = Cursors.Default;
                     Mensajes.alert("No se pudo obtener la información para imprimir la Remisión, favor de intentarlo nuevamente.", Text);
-                    remision.numeroImpresion--;
+                    return;
                 }
 
                 report.SetDataSource(dataSet);
