@@ -47,7 +47,7 @@ namespace Presentation.Formularios
 
             // A note still at the initial flow status must be printed before it can be paid,
             // unless the screen was opened from a shipment.
-            if (!vieneDeEnvio && remision.flujo.estatus == FlujoPedido.INICIOESTATUSVENTA)
+            if (!vieneDeEnvio && remision.flujo?.estatus == FlujoPedido.INICIOESTATUSVENTA)
             {
                 Mensajes.alert("Es necesario imprimir la remisión para poder pagarla.", Text);
                 return;
@@ -58,7 +58,7 @@ namespace Presentation.Formularios
             // as the paid flag, so a status already painted as paid skips this check.
             if (UsuarioLoginCache.parametrosActivos.Contains(Parametros.BLOQUEAR_PAGO_FOLIO_ROJO))
             {
-                if (!vieneDeEnvio && remision.flujo.estatus != FlujoPedido.INICIOESTATUSVENTA && !remision.pagado)
+                if (!vieneDeEnvio && remision.flujo?.estatus != FlujoPedido.INICIOESTATUSVENTA && !remision.pagado)
                 {
                     //Si no contiene PAGADO
                     if (!lblEstatus.Text.Contains("PAGADO"))
