@@ -428,9 +428,8 @@ namespace Presentation.Formularios
             // Cancelling is refused while a front or a collection shipment exists for this note.
             // The check passes esCancelar = true, so both kinds are reported in one message.
             var envioExistente = validarEnvioExistente(true, TipoEnvio.Frente, true);
-            // Item1 is the "exists" flag of the last shipment examined, which is the collection
-            // lookup when cancelling. A front that exists with no collection shipment leaves Item1
-            // false, and the flow continues.
+            // Item1 is the "exists" flag of a live collection or front shipment when cancelling.
+            // When neither is live, Item1 is false, and the flow continues.
             if (envioExistente.Item1)
             {
                 return ;
@@ -582,8 +581,8 @@ namespace Presentation.Formularios
                 if (esCancelar)
                 {
                     // The same variable is reused for both lookups. After this block it holds the
-                    // collection shipment, or null when there is none, and that is what gets
-                    // copied into envioDTO and returned.
+                    // live collection shipment, else the live front, or null when neither is live,
+                    // and that is what gets copied into envioDTO and returned.
                     envioExistente = listaEnvioExistente.Where(x => x.tipo == TipoEnvio.Frente).FirstOrDefault();
                     if (envioExistente != null)
                     {
@@ -600,6 +599,8 @@ namespace Presentation.Formularios
                             mensajeEnvio.Append($">Un envio para cobro a {obtenerInicialesSucursal(envioExistente.idSucursalDestino)} con estatus {envioExistente.estatus}.");
                         }
                     }
+                    envioExistente = listaEnvioExistente.Where(x => x.tipo == TipoEnvio.EnvioCobrar && x.estatus != FlujoPedido.PedidoCancelado).FirstOrDefault()
+                        ?? listaEnvioExistente.Where(x => x.tipo == TipoEnvio.Frente && x.estatus != FlujoPedido.PedidoCancelado).FirstOrDefault();
                 }
                 else
                 {
