@@ -113,10 +113,12 @@ namespace Presentation.Formularios
 
         /// <summary>
         /// Also called from TextChanged on the UI thread; if remisiones is still null before the
-        /// first load finishes, Where throws.
+        /// first load finishes, nothing is filtered until the load reapplies the filter.
         /// </summary>
         private void filtrarCatalogo(string tmpFiltro)
         {
+            if (remisiones == null)
+                return;
             this.limpiarTotales();
             tmpList = remisiones;
             
