@@ -453,9 +453,8 @@ namespace Presentation.Formularios
             if (cboSucursal.SelectedValue.ToString().Equals("-1"))
                 sb.Append("==>Especificar una Sucursal Origen\n");
 
-            // Empty text does not parse and is not reported here; only an explicit zero folio is
-            // rejected.
-            if (esNumero && numero == 0)
+            // Empty or unparsable text and an explicit zero folio are both rejected.
+            if (!esNumero || numero == 0)
                 sb.Append("==>Un Folio mayor a cero\n");
 
             if (sb.ToString().Trim().Length > 0)
@@ -592,7 +591,7 @@ namespace Presentation.Formularios
 
         private void txtConsecutivo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter)
+            if (e.KeyData == Keys.Enter && txtConsecutivo.Text.Trim().Length > 0)
             {
                 procesarBusqueda(txtConsecutivo.Text);
             }
