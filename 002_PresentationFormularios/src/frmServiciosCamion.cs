@@ -53,6 +53,7 @@ namespace Presentation.Formularios
             {
                 Mensajes.alert("No se encontró el camión, no se puede proceder.", this.Text);
                 Close();
+                return;
             }
             this.ShowDialog(owner);
         }
