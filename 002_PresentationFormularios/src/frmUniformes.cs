@@ -112,7 +112,7 @@ namespace Presentation.Formularios
                 }
                 // The row saved before editing is selected and scrolled back into view. A new
                 // entry leaves the index at -1, so nothing is restored.
-                if (indexSeleccionado >= 0)
+                if (indexSeleccionado >= 0 && indexSeleccionado < dgvUniforme.Rows.Count)
                 {
                     dgvUniforme.FirstDisplayedScrollingRowIndex = indexSeleccionado;
                     dgvUniforme.CurrentCell = dgvUniforme[1, indexSeleccionado];
