@@ -139,6 +139,21 @@ namespace Pruebas
         }
 
         [Fact]
+        public void unPagoParcialDeUnaRemisionConFrenteDejaParcialElFrente()
+        {
+            BaseDatos.Preparar("remision", "envio");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idSucursal, total) values (1,1,1,1,500)");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, tipo, idSucursal, total) values (1,1,1,1,500)");
+            List<CatalogoElementosPago> elementos = new List<CatalogoElementosPago>
+            {
+                new CatalogoElementosPago { idElemento = 1, consecutivo = 1, elemento = Elemento.Remision, tipoElemento = TipoElemento.Remision, contieneFrente = true, idSucursalElemento = 1 }
+            };
+            using (frmPagar pagar = new frmPagar())
+                typeof(frmPagar).GetMethod("pagarElementos", Instancia).Invoke(pagar, new object[] { elementos, EstatusVentas.PagadoParcial });
+            Assert.Equal("4-0", BaseDatos.Valor(BaseDatos.CENTRAL, "select concat(estatus, '-', pagado) from remision where idRemision=1"));
+        }
+
+        [Fact]
         public void unaRemisionEnviadaYPagadaEnSuDestinoNoSeAgregaEnSuOrigen()
         {
             BaseDatos.Preparar("remision", "productoremision");

@@ -91,6 +91,28 @@ namespace Pruebas
         }
 
         /// <summary>
+        /// Cancelar is refused while the remission has a live frente, also with no collection shipment, and goes on
+        /// when its only collection shipment is cancelled.
+        /// </summary>
+        [Fact]
+        public void soloUnEnvioVivoImpideCancelarLaRemision()
+        {
+            BaseDatos.Preparar("envio", "remision");
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into remision (idRemision, consecutivo, idSucursal) values (1,1,1),(2,2,1)");
+            // Remission 1: a frente on its way (8); remission 2: a collection shipment cancelled (6).
+            BaseDatos.Ejecutar(BaseDatos.CENTRAL, "insert into envio (idEnvio, idRemision, consecutivo, idSucursalOrigen, idSucursalDestino, tipo, estatus, numeroViaje) values (1,1,1,1,2,1,8,1),(2,2,2,1,2,2,6,1)");
+            using (frmRemision forma = new frmRemision())
+            {
+                Assert.Equal(new[] { true, false }, new[] { 1, 2 }.Select(id =>
+                {
+                    typeof(frmRemision).GetField("remision", Instancia).SetValue(forma, new Remision { idRemision = id, consecutivo = id, sucursal = new Sucursal { idSucursal = 1 } });
+                    object envio = typeof(frmRemision).GetMethod("validarEnvioExistente", Instancia).Invoke(forma, new object[] { false, Common.ValueObjects.TipoEnvio.Frente, true });
+                    return ((ValueTuple<bool, bool, string, long, string>)envio).Item1;
+                }));
+            }
+        }
+
+        /// <summary>
         /// Copiar takes the freight line off the copy, and Incidencias → Yes takes off every incident row;
         /// the totals are those of the rows left.
         /// </summary>
