@@ -200,8 +200,8 @@ namespace Presentation.Formularios
                 foreach (var item in pedidosEnviadosCancelados)
                 {
                     // The shared envioModelo is switched to the local database for each lookup and
-                    // write. Any other call on envioModelo made before line 204 also goes to the local
-                    // database.
+                    // write. Any other call on envioModelo made before the connection is restored
+                    // below also goes to the local database.
                     envioModelo.tipoConexion = TipoConexion.LOCAL;
                     envio = envioModelo.obtenerCopiaLocal(item.idEnvio);
 

@@ -356,8 +356,8 @@ namespace Presentation.Formularios
                             if (aplicarActualizacion)
                             {
                                 // Disables the menu and shows the progress image while
-                                // downloading. If the user declines or an error occurs, line 330
-                                // turns the menu back on.
+                                // downloading. If the user declines or an error occurs, the
+                                // habilitaDeshabilita(true) call after the try turns the menu back on.
                                 habilitaDeshabilita(false);
                                 Cursor.Current = Cursors.WaitCursor;
                                 await mgr.DownloadReleases(updates.ReleasesToApply);
