@@ -568,7 +568,7 @@ namespace Presentation.Formularios
             };
 
             var envioModelo = new EnvioModelo();
-            ((ModoConexion)envioModelo).tipoConexion = TipoConexion.Soap;
+            envioModelo.tipoConexion = TipoConexion.Soap;
             var listaEnvioExistente = envioModelo.buscarEnvioExistente(envioDTO);
             StringBuilder mensajeEnvio = new StringBuilder("");
             

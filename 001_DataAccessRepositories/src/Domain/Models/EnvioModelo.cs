@@ -9,7 +9,7 @@ using System.Data;
 
 namespace Domain.Models
 {
-    public class EnvioModelo : ModoConexion
+    public class EnvioModelo
     {
         private readonly RepositorioEnvio repositorioEnvio = new RepositorioEnvio();
 
