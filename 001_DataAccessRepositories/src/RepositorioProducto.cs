@@ -45,7 +45,7 @@ namespace DataAccess.Repositories
             if (dt.Rows.Count == 0) return null;
             DataRow dr = dt.Rows[0];
             double precioVenta = Convert.ToDouble(dr["precioVenta"]);
-            double tasa = Convert.ToDouble(dr["tasaCuota"]) > 0 ? Convert.ToDouble(dr["tasaCuota"]) : 0.16;
+            double tasa = Convert.ToDouble(dr["tasaCuota"]) > 0 ? Convert.ToDouble(dr["tasaCuota"]) : Common.Utils.Utils.TASA_IVA;
             double importe = precioVenta * cantidad;
             return new ProductoVenta
             {

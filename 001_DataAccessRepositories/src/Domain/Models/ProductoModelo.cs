@@ -80,7 +80,7 @@ namespace Domain.Models
             producto.objImpuesto = "02";
             producto.impuesto = "002";
             producto.tipoFactor = "Tasa";
-            producto.tasaCuota = producto.aplicaIva ? 0.16 : 0;
+            producto.tasaCuota = producto.aplicaIva ? Common.Utils.Utils.TASA_IVA : 0;
             if (producto.idProducto == 0)
             {
                 producto.idProducto = repositorioProducto.nuevoIdProducto(producto, tipoConexion);
