@@ -12,7 +12,7 @@ base=sucursal
 # The user's branch defaults to this machine's (idSucursal in App.config); its sucursal row is made
 # when missing, since signing in reads the branch from it, with the printed header (impresionsucursal)
 # and the configuracionsucursal keys the prints read, where missing.
-idSucursal=$(grep -oP 'key="idSucursal" value="\K[0-9]+' 002_PresentationFormularios/src/App.config || echo 0)
+idSucursal=$(grep -oP 'key="idSucursal" value="\K[0-9]+' Presentation/App.config || echo 0)
 while [ $# -gt 0 ]; do
   case "$1" in
     -b) base=$2; shift 2 ;;
@@ -29,9 +29,9 @@ if [ $# -gt 0 ]; then
   codigos=("$@")
 else
   mapfile -t codigos < <({
-    grep -rhoE '"(MNU|VEN)_[A-Z0-9_]+"' --include=*.cs 002_PresentationFormularios 003_CommonQuerys || true
-    grep -hoE 'Tag = "[A-Za-z0-9_]+"' 002_PresentationFormularios/src/frmPrincipal*.cs 2>/dev/null | sed 's/^Tag = //' || true
-    grep -hoE '^ +[A-Z_]+ = [0-9]+' 003_CommonQuerys/src/Common/ValueObjects/Permiso.cs | sed 's/^ *//; s/ = .*//' || true
+    grep -rhoE '"(MNU|VEN)_[A-Z0-9_]+"' --include=*.cs Presentation Common || true
+    grep -hoE 'Tag = "[A-Za-z0-9_]+"' Presentation/Formularios/frmPrincipal*.cs 2>/dev/null | sed 's/^Tag = //' || true
+    grep -hoE '^ +[A-Z_]+ = [0-9]+' Common/ValueObjects/Permiso.cs | sed 's/^ *//; s/ = .*//' || true
   } | tr -d '"' | sort -u)
 fi
 [[ "$idSucursal" =~ ^[0-9]+$ ]] || { echo "ID_SUCURSAL no es un número: $idSucursal" >&2; exit 1; }
