@@ -139,6 +139,37 @@ namespace Pruebas
         }
 
         [Fact]
+        public void unaRemisionBuscadaSinExitoAlPagarNoCambiaElOrigenDelValeDeCambio()
+        {
+            BaseDatos.Preparar("remision", "pagoconsolidado");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idSucursal, impreso, total, fechaCreacion) values (1,1,1,1,1,100,'2024-03-07')");
+            using (frmPagar pagar = new frmPagar())
+            using (Timer timer = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 })
+            {
+                mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                // Agregar → Remisión 999, which doesn't exist, then the voucher MTZ-1 of 150 for the 100 owed.
+                timer.Tick += (s, e) =>
+                {
+                    if (!pagar.Visible)
+                        return;
+                    timer.Stop();
+                    typeof(frmPagar).GetMethod("buscarElemento", Instancia).Invoke(pagar, new object[] { Elemento.Remision, 999, typeof(frmPagar).GetField("txtRemisionAgregar", Instancia).GetValue(pagar) });
+                    ((ComboBox)typeof(frmPagar).GetField("cboFormaPago", Instancia).GetValue(pagar)).SelectedValue = 9;
+                    ((TextBox)typeof(frmPagar).GetField("txtReferencia", Instancia).GetValue(pagar)).Text = "MTZ-1";
+                    typeof(frmPagar).GetMethod("agregarPago", Instancia).Invoke(pagar, null);
+                    ((Button)typeof(frmPagar).GetField("btnGuardar", Instancia).GetValue(pagar)).PerformClick();
+                    if (pagar.Visible)
+                        pagar.Close();
+                };
+                timer.Start();
+                mensajes.Start();
+                pagar.pagar(new RemisionModelo().buscar(new RemisionDTO { idRemision = 1 }), null, null);
+            }
+            Vale cambio = new ValeModelo().buscarPorReferencia("MTZ-2");
+            Assert.Equal(new object[] { 50.0, 1L, 1 }, new object[] { cambio?.montoVale, cambio?.idOrigen, cambio?.consecutivoOrigen });
+        }
+
+        [Fact]
         public void unPagoParcialDeUnaRemisionConFrenteDejaParcialElFrente()
         {
             BaseDatos.Preparar("remision", "envio");

@@ -1853,7 +1853,7 @@ namespace Presentation.Formularios
             else if (elemento == Common.ValueObjects.Elemento.Remision)
             {
                 txtTicketAgregar.Text = "";
-                remision = new RemisionModelo().buscar(new RemisionDTO()
+                Remision remision = new RemisionModelo().buscar(new RemisionDTO()
                 {
                     consecutivo = consecutivo
                 });
