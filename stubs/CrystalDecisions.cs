@@ -212,7 +212,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public void Close()
         {
-            datos = null;
+            Dispose();
         }
 
         public void Dispose()

@@ -39,6 +39,12 @@ namespace Pruebas
         // Pays the ticket with the voucher MTZ-1, or abono in the form of payment forma; the payment rows the dialog had before it closed.
         private static int pagarTicket(long idTicket, int forma = 9, string abono = null)
         {
+            return pagarElemento(pagar => pagar.pagar(new TicketModelo().buscarTicket(new Ticket { idTicket = idTicket }), null), forma, abono);
+        }
+
+        // Opens the payment dialog with abrir and, once it shows, runs antes, then pays as pagarTicket says.
+        private static int pagarElemento(Action<frmPagar> abrir, int forma = 9, string abono = null, Action<frmPagar> antes = null)
+        {
             int filas = -1;
             Timer timer = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 };
             mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
@@ -48,6 +54,7 @@ namespace Pruebas
                 if (!pagar.Visible || filas >= 0)
                     return;
                 timer.Stop();
+                antes?.Invoke(pagar);
                 ((ComboBox)typeof(frmPagar).GetField("cboFormaPago", Instancia).GetValue(pagar)).SelectedValue = forma;
                 ((TextBox)typeof(frmPagar).GetField(abono == null ? "txtReferencia" : "txtAbono", Instancia).GetValue(pagar)).Text = abono ?? "MTZ-1";
                 typeof(frmPagar).GetMethod("agregarPago", Instancia).Invoke(pagar, null);
@@ -60,7 +67,7 @@ namespace Pruebas
             };
             timer.Start();
             mensajes.Start();
-            pagar.pagar(new TicketModelo().buscarTicket(new Ticket { idTicket = idTicket }), null);
+            abrir(pagar);
             timer.Dispose();
             mensajes.Dispose();
             pagar.Dispose();
@@ -143,28 +150,9 @@ namespace Pruebas
         {
             BaseDatos.Preparar("remision", "pagoconsolidado");
             BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into remision (idRemision, consecutivo, tipo, idSucursal, impreso, total, fechaCreacion) values (1,1,1,1,1,100,'2024-03-07')");
-            using (frmPagar pagar = new frmPagar())
-            using (Timer timer = new Timer { Interval = 100 }, mensajes = new Timer { Interval = 100 })
-            {
-                mensajes.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
-                // Agregar → Remisión 999, which doesn't exist, then the voucher MTZ-1 of 150 for the 100 owed.
-                timer.Tick += (s, e) =>
-                {
-                    if (!pagar.Visible)
-                        return;
-                    timer.Stop();
-                    typeof(frmPagar).GetMethod("buscarElemento", Instancia).Invoke(pagar, new object[] { Elemento.Remision, 999, typeof(frmPagar).GetField("txtRemisionAgregar", Instancia).GetValue(pagar) });
-                    ((ComboBox)typeof(frmPagar).GetField("cboFormaPago", Instancia).GetValue(pagar)).SelectedValue = 9;
-                    ((TextBox)typeof(frmPagar).GetField("txtReferencia", Instancia).GetValue(pagar)).Text = "MTZ-1";
-                    typeof(frmPagar).GetMethod("agregarPago", Instancia).Invoke(pagar, null);
-                    ((Button)typeof(frmPagar).GetField("btnGuardar", Instancia).GetValue(pagar)).PerformClick();
-                    if (pagar.Visible)
-                        pagar.Close();
-                };
-                timer.Start();
-                mensajes.Start();
-                pagar.pagar(new RemisionModelo().buscar(new RemisionDTO { idRemision = 1 }), null, null);
-            }
+            // Agregar → Remisión 999, which doesn't exist, then the voucher MTZ-1 of 150 for the 100 owed.
+            pagarElemento(pagar => pagar.pagar(new RemisionModelo().buscar(new RemisionDTO { idRemision = 1 }), null, null), antes: pagar =>
+                typeof(frmPagar).GetMethod("buscarElemento", Instancia).Invoke(pagar, new object[] { Elemento.Remision, 999, typeof(frmPagar).GetField("txtRemisionAgregar", Instancia).GetValue(pagar) }));
             Vale cambio = new ValeModelo().buscarPorReferencia("MTZ-2");
             Assert.Equal(new object[] { 50.0, 1L, 1 }, new object[] { cambio?.montoVale, cambio?.idOrigen, cambio?.consecutivoOrigen });
         }

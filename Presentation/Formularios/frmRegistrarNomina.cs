@@ -16,7 +16,6 @@ namespace Presentation.Formularios
         private Nomina nomina = null;
         private List<Nomina> listadoNominas = null;
         private bool buscando = false;
-        private string idNominaCargada = null;
 
         #endregion
         public frmRegistrarNomina()
@@ -295,7 +294,7 @@ namespace Presentation.Formularios
 
         private void procesar(Common.ValueObjects.EstatusNomina estatusNomina, string accion)
         {
-            if (dgvNominas.CurrentRow != null && nomina != null && dgvNominas.CurrentRow.Cells[0].Value.ToString().Equals(idNominaCargada))
+            if (dgvNominas.CurrentRow != null && nomina != null && dgvNominas.CurrentRow.Cells[0].Value.ToString().Equals(nomina.idNomina.ToString()))
             {
                 // Cells 4 and 5 are the branch text and the status by column order. The dates
                 // shown are those of the loaded period, which is the one the action applies to.
@@ -327,7 +326,6 @@ namespace Presentation.Formularios
                 // an EstatusNomina name.
                 Common.ValueObjects.EstatusNomina estatus = Common.Utils.Utils.ParseEnum<Common.ValueObjects.EstatusNomina>(dgvNominas.CurrentRow.Cells[5].Value.ToString());
                 nomina = nominaModelo.nominaPorId(long.Parse(dgvNominas.CurrentRow.Cells[0].Value.ToString()));
-                idNominaCargada = dgvNominas.CurrentRow.Cells[0].Value.ToString();
                 txtSemana.Text = dgvNominas.CurrentRow.Cells[1].Value.ToString();
                 // Taking the tag from the loaded period keeps the week identifier aligned with the
                 // chosen row instead of the pickers.
