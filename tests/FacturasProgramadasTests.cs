@@ -1,12 +1,15 @@
 using Common.Cache;
 using Common.Entities;
 using Common.FacturacionCommon;
+using Common.Objetos;
 using Common.ValueObjects;
 using Domain.Models;
 using Presentation.Formularios;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Xunit;
 
 namespace Pruebas
@@ -62,6 +65,24 @@ namespace Pruebas
             Assert.Contains("TimbreFiscalDigital", File.ReadAllText(Path.Combine(carpeta, "repositorio", "FA1.xml")));
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(carpeta, "repositorio", "FA1.pdf")));
             Directory.Delete(carpeta, true);
+        }
+
+        /// <summary>
+        /// Without a CONTPAQi configuration, procesar (the timer and Actualizar) leaves the scheduled invoice as it
+        /// was and goes on with the migration, whose end frees the batch for the next run.
+        /// </summary>
+        [Fact]
+        public void sinConfiguracionProcesarDejaLaFacturaYElBatchQuedaLibre()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string> { Parametros.PROCESAR_FACTURAS_PROGRAMADAS };
+            using (frmBatch batch = new frmBatch())
+            {
+                typeof(frmBatch).GetMethod("procesar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(batch, null);
+                for (int i = 0; i < 100 && Procesos.procesandoBatch; i++)
+                    Thread.Sleep(100);
+            }
+            Assert.False(Procesos.procesandoBatch);
+            Assert.Equal("0|0", BaseDatos.Valor(BaseDatos.SUCURSAL, "select concat(estatus,'|',intentos) from programacionfactura"));
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Presentation.Formularios
             try
             {
                 // If loading the settings throws, configuracion is set to null and the user is
-                // warned. The invoice code reads configuracion without checking for null.
+                // warned; procesar then leaves the scheduled invoices for a later run.
                 configuracion = cFDIComprobanteModelo.obtenerConfiguracionContpaqi(UsuarioLoginCache.sistema, Mensajes.getServerName(UsuarioLoginCache.sucursalActual.idSucursal), UsuarioLoginCache.sucursalActual.idSucursal);
                 // "001" is passed unchanged to select the email settings. If this line throws,
                 // configuracion is still set to null even though the Contpaqi part loaded.
@@ -119,7 +119,7 @@ namespace Presentation.Formularios
             {
                 Procesos.procesandoBatch = true;
                 enProceso = true;
-                if (UsuarioLoginCache.parametrosActivos.Contains(Parametros.PROCESAR_FACTURAS_PROGRAMADAS))
+                if (UsuarioLoginCache.parametrosActivos.Contains(Parametros.PROCESAR_FACTURAS_PROGRAMADAS) && configuracion != null)
                 {
                     // The scheduled invoices are processed on the UI thread and finish before the
                     // background work starts. A slow run of invoices blocks the form, and the
