@@ -145,6 +145,45 @@ namespace Pruebas
             }
         }
 
+        /// <summary>A request double-clicked while the combo shows another concept is loaded with its own amount.</summary>
+        [Fact]
+        public void unaSolicitudDeOtroConceptoSeCargaConSuMonto()
+        {
+            BaseDatos.Preparar("empleado");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion) values (3,'016','INCAPACIDAD'); insert into empleado (idEmpleado, idSucursal) values (7,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into vacacionesincapacidad (idEmpleado, idSucursal, codigoConcepto, fechaSolicitud, fechaPago, fechaInicio, fechaFin, monto) values (7,1,'016',now(),now(),now(),now(),300)");
+            using (frmVacacionesIncapacidades forma = new frmVacacionesIncapacidades())
+            {
+                forma.Show();
+                llamar(forma, "buscarEmpleado", 7L, true);
+                ((ComboBox)campo(forma, "cboConcepto")).SelectedValue = "015";
+                llamar(forma, "dgvRegistros_CellMouseDoubleClick", null, null);
+                Assert.Equal("016 300.00", ((ComboBox)campo(forma, "cboConcepto")).SelectedValue + " " + ((TextBox)campo(forma, "txtMonto")).Text);
+            }
+        }
+
+        /// <summary>A loaded cash cut is not its own duplicate: Aprobar's checks pass; a second one that day is refused.</summary>
+        [Fact]
+        public void unCorteDeCajaCargadoNoSeCuentaComoDuplicadoDeSiMismo()
+        {
+            BaseDatos.Preparar("empleado", "consumo");
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            UsuarioLoginCache.permisos.Add("VEN_NOMI_VER_PERCE");
+            DateTime miercoles = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 4) % 7));
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into conceptonomina (idConceptoNomina, codigoConcepto, descripcion) values (4,'002','CORTE DE CAJA'); insert into empleado (idEmpleado, idSucursal) values (7,1)");
+            BaseDatos.Ejecutar(BaseDatos.SUCURSAL, "insert into consumo (idEmpleado, idSucursal, codigoConcepto, fechaConsumo, fechaInicio, fechaFin, monto, montoDescuento, tipoDescuento, periodoSemanas, autoriza, comentarios, estatus) " +
+                "values (7,1,'002',@p0,@p0,@p0,100,100,2,1,'ANA','CORTE',0)", miercoles);
+            using (frmConsumosEmpleado forma = new frmConsumosEmpleado())
+            {
+                forma.Show();
+                llamar(forma, "buscarEmpleado", 7L, true);
+                llamar(forma, "dgvRegistros_CellMouseDoubleClick", null, null);
+                Assert.Empty(avisos(() => Assert.True((bool)llamar(forma, "validaciones", EstatusPrestamo.APROBADO))));
+                forma.GetType().GetField("consumo", Privado).SetValue(forma, null);
+                Assert.Contains("Ya existe un registro", Assert.Single(avisos(() => llamar(forma, "validaciones", EstatusPrestamo.APROBADO))));
+            }
+        }
+
         [Fact]
         public void losCombosAlQueLimpiarRegresaLasVacacionesSonLosQueLasValidacionesPiden()
         {

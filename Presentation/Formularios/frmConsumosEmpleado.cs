@@ -322,10 +322,12 @@ namespace Presentation.Formularios
                 if (estatusPrestamo != EstatusPrestamo.CANCELADO)
                 {
                     // Only one non-cancelled cash-cut per day. This is checked against the rows
-                    // currently shown in the grid, not the database.
+                    // currently shown in the grid, not the database; the loaded record's own row
+                    // is not a duplicate.
                     foreach (DataGridViewRow row in dgvRegistros.Rows)
                     {
                         if (row.Cells["colCodigoConcepto"].Value.ToString().Equals(ConceptoNomina.CONCEPTO_CORTE_CAJA)
+                            && (consumo == null || !row.Cells["colIdConsumo"].Value.ToString().Equals(consumo.idConsumo.ToString()))
                             && dtFechaConsumo.Value.ToShortDateString().Equals(Convert.ToDateTime(row.Cells["colFechaConsumo"].Value.ToString()).ToShortDateString())
                             && Utils.ParseEnum<EstatusPrestamo>(row.Cells["colEstatus"].Value.ToString()) != EstatusPrestamo.CANCELADO
                             )

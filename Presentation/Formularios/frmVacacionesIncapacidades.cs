@@ -461,10 +461,11 @@ namespace Presentation.Formularios
                         buscarEmpleado(vacacionesIncapacidad.empleado.idEmpleado, false);
                     }
 
-                    txtMonto.Text = vacacionesIncapacidad.monto.ToString("N");
                     dtFechaSolicitud.Value = (DateTime)vacacionesIncapacidad.fechaSolicitud;
                     dtFechaPago.Value = (DateTime)vacacionesIncapacidad.fechaPago;
+                    // The concept's change handler resets the amount, so the amount follows it.
                     cboConcepto.SelectedValue = vacacionesIncapacidad.codigoConcepto;
+                    txtMonto.Text = vacacionesIncapacidad.monto.ToString("N");
 
                     cboModo.SelectedItem = vacacionesIncapacidad.modo;
                     txtAutoriza.Text = vacacionesIncapacidad.autoriza;
