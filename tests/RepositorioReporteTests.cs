@@ -52,6 +52,12 @@ namespace Pruebas
             ReporteDTO agrupado = filtros();
             agrupado.agrupar = true;
             Assert.Equal(new[] { "LUIS", "ANA" }, columna(modelo.reporteVentas(agrupado), "usuarioCreacion"));
+            // Tickets alone, grouped, of one seller: the seller filter also applies to the ticket select.
+            ReporteDTO tickets = filtros();
+            tickets.agrupar = true;
+            tickets.elemento = new Documento { idDocumento = 1 };
+            tickets.atiende = "ANA";
+            Assert.Equal(new[] { "ANA 100.0000 1" }, modelo.reporteVentas(tickets).reporte.Rows.Cast<DataRow>().Select(r => $"{r["usuarioCreacion"]} {r["monto"]} {r["cuantos"]}"));
         }
 
         [Fact]

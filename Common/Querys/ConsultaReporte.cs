@@ -72,7 +72,7 @@ namespace Common.Querys
                 sql.Append("'' as frente, ");
                 sql.Append("usuarioCreacion, ");
                 sql.Append("'NO' as esExpress ");
-                sql.Append(string.Format("from {0} ", Objetos.Tablas.TICKET));
+                sql.Append(string.Format("from {0} A ", Objetos.Tablas.TICKET));
                 // The identificador column is compared against dates rendered as yyMMdd, so
                 // 2024-03-05 becomes 240305.
                 sql.Append(string.Format("where identificador between {0:yyMMdd} and {1:yyMMdd} ", reporteDTO.fechaInicio, reporteDTO.fechaFin));
