@@ -155,6 +155,67 @@ namespace Pruebas
             }
         }
 
+        /// <summary>Cerrar with unsaved lines asks once; Yes closes the screen and its tab.</summary>
+        [Fact]
+        public void cerrarConDatosSinGuardarPreguntaUnaVezYCierraLaPestania()
+        {
+            Pestanias pestanias = new Pestanias();
+            HashSet<Form> preguntas = new HashSet<Form>();
+            using (frmRemision forma = new frmRemision { Tag = "tabPagePedidos_1", iOpenerPrincipalRemision = pestanias })
+            using (Timer si = new Timer { Interval = 100 })
+            {
+                si.Tick += (s, e) =>
+                {
+                    Form mensaje = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (mensaje != null && preguntas.Add(mensaje)) mensaje.DialogResult = DialogResult.Yes;
+                };
+                lineas(forma, "CEM");
+                si.Start();
+                typeof(frmRemision).GetMethod("btnCerrar_Click", Instancia).Invoke(forma, new object[] { forma, EventArgs.Empty });
+            }
+            Assert.Single(preguntas);
+            Assert.Equal(new[] { "tabPagePedidos_1" }, pestanias.cerradas);
+        }
+
+        /// <summary>Plus and minus change an editable line's quantity and leave a read-only one (a gift) as it is.</summary>
+        [Fact]
+        public void masYMenosNoCambianUnaLineaDeSoloLectura()
+        {
+            using (frmRemision forma = new frmRemision())
+            {
+                DataGridView productos = lineas(forma, "CEM", "CLAVO");
+                productos.Rows[1].Cells[2].Value = 2;
+                productos.Rows[1].ReadOnly = true;
+                List<string> cantidades = new List<string>();
+                foreach (Tuple<int, Keys> tecla in new[] { Tuple.Create(0, Keys.Add), Tuple.Create(1, Keys.Add), Tuple.Create(1, Keys.Subtract) })
+                {
+                    productos.CurrentCell = productos.Rows[tecla.Item1].Cells[2];
+                    typeof(frmRemision).GetMethod("dgvProductos_KeyDown", Instancia).Invoke(forma, new object[] { productos, new KeyEventArgs(tecla.Item2) });
+                    cantidades.Add(productos.Rows[tecla.Item1].Cells[2].Value.ToString());
+                }
+                Assert.Equal(new[] { "2", "2", "2" }, cantidades);
+            }
+        }
+
+        /// <summary>Double-clicking the status image of a quote, which has no workflow yet, opens nothing.</summary>
+        [Fact]
+        public void laImagenDeEstatusDeUnaCotizacionNoAbreElFlujo()
+        {
+            using (frmRemision forma = new frmRemision())
+            {
+                typeof(frmRemision).GetField("remision", Instancia).SetValue(forma, new Remision { idRemision = 1, numeroCotizacion = 1 });
+                typeof(frmRemision).GetMethod("imgEstatus_MouseDoubleClick", Instancia).Invoke(forma, new object[] { forma, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                Assert.Empty(Application.OpenForms.OfType<frmFlujoRemision>());
+            }
+        }
+
+        private class Pestanias : Common.Contracts.IOpenerPrincipalRemision
+        {
+            public List<string> cerradas = new List<string>();
+            public void cerrarPestania(string nombrePestania) { cerradas.Add(nombrePestania); }
+            public void setTabName(string nombrePestania, Common.ValueObjects.AccionesRemision accionesRemision, string texto) { }
+        }
+
         // Shows the screen with one editable line of 100.00 (cells as buscarProducto fills them) per code.
         private static DataGridView lineas(frmRemision forma, params string[] codigos)
         {

@@ -382,6 +382,8 @@ namespace Presentation.Formularios
         {
             if (!confirmar())
                 return;
+            // Confirmed here, so closing does not ask a second time.
+            FormClosing -= frmRemision_FormClosing;
             Close();
             // The parent closes this tab using the Tag string, so Tag must be set before the form
             // is shown.

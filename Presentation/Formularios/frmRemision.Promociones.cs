@@ -418,15 +418,15 @@ namespace Presentation.Formularios
             if (dgvProductos.Rows.Count < 1) { return; }
             if (dgvProductos.ReadOnly == true) { return; }
 
-            if (e.KeyData == Keys.Oemplus || e.KeyData == Keys.Add)
+            if ((e.KeyData == Keys.Oemplus || e.KeyData == Keys.Add) && !dgvProductos.CurrentRow.ReadOnly)
             {
-                // Plus and minus change the quantity by one piece; minus never goes down to zero,
-                // so deleting is the only way to remove a line.
+                // Plus and minus change the quantity by one piece of an editable row; minus never
+                // goes down to zero, so deleting is the only way to remove a line.
                 double cantidad = double.Parse(dgvProductos[2, dgvProductos.CurrentCell.RowIndex].Value.ToString());
                 dgvProductos[2, dgvProductos.CurrentCell.RowIndex].Value = cantidad + 1;
                 Utils.cambiarImporte(dgvProductos.CurrentRow, 2, 4, 5, 6);
             }
-            if (e.KeyData == Keys.OemMinus || e.KeyData == Keys.Subtract)
+            if ((e.KeyData == Keys.OemMinus || e.KeyData == Keys.Subtract) && !dgvProductos.CurrentRow.ReadOnly)
             {
                 double cantidad = double.Parse(dgvProductos[2, dgvProductos.CurrentCell.RowIndex].Value.ToString());
                 if (cantidad - 1 > 0)
@@ -911,11 +911,10 @@ namespace Presentation.Formularios
 
         private void verflujo()
         {
-            if (remision == null) { return; }
+            // A quote, or a note not issued yet, has no workflow to show.
+            if (remision == null || remision.flujo == null) { return; }
 
             frmFlujoRemision flujoRemision = new frmFlujoRemision();
-            // This reads the workflow without a null check, so a note that has not been issued yet
-            // will throw here.
             FlujoPedido estatusAnterior = remision.flujo.estatus;
             // The paid flag is taken from the status label so the workflow form sees payments made
             // while this form was open.
