@@ -104,9 +104,9 @@ namespace Pruebas
             {
                 csd();
                 emisor(pac.url);
-                // wkhtmltopdf gets bare file names, found in the working directory as the program starts in its own folder.
+                // Started from another folder: wkhtmltopdf still finds its bare file names in the program's folder.
                 string directorio = Environment.CurrentDirectory;
-                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                Environment.CurrentDirectory = Path.GetTempPath();
                 using (alMostrarse<frmFacturacion>(forma =>
                 {
                     if (estado != null)

@@ -501,11 +501,11 @@ namespace Presentation.Formularios
                         ProcessStartInfo details = new ProcessStartInfo();
                         details.UseShellExecute = false;
                         details.FileName = app;
+                        details.WorkingDirectory = rutaBase;
 
                         // The arguments are bare file names, with no folder. wkhtmltopdf resolves
-                        // them against the process working directory, while the HTML is written
-                        // under rutaBase and the PDF is later moved from rutaBase. This only lines
-                        // up when the two folders are the same.
+                        // them against its working directory, rutaBase, where the HTML is written
+                        // and from where the PDF is later moved.
                         string myArg = remision.idRemision.ToString() + ".html" + " " + nombreArchivo;
 
                         details.Arguments = myArg;
