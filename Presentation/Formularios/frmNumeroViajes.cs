@@ -443,7 +443,7 @@ namespace Presentation.Formularios
                         subtotal = double.Parse(item.Cells[7].Value.ToString()) - double.Parse(item.Cells[6].Value.ToString()) * parte,
                         descuento = double.Parse(item.Cells[12].Value.ToString()),
                         total = (double.Parse(item.Cells[6].Value.ToString()) + (double.Parse(item.Cells[7].Value.ToString()) - double.Parse(item.Cells[6].Value.ToString())) - 0),
-                        idSucursal = tipoElemento.Equals(TipoElemento.Remision) ? remision.sucursal.idSucursal : traspaso.idTraspaso,
+                        idSucursal = tipoElemento.Equals(TipoElemento.Remision) ? remision.sucursal.idSucursal : traspaso.sucursalOrigen.idSucursal,
                         productoReferencia = long.Parse(item.Cells[8].Value.ToString()),
                         cantidadVenta = double.Parse(item.Cells[9].Value.ToString()),
                         precioCompra = double.Parse(item.Cells[15].Value.ToString()),
