@@ -33,6 +33,8 @@ namespace Pruebas
             Assert.Equal(new DateTime(2026, 5, 6), traspaso.fechaEntrega);
             Assert.Equal(new[] { "cemento", "varilla" }, traspaso.productosTraspaso.Select(p => p.descripcion));
             Assert.Equal(20, traspaso.productosTraspaso[0].total);
+            // With its trip's flow, which frmNumeroViajes replicates and frmRegresarFlujo shows.
+            Assert.Equal("50 1", traspaso.flujo.idTraspaso + " " + traspaso.flujo.numeroViaje);
             Assert.Null(modelo.buscar(new TraspasoDTO { consecutivo = 4, numeroViaje = 1 }));
         }
 

@@ -16,8 +16,9 @@ namespace DataAccess.Repositories
         private readonly ConsultaTraspaso consultaTraspaso = new ConsultaTraspaso();
 
         /// <summary>
-        /// The transfer with that consecutivo sent from the current branch, with its lines, or null.
-        /// The lines are grouped in pages as the remission lines are (Mensajes.numeroFilasPorPagina).
+        /// The transfer with that consecutivo sent from the current branch, with its lines and the flow
+        /// of trip traspasoDTO.numeroViaje, or null. The lines are grouped in pages as the remission
+        /// lines are (Mensajes.numeroFilasPorPagina).
         /// </summary>
         public Traspaso buscar(TraspasoDTO traspasoDTO, TipoConexion tipoConexion = TipoConexion.LOCAL)
         {
@@ -79,6 +80,7 @@ namespace DataAccess.Repositories
                 });
                 numeroRenglon++;
             }
+            traspaso.flujo = obtenerFlujoTraspaso(traspaso.idTraspaso, traspasoDTO.numeroViaje, tipoConexion);
             return traspaso;
         }
 

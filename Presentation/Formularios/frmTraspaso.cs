@@ -34,7 +34,7 @@ namespace Presentation.Formularios
             int consecutivo = 0;
             if (vieneDeReporte && int.TryParse(tmpConsecutivoReporte, out consecutivo))
             {
-                traspaso = new TraspasoModelo().buscar(new TraspasoDTO { consecutivo = consecutivo });
+                traspaso = new TraspasoModelo().buscar(new TraspasoDTO { consecutivo = consecutivo, numeroViaje = 1 });
                 if (traspaso == null) { Mensajes.alert("No se encontró el traspaso", Text); return; }
                 Text = string.Format("Traspaso [{0}]", traspaso.consecutivo);
                 dgvProductos.DataSource = traspaso.productosTraspaso;
